@@ -1,0 +1,1 @@
+[assembly: global::System.Reflection.AssemblyVersionAttribute("1.0.2.9")]

@@ -1,0 +1,13 @@
+using System;
+
+namespace valvivo.objects
+{
+    /// <summary>sub-types of FNode</summary>
+    [Serializable()]
+    public enum FNodeType { Foot, Object, Joint1, Joint2, Joint3, FootInternal }
+
+    /// <summary>sub-types of FNode-Geometry</summary>
+    [Serializable()]
+    public enum FNodeGeometryType { Sphere }
+
+} // end_of_namespace
