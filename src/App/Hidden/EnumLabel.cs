@@ -1,0 +1,14 @@
+using System;
+using valvivo.flanguage;
+
+namespace App {
+    /// <summary>Names the resource key of an enum member's display text.</summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    internal sealed class EnumLabelAttribute : Attribute {
+        internal EnumLabelAttribute(string key) { Key = key; }
+
+        internal string Key { get; }
+
+        internal string Text => FLang.ResourceManager.GetString(Key, FLang.Culture);
+    }
+}

@@ -1,0 +1,60 @@
+using System.Globalization;
+using System.Resources;
+
+namespace App {
+    /// <summary>
+    /// The program's hidden strings. Their texts are not in the sources; each number reads as a
+    /// placeholder made from the number alone.
+    /// </summary>
+    internal static class ResourceKeys {
+        internal static string Get(int key) => "R" + key;
+        internal static string GetString(int key) => Get(key);
+        internal static string GetKey(int key) => Get(key);
+        internal static string Lookup(int key) => Get(key);
+        internal static string c7d6f1a7e754f5907eb720ebc88376ecc(int key) => Get(key);
+    }
+
+    internal static class Lang {
+        internal static int n4 => 4;
+        internal static int n17 => 17;
+        internal static int n18 => 18;
+        internal static int n32 => 32;
+        internal static int n59 => 59;
+        internal static string _(int key) => "L" + key;
+    }
+
+    internal static class ConstantsText {
+        internal static string DefaultProfileName => "D0";
+    }
+
+    internal static class ResourceSource {
+        private static readonly ResourceManager manager = new TextResourceManager("App.Resources");
+        internal static ResourceManager GetResourceManager() => manager;
+        internal static ResourceManager GetManager() => manager;
+    }
+
+    internal static class SupportModule38 {
+        internal static string GetString(ResourceManager manager, string key, CultureInfo culture) => manager.GetString(key, culture);
+    }
+
+    /// <summary>
+    /// The program ships no resource texts: a key that no resource holds reads as the key itself.
+    /// </summary>
+    internal sealed class TextResourceManager : ResourceManager {
+        internal TextResourceManager(string baseName) : base(baseName, typeof(TextResourceManager).Assembly) { }
+
+        public override string GetString(string name, CultureInfo culture) {
+            try {
+                return base.GetString(name, culture) ?? name;
+            } catch (MissingManifestResourceException) {
+                return name;
+            }
+        }
+    }
+}
+
+/// <summary>Hidden characters and short strings; each number reads as its own placeholder.</summary>
+internal static class CharLookup {
+    internal static string Get(int key) => "C" + key;
+    internal static string GetString(int key) => Get(key);
+}
