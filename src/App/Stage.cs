@@ -1,13 +1,15 @@
 namespace App
 {
 	/// <summary>
-	/// Values run 0 to 3, so an unset Stage field reads as First.
+	/// First to Fourth run 0 to 3, so an unset Stage field reads as First.
 	/// </summary>
 	public enum Stage
 	{
 		First,
 		Second,
 		Third,
-		Fourth
+		Fourth,
+		// SliceJob picks the orientation whose overhanging faces weigh least.
+		MinimizeSupport
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using OpenTK.Graphics.OpenGL;
 using OpenTK.Input;
 using OpenTK;
-using g3;
 
 namespace App
 {

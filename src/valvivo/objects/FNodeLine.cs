@@ -14,7 +14,10 @@ namespace valvivo.objects
         Object,
         Joint1,
         Joint2,
-        Joint3
+        Joint3,
+        AUX, // lattice line between two nodes
+        OrangeSupport, // support line from foot to top
+        INTERNAL // line from an internal foot to the last joint
     } // Typen einer Stütze
 
     /// <summary>sub-type of FNode-Line-Geometry</summary>

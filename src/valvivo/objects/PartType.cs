@@ -8,13 +8,14 @@ namespace valvivo.objects
     public enum PartType
     {
         /// <summary>
-        /// Members take values 0 to 4 by position, so reordering changes the stored values.
+        /// Members take values 0 to 5 by position, so reordering changes the stored values.
         /// </summary>
         Part,
         Floor,
         GCode,
         SVG,
-        SLC
+        SLC,
+        Support // a mesh that is a support structure
     } // enum
 
 }
