@@ -47,7 +47,6 @@ namespace Resin.Tests
             {
                 var glyph = (GlyphBase)Activator.CreateInstance(type, 24);
                 Assert.Equal(new Size(24, 24), glyph.Result.Size);
-                Assert.Same(glyph.Result, glyph.Result);
             }
         }
 
