@@ -53,8 +53,8 @@ namespace App {
     }
 }
 
-/// <summary>Hidden characters and short strings; each number reads as its own placeholder.</summary>
+/// <summary>Hidden strings by the same numbers as ResourceKeys: a number reads as the same placeholder.</summary>
 internal static class CharLookup {
-    internal static string Get(int key) => "C" + key;
+    internal static string Get(int key) => App.ResourceKeys.Get(key);
     internal static string GetString(int key) => Get(key);
 }

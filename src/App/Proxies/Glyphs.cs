@@ -79,12 +79,6 @@ namespace App
     {
         internal static Color c2f9f171c25f7628a98ae74ba0adac64f() => Color.ForestGreen;
     }
-
-    internal sealed class PointArrayFactory
-    {
-        internal static PointF[] Create(int length) => new PointF[length];
-        internal static PointF[] c97c63b775f5c441e832b0930943bc344(int length) => new PointF[length];
-    }
 }
 
 /// <summary>The glyphs' colour with the given alpha.</summary>

@@ -61,11 +61,3 @@ namespace valvivo.fui.io2
     {
     }
 }
-
-namespace valvivo.opengl
-{
-    /// <summary>A texture, held by ReedCatalog.</summary>
-    internal sealed class FTexture
-    {
-    }
-}

@@ -3,9 +3,6 @@ using System.IO;
 
 namespace App
 {
-    /// <summary>Reports the end of a job: whether it succeeded, the answer received and a message.</summary>
-    internal delegate void CompletionCallback(bool success, byte[] result, string message);
-
     /// <summary>Reports a job's progress: a message, the value reached, the maximum and a detail.</summary>
     internal delegate void ProgressCallback(string message, int value, int maximum, string detail);
 
@@ -20,11 +17,5 @@ namespace App
         internal static bool HasValidExtension(string path) => Path.HasExtension(path);
 
         internal static bool HasValidFormat(string path) => new FileInfo(path).Length > 0;
-    }
-
-    /// <summary>A byte array slot shared by the program; null until assigned.</summary>
-    internal sealed class FernProvider
-    {
-        internal static byte[] Payload;
     }
 }
