@@ -16,7 +16,7 @@ namespace App
         private StatusStrip statusBar;
         private ToolStripProgressBar progressBar;
         private TabControl MainTabs;
-        private Panel glControl;
+        private OpenTK.GLControl glControl;
         private ToolTip toolTip;
         private OpenFileDialog openDialog;
         private SaveFileDialog saveDialog;
@@ -114,7 +114,7 @@ namespace App
             statusBar = new StatusStrip { Name = nameof(statusBar), AutoSize = false, Height = 22 };
             MainTabs = new TabControl { Name = nameof(MainTabs) };
             // The 3D canvas: a plain panel holds its place until it becomes a GL control.
-            glControl = new Panel { Name = nameof(glControl) };
+            glControl = new OpenTK.GLControl { Name = nameof(glControl) };
             toolTip = new ToolTip(components);
             // Several files can be opened at once (OpenSelectedFiles walks FileNames).
             openDialog = new OpenFileDialog { Multiselect = true };
