@@ -50,7 +50,7 @@ namespace valvivo.math
             {
                 FOctTreeNodeLocalFlat node = node_queue.Dequeue();
                 enqueues++;
-                if (node.FaceIndizesOfNode.Count!=0)
+                if (node.FaceIndizesOfNode.Count!=0 || node.AreLeafsFilled)
                 {
                     raycasts_boxes++;
 

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Drawing;
+using OpenTK;
+using valvivo.fgeometry;
+
+namespace App
+{
+    internal sealed class SharedHolder41
+    {
+        internal static List<Vector3> Invoke() => new List<Vector3>();
+    }
+
+    internal sealed partial class FaceArrayMeasure
+    {
+        internal static int GetFaceArrayLength(FFace[] faces) => faces.Length;
+    }
+
+    internal sealed partial class StaticHolder002
+    {
+        internal static FFace[] Invoke(FGeometry geometry) => geometry._faces;
+    }
+
+    internal sealed partial class Sentinel066
+    {
+        internal static Vector3 Invoke(ref Vector3 v) => v.Normalized();
+    }
+
+    internal sealed class Vector3ArrayAllocator
+    {
+        internal static Vector3[] Allocate(int length) => new Vector3[length];
+    }
+
+    internal sealed partial class SharedHolder1272
+    {
+        internal static Vector3 Invoke(Vector3 a, Vector3 b) => a + b;
+    }
+
+    internal sealed partial class Vector3Scaler
+    {
+        internal static Vector3 Invoke(float factor, Vector3 v) => factor * v;
+    }
+
+    internal sealed class InstanceHolder1287
+    {
+        internal static void Invoke(List<Vector3> list, Vector3 v) => list.Add(v);
+    }
+
+    internal sealed partial class StaticHolder123
+    {
+        internal static Vector3 Invoke(Vector3 a, Vector3 b) => a - b;
+    }
+
+    internal sealed class StaticHolder0673
+    {
+        internal static FMesh Invoke(Color color, Matrix4 transform) => new FMesh(color, transform);
+    }
+
+    internal sealed partial class StaticHolder0403
+    {
+        internal static Color Invoke(FGeometry geometry) => geometry.Color;
+    }
+
+    internal sealed partial class InstanceHolder1311
+    {
+        internal static Matrix4 Invoke(FGeometry geometry) => geometry.GetTransform();
+    }
+
+    internal sealed class MeshIndexWriter
+    {
+        internal static void Invoke(FMesh mesh, FFace[] faces) => mesh._faces = faces;
+    }
+
+    internal sealed class FFaceArrayAllocator
+    {
+        internal static FFace[] Allocate(int length) => new FFace[length];
+    }
+
+    internal sealed class InstanceHolder1209
+    {
+        internal static int Invoke(List<Vector3> list) => list.Count;
+    }
+
+    internal sealed class StaticHolder1154
+    {
+        internal static Vector3[] Invoke(List<Vector3> list) => list.ToArray();
+    }
+}

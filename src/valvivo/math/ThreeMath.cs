@@ -1,0 +1,4 @@
+// GeometryOffsetter imports this namespace; none of the names it uses lives here.
+namespace valvivo.threemath
+{
+}
