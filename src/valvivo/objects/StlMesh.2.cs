@@ -15,7 +15,7 @@ using valvivo.extentions;
 namespace valvivo.objects {
     public partial class StlMesh : FObject {
 
-        void BuildOctree() {
+        internal void BuildOctree() {
             var bbox = plateBoundingBox(false, false);
             // The box is padded by one unit on every side so triangles lying on the model's outer
             // faces still fall inside the octree bounds.

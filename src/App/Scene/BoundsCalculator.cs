@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using OpenTK;
+using valvivo.fgeometry;
+using valvivo.objects;
+
+namespace App
+{
+    /// <summary>The kinds BoundsCalculator names; its ToolMode property hides the type in expressions only.</summary>
+    internal class BoundsCalculatorKinds
+    {
+        internal enum ToolMode
+        {
+            None,
+            Select,
+            Orient,
+            Dot,
+            Hole
+        }
+
+        protected BoundsCalculatorKinds() { }
+    }
+
+    /// <summary>The render-side view of the scene: tool mode, matrices and selections, over CameraState's objects.</summary>
+    internal sealed partial class BoundsCalculator : BoundsCalculatorKinds
+    {
+        BoundsCalculator() { }
+
+        internal static Matrix4 ViewMatrix = Matrix4.Identity;
+        internal static Matrix4 ProjectionMatrix = Matrix4.Identity;
+        internal static readonly Dictionary<int, FTriangle> SelectedTriangles = new Dictionary<int, FTriangle>();
+        internal static readonly object SyncRoot = new object();
+
+        internal static new ToolMode ToolMode { get; set; }
+        internal static int MaxViewportWidth { get; set; }
+        internal static int MaxViewportHeight { get; set; }
+        internal static bool IsBusy { get => CameraState.IsBusy; set => CameraState.IsBusy = value; }
+        internal static bool ExpandShadow { get; set; }
+        internal static bool Enabled { get; set; } = true;
+        internal static bool PickRequested { get; set; }
+        internal static bool BoxSelectRequested { get; set; }
+        internal static bool SelectionStarted { get; set; }
+        internal static float Zoom { get; set; } = 1f;
+        internal static string Value { get; set; } = "";
+
+        internal static List<StlMesh> Models => CameraState.Models;
+        internal static List<FDot> Dots => CameraState.SelectedDots;
+        internal static SceneHistory History => CameraState.History;
+        internal static SceneHistory UndoStack => CameraState.History;
+        internal static SceneHistory Instance => CameraState.History;
+        internal static SceneHistory Scene => CameraState.History;
+        internal static CameraState.ViewKind ViewMode => CameraState.ViewMode;
+
+        internal static Vector3 Target { get => CameraState.Target; set => CameraState.Target = value; }
+        internal static Vector3 Up { get => CameraState.Up; set => CameraState.Up = value; }
+        internal static Vector3 UpVector { set => CameraState.Up = value; }
+        internal static Vector3 Forward => (CameraState.Target - CameraState.Eye).Normalized();
+        internal static Matrix4 View => ViewMatrix;
+        internal static Matrix4 Projection => ProjectionMatrix;
+
+        /// <summary>Lowest and highest Z of the models.</summary>
+        internal static float MinZ => CameraState.BaseHeight;
+        internal static float MaxZ => CameraState.PeakHeight;
+
+        /// <summary>Bounds around every model, or two zero corners when there is none.</summary>
+        internal static Tuple<Vector3, Vector3> Calculate()
+        {
+            if (Models.Count == 0)
+            {
+                return Tuple.Create(Vector3.Zero, Vector3.Zero);
+            }
+            var all = Models.Select(m => m.GetBounds(false, false)).ToList();
+            return Tuple.Create(
+                all.Select(b => b.Item1).Aggregate(Vector3.ComponentMin),
+                all.Select(b => b.Item2).Aggregate(Vector3.ComponentMax));
+        }
+
+        internal static void ClearSelectedTriangles()
+        {
+            foreach (FTriangle triangle in SelectedTriangles.Values)
+            {
+                triangle.Unselect();
+            }
+            SelectedTriangles.Clear();
+        }
+
+        internal static void Refresh() => CameraState.Refresh();
+    }
+}
