@@ -50,6 +50,7 @@ namespace App
         internal static SceneHistory UndoStack => CameraState.History;
         internal static SceneHistory Instance => CameraState.History;
         internal static SceneHistory Scene => CameraState.History;
+        internal static SceneSupports SupportTree { get; } = new SceneSupports();
         internal static CameraState.ViewKind ViewMode => CameraState.ViewMode;
 
         internal static Vector3 Target { get => CameraState.Target; set => CameraState.Target = value; }
@@ -74,6 +75,26 @@ namespace App
             return Tuple.Create(
                 all.Select(b => b.Item1).Aggregate(Vector3.ComponentMin),
                 all.Select(b => b.Item2).Aggregate(Vector3.ComponentMax));
+        }
+
+        /// <summary>Draws the visible models with their attached objects.</summary>
+        internal static void DrawModels()
+        {
+            foreach (StlMesh model in Models.Where(m => m.Visible))
+            {
+                model.Geometries.ForEach(g => g.Draw());
+                foreach (FAttachedObject attached in model.attached_objects.Where(a => a.Visible))
+                {
+                    attached.Geometries.ForEach(g => g.Draw());
+                }
+            }
+        }
+
+        /// <summary>One more than the highest pick id (geometry id) in the scene.</summary>
+        internal static uint GetPickIdLimit()
+        {
+            var ids = Models.SelectMany(m => m.Geometries.Concat(m.attached_objects.SelectMany(a => a.Geometries))).Select(g => g.Id);
+            return (uint)(ids.DefaultIfEmpty(0).Max() + 1);
         }
 
         internal static void ClearSelectedTriangles()

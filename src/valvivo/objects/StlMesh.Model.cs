@@ -39,6 +39,7 @@ namespace valvivo.objects
         public List<FAttachedObject> Attachments => attached_objects;
         public List<FGeometry> Meshes => _geometry;
         public List<FGeometry> Components => _geometry;
+        public FGeometry Mesh => _geometry.FirstOrDefault();
 
         /// <summary>The height of the model's lowest point above the platform.</summary>
         public float min_z => GetBounds(false, false).Item1.Z;
