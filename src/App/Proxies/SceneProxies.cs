@@ -109,3 +109,109 @@ namespace App
         internal static Exception Invoke() => new NotImplementedException();
     }
 }
+
+namespace App
+{
+    using System.Collections;
+    using System.Linq;
+    using valvivo.flanguage;
+
+    /// <summary>Shows a dialog.</summary>
+    internal sealed partial class SharedHolder003
+    {
+        internal static DialogResult Invoke(Form dialog) => dialog.ShowDialog();
+    }
+
+    /// <summary>Shows a message box.</summary>
+    internal sealed partial class SingletonHolder127
+    {
+        internal static DialogResult Call(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+    }
+
+    /// <summary>Sets a vector's three parts.</summary>
+    internal sealed partial class SingletonHolder020
+    {
+        internal static void Call(ref Vector3 vector, float x, float y, float z) => vector = new Vector3(x, y, z);
+    }
+
+    /// <summary>Whether the scene has models, or selected ones.</summary>
+    internal sealed class ModelQuery
+    {
+        internal static bool HasAny(bool selectedOnly) => selectedOnly ? CameraState.Models.Any(m => m.Selected) : CameraState.Models.Count > 0;
+    }
+
+    internal sealed class CountHolder
+    {
+        internal static int Invoke(List<StlMesh> models) => models.Count;
+    }
+
+    /// <summary>The text of the warning that no model can be moved.</summary>
+    internal sealed class InstanceHolder79
+    {
+        internal static string Call() => FLang.MoveToHeightAbovePlatform;
+    }
+
+    internal sealed class TextHolder
+    {
+        internal static string Call() => FLang.Warning;
+    }
+
+    /// <summary>A new list of changes for one history step.</summary>
+    internal sealed class QueueHolder
+    {
+        internal static List<ILifecycleHandler> Call() => new List<ILifecycleHandler>();
+    }
+
+    internal sealed partial class StaticHolder1193
+    {
+        internal static IEnumerator<StlMesh> Invoke(IEnumerable<StlMesh> models) => models.GetEnumerator();
+    }
+
+    internal sealed partial class InstanceHolder0089
+    {
+        internal static bool Invoke(IEnumerator enumerator) => enumerator.MoveNext();
+    }
+
+    internal sealed partial class Fathom
+    {
+        internal static StlMesh Invoke(IEnumerator<StlMesh> enumerator) => enumerator.Current;
+    }
+
+    internal sealed class InstanceHolder0376
+    {
+        internal static void Invoke(List<ILifecycleHandler> changes, ILifecycleHandler change) => changes.Add(change);
+    }
+
+    internal sealed partial class StaticHolder082
+    {
+        internal static void Invoke(IDisposable item) => item.Dispose();
+    }
+
+    /// <summary>Repaints a control.</summary>
+    internal sealed partial class InstanceHolder0788
+    {
+        internal static void Invoke(Control control) => control.Invalidate();
+    }
+
+    /// <summary>The larger of two numbers.</summary>
+    internal sealed partial class OliveCatalog
+    {
+        internal static float Call(float a, float b) => Math.Max(a, b);
+    }
+
+    internal sealed class TriangleFactory
+    {
+        internal static FThickTriangle Call(Color color, Vector3 v1, Vector3 v2, Vector3 v3, float thickness, bool transparent, bool wireframe) => new FThickTriangle(color, v1, v2, v3, thickness, transparent, wireframe);
+    }
+
+    /// <summary>Adds a geometry to a model's list.</summary>
+    internal sealed partial class FaceLookup
+    {
+        internal static void Invoke(List<FGeometry> geometries, FGeometry geometry) => geometries.Add(geometry);
+    }
+
+    internal sealed partial class SingletonHolder0154
+    {
+        internal static Color Invoke(UserSettings settings) => settings.SupportBodyColor;
+    }
+}

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using valvivo.objects;
 
 namespace App
@@ -14,14 +13,5 @@ namespace App
         internal void AddTreeLikeObjects(ILifecycleHandler change, bool refresh) => CameraState.History.Execute(change, refresh);
 
         internal void Invalidate() => CameraState.Redraw();
-    }
-
-    public sealed partial class MainForm : Form
-    {
-        readonly SceneView m_fSceneView = new SceneView();
-
-        private void UndoLastSupport() => CameraState.History.Undo();
-
-        private void RedoLastSupport() => CameraState.History.Redo();
     }
 }
