@@ -85,3 +85,50 @@ namespace App
         internal static Vector3[] Invoke(List<Vector3> list) => list.ToArray();
     }
 }
+
+namespace App
+{
+    // The area and volume part of FGeometry.cs.
+
+    internal sealed partial class LinkResolver
+    {
+        internal static Vector3[] Invoke(FGeometry geometry) => geometry._vertices;
+    }
+
+    internal sealed class Vector3ArrayLengthReader
+    {
+        internal static int GetLength(Vector3[] array) => array.Length;
+    }
+
+    /// <summary>The check that keeps degenerate faces out of the sums: their normals are NaN.</summary>
+    internal sealed class Holder81
+    {
+        internal static bool Invoke(float value) => float.IsNaN(value);
+    }
+
+    internal sealed class ServiceHolder72
+    {
+        internal static void Invoke(FGeometry geometry, float area) => geometry.area = area;
+    }
+
+    internal sealed class CursorSlot
+    {
+        internal static float Invoke(FGeometry geometry) => geometry.area;
+    }
+
+    internal sealed class InstanceHolder016
+    {
+        internal static void Invoke(FGeometry geometry, float volume) => geometry.volume = volume;
+    }
+
+    internal sealed class PineRegistry
+    {
+        internal static float Invoke(FGeometry geometry) => geometry.volume;
+    }
+
+    internal sealed partial class BitmapFactory
+    {
+        /// <summary>The triangle's area, signed by whether the normal agrees with its winding.</summary>
+        internal static float TriangleArea(Vector3 a, Vector3 b, Vector3 c, Vector3 normal) => Vector3.Dot(normal, Vector3.Cross(b - a, c - a)) / 2f;
+    }
+}

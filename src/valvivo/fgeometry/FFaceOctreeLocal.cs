@@ -47,21 +47,7 @@ namespace valvivo.fgeometry
         public float ray_intersection_problem2(FRay ray)
         {
             Vector3[] v = parent_g.GetFaceVertices(fi);
-            Vector3 e1 = v[1] - v[0], e2 = v[2] - v[0];
-            Vector3 p = Vector3.Cross(ray.Direction, e2);
-            float det = Vector3.Dot(e1, p);
-            if (Math.Abs(det) < 1e-12f)
-                return -1f;
-            Vector3 s = ray.Origin - v[0];
-            float u = Vector3.Dot(s, p) / det;
-            if (u < 0f || u > 1f)
-                return -1f;
-            Vector3 q = Vector3.Cross(s, e1);
-            float w = Vector3.Dot(ray.Direction, q) / det;
-            if (w < 0f || u + w > 1f)
-                return -1f;
-            float t = Vector3.Dot(e2, q) / det;
-            return t > 0f ? t : -1f;
+            return FIntersect.RayTriangle(ray.Origin, ray.Direction, v[0], v[1], v[2]);
         }
 
         /// <summary>Tests the local ray and, on a hit, records where.</summary>

@@ -21,6 +21,57 @@ namespace valvivo.fgeometry
             float t = Vector3.Dot(point - ray.Origin, normal) / Vector3.Dot(ray.Direction, normal);
             return ray.PointAtT(t);
         }
+
+        /// <summary>
+        /// How many direction lengths from origin the line crosses triangle abc, from either side;
+        /// -1 when it misses or the crossing lies behind the origin.
+        /// </summary>
+        public static float RayTriangle(Vector3 origin, Vector3 direction, Vector3 a, Vector3 b, Vector3 c)
+        {
+            Vector3 e1 = b - a, e2 = c - a;
+            Vector3 p = Vector3.Cross(direction, e2);
+            float det = Vector3.Dot(e1, p);
+            if (Math.Abs(det) < 1e-12f)
+                return -1f;
+            Vector3 s = origin - a;
+            float u = Vector3.Dot(s, p) / det;
+            if (u < 0f || u > 1f)
+                return -1f;
+            Vector3 q = Vector3.Cross(s, e1);
+            float w = Vector3.Dot(direction, q) / det;
+            if (w < 0f || u + w > 1f)
+                return -1f;
+            float t = Vector3.Dot(e2, q) / det;
+            return t > 0f ? t : -1f;
+        }
+    }
+
+    /// <summary>Crossings of two faces.</summary>
+    public static class FaceCollision
+    {
+        /// <summary>
+        /// Whether an edge of either face passes through the other, and the line between the first
+        /// and last such crossing. Faces lying flat on each other are not found.
+        /// </summary>
+        public static Tuple<bool, FLine> CollisionWithFace(Vector3[] verticesA, FFace faceA, Vector3[] verticesB, FFace faceB)
+        {
+            Vector3[] a = { verticesA[faceA.vertices[0]], verticesA[faceA.vertices[1]], verticesA[faceA.vertices[2]] };
+            Vector3[] b = { verticesB[faceB.vertices[0]], verticesB[faceB.vertices[1]], verticesB[faceB.vertices[2]] };
+            var points = new List<Vector3>();
+            foreach (var pair in new[] { Tuple.Create(a, b), Tuple.Create(b, a) })
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    Vector3 from = pair.Item1[i], edge = pair.Item1[(i + 1) % 3] - from;
+                    float t = FIntersect.RayTriangle(from, edge, pair.Item2[0], pair.Item2[1], pair.Item2[2]);
+                    if (t > 0f && t <= 1f)
+                        points.Add(from + t * edge);
+                }
+            }
+            if (points.Count == 0)
+                return Tuple.Create(false, (FLine)null);
+            return Tuple.Create(true, new FLine(points[0], points[points.Count - 1], System.Drawing.Color.Empty, null, 1f, false, false));
+        }
     }
 
     /// <summary>Transform matrices, for OpenTK's row vectors (a point times the matrix); angles in degrees.</summary>
