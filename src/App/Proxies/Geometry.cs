@@ -125,10 +125,10 @@ namespace App
     {
         internal static float Invoke(FGeometry geometry) => geometry.volume;
     }
+}
 
-    internal sealed partial class BitmapFactory
-    {
-        /// <summary>The triangle's area, signed by whether the normal agrees with its winding.</summary>
-        internal static float TriangleArea(Vector3 a, Vector3 b, Vector3 c, Vector3 normal) => Vector3.Dot(normal, Vector3.Cross(b - a, c - a)) / 2f;
-    }
+internal static partial class BitmapFactory
+{
+    /// <summary>The triangle's area, signed by whether the normal agrees with its winding.</summary>
+    internal static float TriangleArea(Vector3 a, Vector3 b, Vector3 c, Vector3 normal) => Vector3.Dot(normal, Vector3.Cross(b - a, c - a)) / 2f;
 }
