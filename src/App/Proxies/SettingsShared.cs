@@ -1,0 +1,28 @@
+namespace App
+{
+    /// <summary>Two switches read when an old print profile is built: both on adds lift and retract times to the layer time.</summary>
+    internal sealed class RelayFlags
+    {
+        internal static bool FirstFlag;
+        internal static bool SecondFlag;
+    }
+
+    /// <summary>The scene state; the settings code reads only its text value.</summary>
+    internal sealed partial class BoundsCalculator
+    {
+        internal static string Value;
+    }
+
+    // Stands in for Generic.cs's FernProvider until Generic.cs joins the build (issue 3); delete it then.
+    sealed class FernProvider
+    {
+        internal static System.Byte[] Payload;
+    }
+}
+
+// Namespaces that FSettings.cs imports and that hold no type yet.
+namespace valvivo.files { }
+namespace valvivo.objects.geometry { }
+namespace valvivo.ui { }
+namespace valvivo.tools { }
+namespace valvivo.UI { }
