@@ -927,12 +927,6 @@ namespace App
         internal static void Apply(List<MachineExportFile> list, MachineExportFile item) => list.Add(item);
     }
 
-    /// <summary>Object arrays.</summary>
-    internal sealed partial class ObjectArrayFactory
-    {
-        internal static object[] CreateArray(int length) => new object[length];
-    }
-
     /// <summary>Saves a picture.</summary>
     internal sealed class Rambutan
     {
@@ -1018,11 +1012,5 @@ namespace App
     internal sealed class StaticHolder86
     {
         internal static MemoryStream Call() => new MemoryStream();
-    }
-
-    /// <summary>String arrays.</summary>
-    internal sealed partial class StringArrayFactory
-    {
-        internal static string[] CreateStringArray(int length) => new string[length];
     }
 }

@@ -12,12 +12,6 @@ namespace App
     {
         internal static string Value;
     }
-
-    // Stands in for Generic.cs's FernProvider until Generic.cs joins the build (issue 3); delete it then.
-    sealed class FernProvider
-    {
-        internal static System.Byte[] Payload;
-    }
 }
 
 // Namespaces that FSettings.cs imports and that hold no type yet.

@@ -42,7 +42,6 @@ namespace App
         internal static bool BoxSelectRequested { get; set; }
         internal static bool SelectionStarted { get; set; }
         internal static float Zoom { get; set; } = 1f;
-        internal static string Value { get; set; } = "";
 
         internal static List<StlMesh> Models => CameraState.Models;
         internal static List<FDot> Dots => CameraState.SelectedDots;
