@@ -149,6 +149,24 @@ namespace Resin.Tests
         }
 
         [Fact]
+        public void ALoadedMeshStaysWhereItsCornersAreAndGetsAnOctree()
+        {
+            var model = new StlMesh("loaded");
+            Vector3 a = new Vector3(1, 2, 3), b = a + Vector3.UnitX * 4, c = a + Vector3.UnitY * 4, d = a + Vector3.UnitZ * 4;
+            model.initBuffersAsync(new[] { a, c, b, a, b, d, a, d, c, b, c, d });
+            for (int i = 0; i < 200 && !model.IsLoaded; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(model.IsLoaded);
+            Near(a, model.GetBounds(false, false).Item1);
+            Near(new Vector3(5, 6, 7), model.GetBounds(false, false).Item2);
+            model.Prepare();
+            Assert.NotNull(model.Octree);
+            Assert.Equal(4, model.stl_triangles.Count);
+        }
+
+        [Fact]
         public void ANewStepDropsWhatWasUndoneAndAnEmptyHistoryRefuses()
         {
             StlMesh model = Box(0, 0, 0, 10, 10, 5);

@@ -57,7 +57,9 @@ internal sealed class CameraState : CameraStateKinds
 
     internal static float CursorHeight { get; set; }
     internal static float CursorScale { get; set; }
-    internal static float PanScale { get; set; } = 0.1f;
+
+    /// <summary>World units per pixel at the target's distance.</summary>
+    internal static float PanScale => (Eye - Target).Length / Math.Max(1, BoundsCalculator.MaxViewportHeight);
 
     /// <summary>Lowest and highest Z of the visible models.</summary>
     internal static float BaseHeight => Models.Count == 0 ? 0f : Models.Min(m => m.GetBounds(false, false).Item1.Z);
