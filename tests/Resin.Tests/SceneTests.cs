@@ -126,6 +126,25 @@ namespace Resin.Tests
         }
 
         [Fact]
+        public void PickingSelectsTheModelOrAttachmentByItsGeometryAndTogglesIt()
+        {
+            StlMesh model = Box(0, 0, 0, 10, 10, 5);
+            FAttachedObject support = Support(model, "s", Vector3.Zero);
+            using (var form = new MainForm(null))
+            {
+                uint id = (uint)support.Geometries[0].Id;
+                Assert.Same(support, form.SelectObjectByPickId(id, false));
+                Assert.True(support.Selected);
+                form.SelectObjectByPickId(id, true);
+                Assert.False(support.Selected);
+                Assert.Null(form.SelectObjectByPickId(BoundsCalculator.GetPickIdLimit(), false));
+                form.SelectObjectByPickId((uint)model.Geometries[0].Id, false);
+                form.DeselectAll(false);
+                Assert.False(model.Selected);
+            }
+        }
+
+        [Fact]
         public void UndoThenRedoRestoresTheScene()
         {
             StlMesh model = Box(0, 0, 0, 10, 10, 5);

@@ -214,4 +214,30 @@ namespace App
     {
         internal static Color Invoke(UserSettings settings) => settings.SupportBodyColor;
     }
+
+    /// <summary>A new list of picked objects.</summary>
+    internal sealed class SingletonHolder0785
+    {
+        internal static List<FObject> Call() => new List<FObject>();
+    }
+
+    internal sealed class LayerTable
+    {
+        internal static void Invoke(List<FObject> objects, FObject item) => objects.Add(item);
+    }
+
+    internal sealed class StlAsCaster
+    {
+        internal static StlMesh AsStl(FObject item) => item as StlMesh;
+    }
+
+    internal sealed class StlCaster
+    {
+        internal static StlMesh ToStl(FObject item) => (StlMesh)item;
+    }
+
+    internal sealed class AttachedObjectAsCaster
+    {
+        internal static FAttachedObject AsAttachedObject(FObject item) => item as FAttachedObject;
+    }
 }

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using valvivo.objects;
 
 namespace App
 {
@@ -29,5 +32,55 @@ namespace App
         internal void SetProgressVisible(bool visible) => progressBar.Visible = visible;
 
         internal void RedrawView() => glControl.Invalidate();
+
+        /// <summary>The model or attached object with the pick id, selected (or its selection flipped); null when none has it.</summary>
+        internal FObject SelectObjectByPickId(uint pickId, bool toggle)
+        {
+            FObject picked = CameraState.Models.FirstOrDefault(m => m.ContainsPickId(pickId));
+            picked = picked ?? CameraState.Models.SelectMany(m => m.attached_objects).FirstOrDefault(a => a.ContainsPickId(pickId));
+            if (picked != null)
+            {
+                picked.Selected = !toggle || !picked.Selected;
+                RedrawView();
+            }
+            return picked;
+        }
+
+        /// <summary>Clears the models' selection, and the attached objects' too when asked.</summary>
+        internal void DeselectAll(bool attachedToo)
+        {
+            foreach (StlMesh model in CameraState.Models)
+            {
+                model.Selected = false;
+                if (attachedToo)
+                {
+                    model.attached_objects.ForEach(a => a.Selected = false);
+                }
+            }
+        }
+
+        internal void UpdateSelectionView() => RedrawView();
+
+        /// <summary>Shows the objects' names, visibility and kind for editing on the properties tab.</summary>
+        internal void EditObjects(List<FObject> objects)
+        {
+            objectPropertiesHost.Panel2.Controls.Clear();
+            objectPropertiesHost.Panel2.Controls.Add(new PropertyGrid { SelectedObjects = objects.ToArray(), Dock = DockStyle.Fill });
+        }
+
+        /// <summary>Draws the scene again whenever it changes.</summary>
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            CameraState.SceneChanged += OnSceneChanged;
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            CameraState.SceneChanged -= OnSceneChanged;
+            base.OnHandleDestroyed(e);
+        }
+
+        void OnSceneChanged(object sender, System.EventArgs e) => RedrawView();
     }
 }
