@@ -10,13 +10,24 @@ namespace App
     /// <summary>The kinds BoundsCalculator names; its ToolMode property hides the type in expressions only.</summary>
     internal class BoundsCalculatorKinds
     {
-        internal enum ToolMode
+        /// <summary>
+        /// The tool a click in the scene uses, by number (0 is none). A value type with None as an
+        /// instance member, so BoundsCalculator.ToolMode.None reads through the property as well.
+        /// </summary>
+        internal struct ToolMode
         {
-            None,
-            Select,
-            Orient,
-            Dot,
-            Hole
+            readonly int value;
+
+            ToolMode(int value)
+            {
+                this.value = value;
+            }
+
+            internal ToolMode None => default(ToolMode);
+
+            public static explicit operator int(ToolMode mode) => mode.value;
+
+            public static explicit operator ToolMode(int value) => new ToolMode(value);
         }
 
         protected BoundsCalculatorKinds() { }

@@ -21,6 +21,13 @@ namespace App
             RedrawView();
         }
 
+        /// <summary>Switches the tool a click in the scene uses.</summary>
+        internal void SetToolMode(BoundsCalculator.ToolMode mode)
+        {
+            BoundsCalculator.ToolMode = mode;
+            RedrawView();
+        }
+
         /// <summary>Lets the user work the menus, toolbar and tabs, or not while a job runs.</summary>
         internal void EnableControls(bool enabled)
         {

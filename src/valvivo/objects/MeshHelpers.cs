@@ -11,7 +11,7 @@ namespace Ver4
     }
 }
 
-namespace valvivo.util
+namespace valvivo.objects
 {
     /// <summary>Options by name, such as "Misc.InvertStl"; one that was never set reads 0.</summary>
     internal static class Settings
@@ -20,7 +20,10 @@ namespace valvivo.util
 
         internal static int GetInt(string name) => Values.TryGetValue(name, out int value) ? value : 0;
     }
+}
 
+namespace valvivo.util
+{
     /// <summary>The progress window of a long mesh job; null while none is open.</summary>
     internal sealed class ProgressView : System.Windows.Forms.Form
     {
