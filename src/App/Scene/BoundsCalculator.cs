@@ -10,10 +10,7 @@ namespace App
     /// <summary>The kinds BoundsCalculator names; its ToolMode property hides the type in expressions only.</summary>
     internal class BoundsCalculatorKinds
     {
-        /// <summary>
-        /// The tool a click in the scene uses, by number (0 is none). A value type with None as an
-        /// instance member, so BoundsCalculator.ToolMode.None reads through the property as well.
-        /// </summary>
+        /// <summary>The tool a click uses, by number (0 none); None is an instance member so it also reads through the property.</summary>
         internal struct ToolMode
         {
             readonly int value;
