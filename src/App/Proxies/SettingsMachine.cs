@@ -927,8 +927,6 @@ namespace App
         internal static void Apply(List<MachineExportFile> list, MachineExportFile item) => list.Add(item);
     }
 
-    /// <summary>Object arrays.</summary>
-
     /// <summary>Saves a picture.</summary>
     internal sealed class Rambutan
     {
@@ -1015,6 +1013,4 @@ namespace App
     {
         internal static MemoryStream Call() => new MemoryStream();
     }
-
-    /// <summary>String arrays.</summary>
 }

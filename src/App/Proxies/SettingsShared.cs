@@ -12,7 +12,6 @@ namespace App
     {
         internal static string Value;
     }
-
 }
 
 // Namespaces that FSettings.cs imports and that hold no type yet.
