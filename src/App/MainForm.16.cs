@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using OpenTK.Input;
-using geometry3;
 using Clipboard = System.Windows.Forms.Clipboard;
 using Color = System.Drawing.Color;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
@@ -31,7 +30,7 @@ namespace App
                 ImageScalingSetter.Invoke(toolStripItem, (System.Windows.Forms.ToolStripItemImageScaling)ConstantTable.Get(16704));
             }
 
-            embeddedControl.InitializeComponent();
+            embeddedControl.InitializePicture();
             Kestrel.Invoke(toolItem01, InstanceHolderSeventyEight.Invoke(toolItem02));
             Kestrel.Invoke(toolItem03, InstanceHolderSeventyEight.Invoke(toolItem04));
             SingletonHolder1045.Invoke(toolItem05, InstanceHolder12111.Get());

@@ -35,6 +35,8 @@ namespace App
         private PictureBox StatusBox, BannerBox, IconBox, ThumbnailBox, FooterImage, SidebarImage, HeaderImage,
             PreviewBox, LegendBox;
         private Button ActionButton;
+        /// <summary>The titled panel on the image page; its close picture takes it off the page.</summary>
+        private PreviewPanel2 embeddedControl;
 
         private ComboBox structureTypeCombo, samplingCombo, placementCombo, cbSupportSet;
         private Panel detailPanel, summaryPanel, stepPanel, renderView;
@@ -88,6 +90,7 @@ namespace App
         {
             pendingFiles = args != null && args.Length > 0 ? new List<string>(args) : null;
             InitializeControls();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
@@ -475,8 +478,9 @@ namespace App
             LegendBox = new PictureBox { Name = nameof(LegendBox) };
             ActionButton = new Button { Name = nameof(ActionButton) };
             TabPage imagePage = NewPage(2072);
+            embeddedControl = new PreviewPanel2(new UserControl(), string.Empty, imagePage) { Name = nameof(embeddedControl) };
             Stack(imagePage, HeaderImage, BannerBox, IconBox, ThumbnailBox, PreviewBox, LegendBox, StatusBox, SidebarImage,
-                FooterImage, ActionButton);
+                FooterImage, ActionButton, embeddedControl);
 
             toolItem05 = new PictureBox { Name = nameof(toolItem05) };
             toolItem06 = new PictureBox { Name = nameof(toolItem06) };
@@ -522,6 +526,14 @@ namespace App
             Controls.Add(statusBar);
             Name = nameof(MainForm);
             ClientSize = new Size(1280, 800);
+        }
+
+        /// <summary>
+        /// Ends the set-up that InitializeControls began, once InitializeComponent (MainForm.16) has put
+        /// the pictures on: the layout, suspended until then, runs once.
+        /// </summary>
+        private void FinishInitialization()
+        {
             ResumeLayout(false);
             PerformLayout();
         }
