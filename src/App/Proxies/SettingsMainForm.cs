@@ -5,6 +5,12 @@ namespace App
 {
     public sealed partial class MainForm : Form
     {
+        /// <summary>The chosen machine; the rest of the program reads it as the current machine.</summary>
+        private Machine selectedmachine { get => Config.Instance; set => Config.Instance = value; }
+
+        /// <summary>The chosen print profile; the rest of the program reads it as the current profile.</summary>
+        private PrintProfile selectedprintprofile { get => Config.PrintProfile; set => Config.PrintProfile = value; }
+
         /// <summary>Copies a support profile's sizes into the current machine's support settings, which the generator clones.</summary>
         internal static void ApplySupportProfile(SupportProfile profile)
         {
