@@ -31,6 +31,7 @@ namespace App
             SideViewMenuItem, ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem, FlatShadingMenuItem;
         private ToolStripDropDownButton ViewModeDropDown;
         private ToolStripMenuItem ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem;
+        private ToolStripMenuItem TopViewMenuItem, BottomViewMenuItem, LeftViewMenuItem, GridMenuItem;
 
         private PictureBox StatusBox, BannerBox, IconBox, ThumbnailBox, FooterImage, SidebarImage, HeaderImage,
             PreviewBox, LegendBox;
@@ -127,24 +128,51 @@ namespace App
 
             // View and shading items: the tool strip buttons and their View menu twins.
             BackViewButton = new ToolStripButton { Name = nameof(BackViewButton) };
+            BackViewButton.Click += OnBackViewClick;
             FrontViewButton = new ToolStripButton { Name = nameof(FrontViewButton) };
+            FrontViewButton.Click += OnCameraStepClick;
             PerspectiveButton = new ToolStripButton { Name = nameof(PerspectiveButton) };
+            PerspectiveButton.Click += OnPerspectiveViewClick;
             RightViewButton = new ToolStripButton { Name = nameof(RightViewButton) };
+            RightViewButton.Click += OnRightViewClick;
             SideViewButton = new ToolStripButton { Name = nameof(SideViewButton) };
+            SideViewButton.Click += OnSideViewClick;
             BackViewMenuItem = new ToolStripMenuItem { Name = nameof(BackViewMenuItem) };
+            BackViewMenuItem.Click += OnBackViewMenuClick;
             FrontViewMenuItem = new ToolStripMenuItem { Name = nameof(FrontViewMenuItem) };
+            FrontViewMenuItem.Click += OnCameraStepAltClick;
             PerspectiveMenuItem = new ToolStripMenuItem { Name = nameof(PerspectiveMenuItem) };
+            PerspectiveMenuItem.Click += OnPerspectiveMenuClick;
             RightViewMenuItem = new ToolStripMenuItem { Name = nameof(RightViewMenuItem) };
+            RightViewMenuItem.Click += OnRightViewMenuClick;
             SideViewMenuItem = new ToolStripMenuItem { Name = nameof(SideViewMenuItem) };
+            SideViewMenuItem.Click += OnSideViewMenuClick;
             ShowGridMenuItem = new ToolStripMenuItem { Name = nameof(ShowGridMenuItem) };
+            ShowGridMenuItem.Click += OnShadedMenuClick;
             WireframeOverlayMenuItem = new ToolStripMenuItem { Name = nameof(WireframeOverlayMenuItem) };
+            WireframeOverlayMenuItem.Click += OnWireframeMenuClick;
             SmoothShadingMenuItem = new ToolStripMenuItem { Name = nameof(SmoothShadingMenuItem) };
+            SmoothShadingMenuItem.Click += OnSmoothMenuClick;
             FlatShadingMenuItem = new ToolStripMenuItem { Name = nameof(FlatShadingMenuItem) };
+            FlatShadingMenuItem.Click += OnFlatMenuClick;
             ShadedMenuItem = new ToolStripMenuItem { Name = nameof(ShadedMenuItem) };
+            ShadedMenuItem.Click += OnShadedModeClick;
             WireframeMenuItem = new ToolStripMenuItem { Name = nameof(WireframeMenuItem) };
+            WireframeMenuItem.Click += OnWireframeModeClick;
             SmoothMenuItem = new ToolStripMenuItem { Name = nameof(SmoothMenuItem) };
+            SmoothMenuItem.Click += OnSmoothModeClick;
             FlatMenuItem = new ToolStripMenuItem { Name = nameof(FlatMenuItem) };
+            FlatMenuItem.Click += OnFlatModeClick;
             ViewModeDropDown = new ToolStripDropDownButton { Name = nameof(ViewModeDropDown) };
+            // The top, bottom and left views and the grid have handlers but no item of their own here.
+            TopViewMenuItem = new ToolStripMenuItem { Name = nameof(TopViewMenuItem), Text = valvivo.flanguage.FLang.TopView };
+            TopViewMenuItem.Click += OnTopMenuClick;
+            BottomViewMenuItem = new ToolStripMenuItem { Name = nameof(BottomViewMenuItem), Text = valvivo.flanguage.FLang.BottomView };
+            BottomViewMenuItem.Click += OnBottomMenuClick;
+            LeftViewMenuItem = new ToolStripMenuItem { Name = nameof(LeftViewMenuItem), Text = valvivo.flanguage.FLang.LeftView };
+            LeftViewMenuItem.Click += OnSideViewItemClick;
+            GridMenuItem = new ToolStripMenuItem { Name = nameof(GridMenuItem), Checked = true, Image = new GridTileRenderer(Pictures.Side).Result };
+            GridMenuItem.Click += OnGridMenuClick;
             ViewModeDropDown.DropDownItems.AddRange(new ToolStripItem[] { ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem });
             machineComboBox = new ToolStripComboBox { Name = nameof(machineComboBox) };
             profileComboBox = new ToolStripComboBox { Name = nameof(profileComboBox) };
@@ -375,8 +403,8 @@ namespace App
             viewMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
                 FrontViewMenuItem, BackViewMenuItem, SideViewMenuItem, RightViewMenuItem, PerspectiveMenuItem,
-                new ToolStripSeparator(), ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem,
-                FlatShadingMenuItem
+                TopViewMenuItem, BottomViewMenuItem, LeftViewMenuItem, GridMenuItem, new ToolStripSeparator(),
+                ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem, FlatShadingMenuItem
             });
             var toolsMenu = new ToolStripMenuItem { Name = "toolsMenu" };
             toolsMenu.DropDownItems.AddRange(new ToolStripItem[]

@@ -48,7 +48,8 @@ namespace App
         internal static bool Enabled { get; set; } = true;
         internal static bool PickRequested { get; set; }
         internal static bool BoxSelectRequested { get; set; }
-        internal static bool SelectionStarted { get; set; }
+        /// <summary>The click that starts a selection is the pick request the next frame handles.</summary>
+        internal static bool SelectionStarted { get => PickRequested; set => PickRequested = value; }
         internal static float Zoom { get; set; } = 1f;
 
         internal static List<StlMesh> Models => CameraState.Models;
@@ -63,7 +64,8 @@ namespace App
         internal static Vector3 Target { get => CameraState.Target; set => CameraState.Target = value; }
         internal static Vector3 Up { get => CameraState.Up; set => CameraState.Up = value; }
         internal static Vector3 UpVector { set => CameraState.Up = value; }
-        internal static Vector3 Forward => (CameraState.Target - CameraState.Eye).Normalized();
+        /// <summary>The point the camera looks at, under the name the mouse code stores it by.</summary>
+        internal static Vector3 Forward => CameraState.Target;
         internal static Matrix4 View => ViewMatrix;
         internal static Matrix4 Projection => ProjectionMatrix;
 

@@ -182,7 +182,7 @@ namespace valvivo.fgeometry
                 Rebuild(0, 0, true);
             GL.PushMatrix();
             GL.MultMatrix(ref transform);
-            GL.Color4(Color);
+            GL.Color4(DrawColor);
             GL.Begin(PrimitiveType.Triangles);
             for (int i = 0; i < Positions.Length; i++)
             {
