@@ -144,7 +144,7 @@ namespace App {
 				// Past 50,000,000 bytes, the file is refused only when both checks below hold.
 				// Otherwise it goes on to the 10,000,000-byte prompt.
 				if (fileInfo.Length > 50000000) {
-					if (StaticHolder096.Get() == DialogResult.Cancel) {
+					if ((int)StaticHolder096.Get() == (int)DialogResult.Cancel) {
 						if (SingletonHolder138.Get()) {
 							DialogResult sizeLimitResult = MessageBox.Show(string.Concat(new object[] { Xanthium.Get(), ResourceKeys.GetString(1744), fileInfo.Length, ResourceKeys.GetString(2450) }), SizeLimitCaption.Get(), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
 							return;

@@ -32,6 +32,10 @@ namespace App
         private ToolStripDropDownButton ViewModeDropDown;
         private ToolStripMenuItem ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem;
         private ToolStripMenuItem TopViewMenuItem, BottomViewMenuItem, LeftViewMenuItem, GridMenuItem;
+        /// <summary>The file commands, which have handlers but no item of their own here, and the status text.</summary>
+        private ToolStripMenuItem fileMenu;
+        private ToolStripButton newButton, openButton, saveButton, exportMeshButton;
+        private ToolStripStatusLabel statusText;
 
         private PictureBox StatusBox, BannerBox, IconBox, ThumbnailBox, FooterImage, SidebarImage, HeaderImage,
             PreviewBox, LegendBox;
@@ -123,7 +127,11 @@ namespace App
             // Several files can be opened at once (OpenSelectedFiles walks FileNames).
             openDialog = new OpenFileDialog { Multiselect = true };
             saveDialog = new SaveFileDialog();
-            loadWorker = new BackgroundWorker();
+            saveDialog.FileOk += OnSaveDialogFileOk;
+            loadWorker = new BackgroundWorker { WorkerReportsProgress = true };
+            loadWorker.DoWork += OnLoadWorkerDoWork;
+            loadWorker.ProgressChanged += OnLoadWorkerProgressChanged;
+            loadWorker.RunWorkerCompleted += OnLoadWorkerCompleted;
             SuspendLayout();
 
             // View and shading items: the tool strip buttons and their View menu twins.
@@ -175,7 +183,25 @@ namespace App
             GridMenuItem.Click += OnGridMenuClick;
             ViewModeDropDown.DropDownItems.AddRange(new ToolStripItem[] { ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem });
             machineComboBox = new ToolStripComboBox { Name = nameof(machineComboBox) };
+            machineComboBox.SelectedIndexChanged += OnMachineSelected;
             profileComboBox = new ToolStripComboBox { Name = nameof(profileComboBox) };
+            profileComboBox.SelectedIndexChanged += OnProfileSelected;
+            fileMenu = new ToolStripMenuItem { Name = nameof(fileMenu), Text = valvivo.flanguage.FLang.File };
+            fileMenu.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                new ToolStripMenuItem(valvivo.flanguage.FLang.NewFile, null, HandleCancelRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.OpenFile, null, HandleClearRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.ImportFile, null, HandleRefreshRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.ImportFileSpecial, null, LoadSettings),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.Save, null, HandleSaveRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.SaveAs, null, HandleExportRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.ExportAsStl, null, HandleResetRequest),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.Export, null, HandleRunRequest)
+            });
+            newButton = new ToolStripButton(valvivo.flanguage.FLang.NewFile, null, HandleCancelRequestAlt) { Name = nameof(newButton) };
+            openButton = new ToolStripButton(valvivo.flanguage.FLang.OpenFile, null, HandleClearRequestAlt) { Name = nameof(openButton) };
+            saveButton = new ToolStripButton(valvivo.flanguage.FLang.Save, null, HandleSaveRequestAlt) { Name = nameof(saveButton) };
+            exportMeshButton = new ToolStripButton(valvivo.flanguage.FLang.Export, null, HandleRunRequestAlt) { Name = nameof(exportMeshButton) };
             exportButton = new ToolStripButton { Name = nameof(exportButton) };
             // Shown in the export button's place while an export runs.
             cancelExportButton = new ToolStripButton { Name = nameof(cancelExportButton), Visible = false };
@@ -434,11 +460,12 @@ namespace App
                 settingControl36, settingControl37, settingControl38, settingControl39, settingControl40,
                 settingControl41, settingControl42, settingControl43
             });
-            mainMenu.Items.AddRange(new ToolStripItem[] { viewMenu, toolsMenu, supportMenu });
+            mainMenu.Items.AddRange(new ToolStripItem[] { fileMenu, viewMenu, toolsMenu, supportMenu });
             MainMenuStrip = mainMenu;
 
             mainToolStrip.Items.AddRange(new ToolStripItem[]
             {
+                newButton, openButton, saveButton, exportMeshButton, new ToolStripSeparator(),
                 FrontViewButton, BackViewButton, SideViewButton, RightViewButton, PerspectiveButton, ViewModeDropDown,
                 new ToolStripSeparator(), machineComboBox, profileComboBox, exportButton, cancelExportButton,
                 new ToolStripSeparator(),
@@ -462,6 +489,8 @@ namespace App
             // Hidden until a load or an export shows it.
             progressBar = new ToolStripProgressBar { Name = nameof(progressBar), Visible = false };
             statusBar.Items.Add(progressBar);
+            statusText = new ToolStripStatusLabel { Name = nameof(statusText) };
+            statusBar.Items.Add(statusText);
 
             objectActionItem1 = new ToolStripMenuItem { Name = nameof(objectActionItem1) };
             objectActionItem2 = new ToolStripMenuItem { Name = nameof(objectActionItem2) };
@@ -553,6 +582,9 @@ namespace App
             Controls.Add(mainMenu);
             Controls.Add(statusBar);
             Name = nameof(MainForm);
+            Load += OnFormLoad;
+            FormClosing += HandleFormClosing;
+            FormClosed += HandleFormClosed;
             ClientSize = new Size(1280, 800);
         }
 

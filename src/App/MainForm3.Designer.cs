@@ -1,6 +1,6 @@
 namespace App
 {
-    partial class MainForm3
+    partial class NoticeDialog
     {
         /// <summary>
         /// Required designer variable.

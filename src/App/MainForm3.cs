@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace App
 {
-    public sealed partial class MainForm3 : Form, IDocumentNotifier, IUiDispatcher
+    public sealed partial class NoticeDialog : Form, IDocumentNotifier, IUiDispatcher
     {
         public string Label
         {
@@ -42,7 +42,7 @@ namespace App
             remove { button1.Click -= value; }
         }
 
-        public MainForm3()
+        public NoticeDialog()
         {      
 			InitializeComponent();
             ResourceApplier.setDialogIcon(this, DisplayHolder002.ToolTip);
