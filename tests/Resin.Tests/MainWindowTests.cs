@@ -9,20 +9,23 @@ namespace Resin.Tests
         [Fact]
         public void MainWindowOpensWithItsBarsAndKeyedTabs()
         {
+            // The first start registers and makes a machine, and the named file's extension is refused: the closer answers.
+            valvivo.objects.Config.SettingsFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "resin-window-settings.bin");
+            using (new ModalCloser())
             using (var form = new MainForm(new[] { "part.stl" }))
             {
-                form.Show();
-                Assert.NotNull(form.MainMenuStrip);
-                Assert.True(form.Controls["mainToolStrip"].Height > 0);
-                Assert.True(form.Controls["statusBar"].Height > 0);
-                Assert.True(form.Controls["glControl"].Width > 0);
                 // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys.
                 var tabs = (TabControl)form.Controls["MainTabs"];
                 foreach (int key in new[] { 3060, 2229, 2072, 5805, 1589 })
                 {
                     Assert.True(tabs.TabPages.ContainsKey(ResourceKeys.GetString(key)));
                 }
-                form.Close();
+                form.Show();
+                Assert.NotNull(form.MainMenuStrip);
+                Assert.True(form.Controls["mainToolStrip"].Height > 0);
+                Assert.True(form.Controls["statusBar"].Height > 0);
+                Assert.True(form.Controls["glControl"].Width > 0);
+                // Closing would end the whole program (HandleFormClosed): the using disposes the window instead.
             }
         }
     }

@@ -78,13 +78,8 @@ namespace App
         /// <summary>Shows the models before a file is added to them.</summary>
         internal void PrepareForLoad() => SetViewMode(CameraStateKinds.ViewMode.Model);
 
-        /// <summary>Keeps the user from the menus and tools while files load.</summary>
-        internal void SetLoadingState(bool loading)
-        {
-            CameraState.IsBusy = loading;
-            UseWaitCursor = loading;
-            EnableControls(!loading);
-        }
+        /// <summary>Marks the scene busy while files load.</summary>
+        internal void SetLoadingState(bool loading) => CameraState.IsBusy = loading;
 
         /// <summary>The project file being opened becomes the one Save writes.</summary>
         internal void PrepareStlFile(string path) => Config.ProjectFile = path;

@@ -72,7 +72,7 @@ namespace valvivo.objects {
                 area2  += bArea * dotN;
               }
 
-            l += 3;
+            l += 1;
           }
 
           mi.volume = area2 / 3;
