@@ -249,6 +249,50 @@ namespace Resin.Tests
         }
 
         [Fact]
+        public void TheLoadWorkerAddsUndoableModelsOpensAProjectUnchangedAndTellsOfABadFile()
+        {
+            using (var closer = new ModalCloser())
+            using (var form = new MainForm(null))
+            {
+                var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("loadWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                Action<MotionConfig> run = job =>
+                {
+                    worker.RunWorkerAsync(job);
+                    while (worker.IsBusy)
+                    {
+                        Application.DoEvents();
+                    }
+                };
+                run(Job("ply"));
+                Assert.Single(CameraState.Models);
+                Assert.Equal(1, CameraState.Changes.ChangeCount());
+                string path = Path.Combine(folder, "p." + Config.ProjectExtension);
+                form.WriteProject(path, true);
+                CameraState.Models.Clear();
+                run(new BinaryStlJob(path));
+                Assert.Single(CameraState.Models);
+                Assert.Equal(0, CameraState.Changes.ChangeCount());
+                Assert.False(CameraState.History.Undo());
+                Assert.Empty(closer.Seen);
+                run(new PlyJob(Write("bad.ply", "not a ply")));
+                Assert.Single(closer.Seen);
+                Assert.Single(CameraState.Models);
+            }
+        }
+
+        [Fact]
+        public void ProcessFileRefusesAnExtensionNotInItsListWithoutLoading()
+        {
+            using (var closer = new ModalCloser())
+            using (var form = new MainForm(null))
+            {
+                form.ProcessFile(Write("part.stl", "solid x"));
+                Assert.Single(closer.Seen);
+                Assert.Empty(CameraState.Models);
+            }
+        }
+
+        [Fact]
         public void NewSceneFromTheFileMenuClearsASavedScene()
         {
             using (var closer = new ModalCloser(f => DialogResult.No))
