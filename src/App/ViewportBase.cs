@@ -3,7 +3,7 @@ namespace App
     using System.Drawing;
     using OpenTK;
 
-    public abstract class ViewportBase
+    public abstract partial class ViewportBase
     {
         // Fields
         public float RotationX;

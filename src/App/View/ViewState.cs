@@ -197,3 +197,31 @@ namespace valvivo.fgeometry
         }
     }
 }
+
+namespace App
+{
+    public abstract partial class ViewportBase
+    {
+        /// <summary>Set while the viewport drags something of its own, so the view does not spin.</summary>
+        public bool IsDragging;
+    }
+
+    /// <summary>What a click selects when no tool takes it: whole objects or the support points.</summary>
+    internal enum SelectionTarget
+    {
+        Objects,
+        SupportPoints
+    }
+
+    internal sealed partial class BoundsCalculator
+    {
+        internal static SelectionTarget SelectionTarget { get; set; }
+        /// <summary>Whether clicks toggle the critical features rather than add support points.</summary>
+        internal static bool CriticalFeatureMode { get; set; }
+        /// <summary>The workspace under the name the frame reads it by.</summary>
+        internal static Workspace InterfaceMode => CameraState.Workspace;
+
+        /// <summary>Whether the section view cuts a point away (it lies above the section height).</summary>
+        internal static bool Check(Vector3 point) => SectionViewEnabled && point.Z > SectionHeight;
+    }
+}
