@@ -83,7 +83,7 @@ namespace App
         /// <summary>
         /// Makes the view and projection matrices from the camera and loads them for the view's
         /// size. A camera on its target steps back along the front diagonal; an up vector along the
-        /// line of sight (the views along Z) is replaced by Y.
+        /// line of sight is replaced by Z, or by Y for the views along Z.
         /// </summary>
         internal void ApplyCamera()
         {
@@ -95,12 +95,15 @@ namespace App
             }
             if (Vector3.Cross(back.Normalized(), CameraState.Up).LengthSquared < 1e-6f)
             {
-                CameraState.Up = Vector3.UnitY;
+                CameraState.Up = UprightFor(back);
             }
             CameraState.ViewDirection = DirectionOf(back);
             UpdateViewMatrix();
             UpdateView();
         }
+
+        /// <summary>Z up, or Y for a line of sight along Z.</summary>
+        static Vector3 UprightFor(Vector3 back) => Math.Abs(back.Normalized().Z) > 0.9f ? Vector3.UnitY : Vector3.UnitZ;
 
         /// <summary>The fixed direction a line of sight runs along, or Free.</summary>
         static ViewDirection DirectionOf(Vector3 back)
@@ -258,6 +261,7 @@ namespace App
             BoundsCalculator.ProjectionKind = RenderMode.RenderModeKind.Perspective;
             BoundsCalculator.Target = Vector3.Zero;
             CameraState.Eye = position;
+            CameraState.Up = UprightFor(position);
             ApplyCamera();
             glControl.Invalidate();
         }
