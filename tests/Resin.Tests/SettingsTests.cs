@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using App;
 using valvivo.code;
 using valvivo.fsettings;
@@ -168,5 +170,31 @@ namespace Resin.Tests
             Assert.Empty(Config.User.Machines);
             Assert.False(Config.User.Registered);
         }
+
+        [Fact]
+        public void PrintProfileEditorShowsAndSavesTheProfile()
+        {
+            var machine = new Machine(MachineType.DLP, "m");
+            PrintProfile profile = machine.PrintProfiles[0];
+            profile.ExposureTime = 5;
+            profile.ZLiftDistance = 6.5f;
+
+            using (var form = new PrintSettingsForm(profile, machine))
+            {
+                form.Show();
+                var exposure = Field<NumericUpDown>(form, "spacingX");
+                Assert.Equal(5m, exposure.Value);
+                exposure.Value = 9;
+                Field<TextBox>(form, "nameBox").Text = "resin";
+                Field<Button>(form, "okButton").PerformClick();
+            }
+
+            Assert.Equal(9, profile.ExposureTime);
+            Assert.Equal("resin", profile.Name);
+            Assert.Equal(6.5f, profile.ZLiftDistance);
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 }

@@ -44,6 +44,12 @@ namespace App
         internal static void Invoke(Machine m, bool value) => m.DiamondShapePixelSlices = value;
     }
 
+    /// <summary>Reads Machine.SettingZBleedCorrection.</summary>
+    internal sealed class ErrorDialog
+    {
+        internal static bool Invoke(Machine m) => m.SettingZBleedCorrection;
+    }
+
     /// <summary>Sets Machine.NanoDLP.</summary>
     internal sealed class Holder117
     {
@@ -133,10 +139,22 @@ namespace App
         internal static void Invoke(Machine m, bool value) => m.SectionNanoDLP = value;
     }
 
+    /// <summary>Reads Machine.SettingCurveReduction.</summary>
+    internal sealed class InstanceHolder0287
+    {
+        internal static bool Invoke(Machine m) => m.SettingCurveReduction;
+    }
+
     /// <summary>Reads Machine.GCodeStart.</summary>
     internal sealed partial class InstanceHolder0332
     {
         internal static string Invoke(Machine m) => m.GCodeStart;
+    }
+
+    /// <summary>Reads Machine.SettingAntiAliasing.</summary>
+    internal sealed class InstanceHolder0387
+    {
+        internal static bool Invoke(Machine m) => m.SettingAntiAliasing;
     }
 
     /// <summary>Sets Machine.LightMaskPointsX.</summary>
@@ -172,6 +190,12 @@ namespace App
     {
         internal static void Apply(Machine m, int value) => m.PixelsY = value;
         internal static void Invoke(Machine m, int value) => m.PixelsY = value;
+    }
+
+    /// <summary>Reads Machine.Type.</summary>
+    internal sealed class InstanceHolder0743
+    {
+        internal static MachineType Invoke(Machine m) => m.Type;
     }
 
     /// <summary>Sets Machine.ZipExtension.</summary>
@@ -574,6 +598,12 @@ namespace App
         internal static void Invoke(Machine m, string value) => m.StlLinkPath = value;
     }
 
+    /// <summary>Reads Machine.SettingXYCorrection.</summary>
+    internal sealed class StaticHolder079
+    {
+        internal static bool Invoke(Machine m) => m.SettingXYCorrection;
+    }
+
     /// <summary>Sets Machine.GCodeLayer.</summary>
     internal sealed class StaticHolder0962
     {
@@ -629,11 +659,23 @@ namespace App
         internal static void Apply(Machine m, string value) => m.Badge = value;
     }
 
+    /// <summary>Reads Machine.SettingPixelDimming.</summary>
+    internal sealed class ToolRegistry
+    {
+        internal static bool Invoke(Machine m) => m.SettingPixelDimming;
+    }
+
     /// <summary>Sets Machine.ExternalProgramArguments.</summary>
     internal sealed class VelvetSlot
     {
         internal static void Apply(Machine m, string value) => m.ExternalProgramArguments = value;
         internal static void Invoke(Machine m, string value) => m.ExternalProgramArguments = value;
+    }
+
+    /// <summary>Reads Machine.SettingShrinkageScaling.</summary>
+    internal sealed class VignetteEffect
+    {
+        internal static bool Invoke(Machine m) => m.SettingShrinkageScaling;
     }
 
     /// <summary>Sets Machine.SectionPrinterOrigin.</summary>

@@ -998,120 +998,356 @@ namespace App
     internal sealed partial class AlarmBuzzer
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaSpotsizeMm = value;
+        internal static void Invoke(PrintProfile p, float value) => p.SlaSpotsizeMm = value;
+    }
+
+    /// <summary>Sets PrintProfile.SlaSpeedLayers.</summary>
+    internal sealed class Alyssum
+    {
+        internal static void Invoke(PrintProfile p, int value) => p.SlaSpeedLayers = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomName5.</summary>
+    internal sealed class BadgeHolder
+    {
+        internal static string Invoke(PrintProfile p) => p.CustomName5;
+    }
+
+    /// <summary>Sets PrintProfile.OffTimeBetweenLayers.</summary>
+    internal sealed class ColumnsSetter
+    {
+        internal static void Invoke(PrintProfile p, int value) => p.OffTimeBetweenLayers = value;
     }
 
     /// <summary>Sets PrintProfile.ResinCostCurrency.</summary>
     internal sealed partial class ConfigStore
     {
         internal static void Apply(PrintProfile p, string value) => p.ResinCostCurrency = value;
+        internal static void Invoke(PrintProfile p, string value) => p.ResinCostCurrency = value;
+    }
+
+    /// <summary>Reads PrintProfile.SlaWallThicknessMm.</summary>
+    internal sealed class ContourBank
+    {
+        internal static float Invoke(PrintProfile p) => p.SlaWallThicknessMm;
+    }
+
+    /// <summary>Reads PrintProfile.ResinDensityGramPerMl.</summary>
+    internal sealed class DataMapper
+    {
+        internal static float Invoke(PrintProfile p) => p.ResinDensityGramPerMl;
+    }
+
+    /// <summary>Reads PrintProfile.CustomValue5.</summary>
+    internal sealed class DialogHost
+    {
+        internal static float Invoke(PrintProfile p) => p.CustomValue5;
     }
 
     /// <summary>Sets PrintProfile.SlaInfillPct.</summary>
     internal sealed partial class DuneAnchor
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaInfillPct = value;
+        internal static void Invoke(PrintProfile p, float value) => p.SlaInfillPct = value;
     }
 
     /// <summary>Sets PrintProfile.BottomSlicesAmount.</summary>
     internal sealed partial class EdgeTable
     {
         internal static void Apply(PrintProfile p, int value) => p.BottomSlicesAmount = value;
+        internal static void Invoke(PrintProfile p, int value) => p.BottomSlicesAmount = value;
+    }
+
+    /// <summary>Reads PrintProfile.ResinCostCurrency.</summary>
+    internal sealed class FlintAnchor
+    {
+        internal static string Invoke(PrintProfile p) => p.ResinCostCurrency;
     }
 
     /// <summary>Sets PrintProfile.ShrinkageScaleZ.</summary>
     internal sealed partial class FolderHolder
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleZ = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleZ = value;
+    }
+
+    /// <summary>Sets PrintProfile.CustomValue3.</summary>
+    internal sealed class GammaSetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.CustomValue3 = value;
     }
 
     /// <summary>Sets PrintProfile.SlaSpeedBottomLayers.</summary>
     internal sealed partial class HazeAnchor
     {
         internal static void Apply(PrintProfile p, int value) => p.SlaSpeedBottomLayers = value;
+        internal static void Invoke(PrintProfile p, int value) => p.SlaSpeedBottomLayers = value;
+    }
+
+    /// <summary>Sets PrintProfile.SlaWallThicknessMm.</summary>
+    internal sealed class HeaderHeightSetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.SlaWallThicknessMm = value;
     }
 
     /// <summary>Sets PrintProfile.SlaOverlapInfillWall.</summary>
     internal sealed partial class Holder383
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaOverlapInfillWall = value;
+        internal static void Invoke(PrintProfile p, float value) => p.SlaOverlapInfillWall = value;
+    }
+
+    /// <summary>Reads PrintProfile.BottomSlicesAmount.</summary>
+    internal sealed class Holder802
+    {
+        internal static int Invoke(PrintProfile p) => p.BottomSlicesAmount;
+    }
+
+    /// <summary>Sets PrintProfile.CustomValue5.</summary>
+    internal sealed class Holder83
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.CustomValue5 = value;
     }
 
     /// <summary>Sets PrintProfile.Color.</summary>
     internal sealed partial class HolderPair113
     {
         internal static void Apply(PrintProfile p, string value) => p.Color = value;
+        internal static void Invoke(PrintProfile p, string value) => p.Color = value;
+    }
+
+    /// <summary>Sets PrintProfile.ZBleedCorrection.</summary>
+    internal sealed class InkDensitySetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.ZBleedCorrection = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomName1.</summary>
+    internal sealed class InstanceHolder0012
+    {
+        internal static string Invoke(PrintProfile p) => p.CustomName1;
     }
 
     /// <summary>Sets PrintProfile.ResinCostPerLiter.</summary>
     internal sealed partial class InstanceHolder0159
     {
         internal static void Apply(PrintProfile p, float value) => p.ResinCostPerLiter = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ResinCostPerLiter = value;
+    }
+
+    /// <summary>Reads PrintProfile.ZLiftDistance.</summary>
+    internal sealed class InstanceHolder024
+    {
+        internal static float Invoke(PrintProfile p) => p.ZLiftDistance;
     }
 
     /// <summary>Sets PrintProfile.RestTimeAfterLift.</summary>
     internal sealed partial class InstanceHolder0273
     {
         internal static void Apply(PrintProfile p, float value) => p.RestTimeAfterLift = value;
+        internal static void Invoke(PrintProfile p, float value) => p.RestTimeAfterLift = value;
+    }
+
+    /// <summary>Reads PrintProfile.ZRetractSpeed.</summary>
+    internal sealed class InstanceHolder0289
+    {
+        internal static float Invoke(PrintProfile p) => p.ZRetractSpeed;
+    }
+
+    /// <summary>Reads PrintProfile.Color.</summary>
+    internal sealed class InstanceHolder0373
+    {
+        internal static string Invoke(PrintProfile p) => p.Color;
+    }
+
+    /// <summary>Reads PrintProfile.ZLiftSpeedBottom.</summary>
+    internal sealed class InstanceHolder0408
+    {
+        internal static float Invoke(PrintProfile p) => p.ZLiftSpeedBottom;
+    }
+
+    /// <summary>Reads PrintProfile.ShrinkageScaleX.</summary>
+    internal sealed class InstanceHolder0436
+    {
+        internal static float Invoke(PrintProfile p) => p.ShrinkageScaleX;
+    }
+
+    /// <summary>Reads PrintProfile.TwoStageLift.</summary>
+    internal sealed class InstanceHolder0518
+    {
+        internal static bool Invoke(PrintProfile p) => p.TwoStageLift;
     }
 
     /// <summary>Sets PrintProfile.BottomLiftDistance.</summary>
     internal sealed partial class InstanceHolder0582
     {
         internal static void Apply(PrintProfile p, float value) => p.BottomLiftDistance = value;
+        internal static void Invoke(PrintProfile p, float value) => p.BottomLiftDistance = value;
+    }
+
+    /// <summary>Reads PrintProfile.PixelDimmingPct.</summary>
+    internal sealed class InstanceHolder061
+    {
+        internal static float Invoke(PrintProfile p) => p.PixelDimmingPct;
+    }
+
+    /// <summary>Reads PrintProfile.ZResolution.</summary>
+    internal sealed class InstanceHolder063
+    {
+        internal static float Invoke(PrintProfile p) => p.ZResolution;
+    }
+
+    /// <summary>Reads PrintProfile.SlaSpotsizeMm.</summary>
+    internal sealed class InstanceHolder0835
+    {
+        internal static float Invoke(PrintProfile p) => p.SlaSpotsizeMm;
     }
 
     /// <summary>Sets PrintProfile.PixelDimmingPct.</summary>
     internal sealed partial class InstanceHolder0866
     {
         internal static void Apply(PrintProfile p, float value) => p.PixelDimmingPct = value;
+        internal static void Invoke(PrintProfile p, float value) => p.PixelDimmingPct = value;
+    }
+
+    /// <summary>Reads PrintProfile.BottomLiftDistance.</summary>
+    internal sealed class InstanceHolder0879
+    {
+        internal static float Invoke(PrintProfile p) => p.BottomLiftDistance;
+    }
+
+    /// <summary>Reads PrintProfile.ShrinkageScaleY.</summary>
+    internal sealed class InstanceHolder0899
+    {
+        internal static float Invoke(PrintProfile p) => p.ShrinkageScaleY;
+    }
+
+    /// <summary>Sets PrintProfile.PixelDimmingWallThicknessMm.</summary>
+    internal sealed class InstanceHolder0949
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.PixelDimmingWallThicknessMm = value;
     }
 
     /// <summary>Sets PrintProfile.SlaBottomLayersCount.</summary>
     internal sealed partial class InstanceHolder0985
     {
         internal static void Apply(PrintProfile p, int value) => p.SlaBottomLayersCount = value;
+        internal static void Invoke(PrintProfile p, int value) => p.SlaBottomLayersCount = value;
     }
 
     /// <summary>Sets PrintProfile.SlaInfillPctBottomTop.</summary>
     internal sealed partial class InstanceHolder0997
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaInfillPctBottomTop = value;
+        internal static void Invoke(PrintProfile p, float value) => p.SlaInfillPctBottomTop = value;
     }
 
     /// <summary>Sets PrintProfile.RestTimeAfterRetract.</summary>
     internal sealed partial class InstanceHolder1102
     {
         internal static void Apply(PrintProfile p, float value) => p.RestTimeAfterRetract = value;
+        internal static void Invoke(PrintProfile p, float value) => p.RestTimeAfterRetract = value;
+    }
+
+    /// <summary>Reads PrintProfile.ResinCostPerLiter.</summary>
+    internal sealed class InstanceHolder11210
+    {
+        internal static float Invoke(PrintProfile p) => p.ResinCostPerLiter;
+    }
+
+    /// <summary>Reads PrintProfile.SlaSmoothSharpCorners.</summary>
+    internal sealed class InstanceHolder1127
+    {
+        internal static bool Invoke(PrintProfile p) => p.SlaSmoothSharpCorners;
+    }
+
+    /// <summary>Sets PrintProfile.CustomValue2.</summary>
+    internal sealed class InstanceHolder11410
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.CustomValue2 = value;
     }
 
     /// <summary>Sets PrintProfile.ZRetractSpeed.</summary>
     internal sealed partial class InstanceHolder1147
     {
         internal static void Apply(PrintProfile p, float value) => p.ZRetractSpeed = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ZRetractSpeed = value;
     }
 
     /// <summary>Sets PrintProfile.ZLiftDistance.</summary>
     internal sealed partial class InstanceHolder1284
     {
         internal static void Apply(PrintProfile p, float value) => p.ZLiftDistance = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ZLiftDistance = value;
     }
 
     /// <summary>Sets PrintProfile.ExposureTime.</summary>
     internal sealed partial class InstanceHolder163
     {
         internal static void Apply(PrintProfile p, int value) => p.ExposureTime = value;
+        internal static void Invoke(PrintProfile p, int value) => p.ExposureTime = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomValue4.</summary>
+    internal sealed class InstanceHolder293
+    {
+        internal static float Invoke(PrintProfile p) => p.CustomValue4;
+    }
+
+    /// <summary>Reads PrintProfile.OffTimeBetweenLayers.</summary>
+    internal sealed class InstanceHolder76
+    {
+        internal static int Invoke(PrintProfile p) => p.OffTimeBetweenLayers;
+    }
+
+    /// <summary>Reads PrintProfile.ZLiftSpeed.</summary>
+    internal sealed class InstanceHolder992
+    {
+        internal static float Invoke(PrintProfile p) => p.ZLiftSpeed;
+    }
+
+    /// <summary>Reads PrintProfile.SlaSpeedLayers.</summary>
+    internal sealed class InstanceHolderNinetySix
+    {
+        internal static int Invoke(PrintProfile p) => p.SlaSpeedLayers;
     }
 
     /// <summary>Sets PrintProfile.AntiAliasing.</summary>
     internal sealed partial class InstanceHolderOneHundredThirtyOne
     {
         internal static void Apply(PrintProfile p, AntiAliasing value) => p.AntiAliasing = value;
+        internal static void Invoke(PrintProfile p, AntiAliasing value) => p.AntiAliasing = value;
+    }
+
+    /// <summary>Reads PrintProfile.AntiAliasing.</summary>
+    internal sealed class InstanceHolderOneHundredTwentyEight
+    {
+        internal static AntiAliasing Invoke(PrintProfile p) => p.AntiAliasing;
+    }
+
+    /// <summary>Reads PrintProfile.CustomName4.</summary>
+    internal sealed class InstanceHolderSeventeen
+    {
+        internal static string Invoke(PrintProfile p) => p.CustomName4;
+    }
+
+    /// <summary>Reads PrintProfile.SlaSpeedBottomLayers.</summary>
+    internal sealed class Jonquil
+    {
+        internal static int Invoke(PrintProfile p) => p.SlaSpeedBottomLayers;
+    }
+
+    /// <summary>Sets PrintProfile.RestTimeBeforeLift.</summary>
+    internal sealed class LeftPaddingSetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.RestTimeBeforeLift = value;
     }
 
     /// <summary>Sets PrintProfile.ZLiftSpeedBottom.</summary>
     internal sealed partial class LoggerSlot
     {
         internal static void Apply(PrintProfile p, float value) => p.ZLiftSpeedBottom = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ZLiftSpeedBottom = value;
     }
 
     /// <summary>Sets PrintProfile.MachineId.</summary>
@@ -1120,46 +1356,179 @@ namespace App
         internal static void Apply(PrintProfile p, Guid value) => p.MachineId = value;
     }
 
+    /// <summary>Sets PrintProfile.Name.</summary>
+    internal sealed class NameSetter
+    {
+        internal static void Invoke(PrintProfile p, string value) => p.Name = value;
+    }
+
+    /// <summary>Reads PrintProfile.PixelDimmingWallThicknessMm.</summary>
+    internal sealed class OpacityHolder
+    {
+        internal static float Invoke(PrintProfile p) => p.PixelDimmingWallThicknessMm;
+    }
+
     /// <summary>Sets PrintProfile.ResinDensityGramPerMl.</summary>
     internal sealed partial class OpacityTracker
     {
         internal static void Apply(PrintProfile p, float value) => p.ResinDensityGramPerMl = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ResinDensityGramPerMl = value;
+    }
+
+    /// <summary>Sets PrintProfile.ZLiftSpeed.</summary>
+    internal sealed class PageStartSetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.ZLiftSpeed = value;
+    }
+
+    /// <summary>Reads PrintProfile.Name.</summary>
+    internal sealed class PathFinder
+    {
+        internal static string Invoke(PrintProfile p) => p.Name;
+    }
+
+    /// <summary>Reads PrintProfile.SlaInfillPct.</summary>
+    internal sealed class PineCatalog
+    {
+        internal static float Invoke(PrintProfile p) => p.SlaInfillPct;
+    }
+
+    /// <summary>Reads PrintProfile.BottomLightOffDelay.</summary>
+    internal sealed class PointCatalog
+    {
+        internal static float Invoke(PrintProfile p) => p.BottomLightOffDelay;
+    }
+
+    /// <summary>Reads PrintProfile.ExposureTime.</summary>
+    internal sealed class ProfileDepth
+    {
+        internal static int Invoke(PrintProfile p) => p.ExposureTime;
+    }
+
+    /// <summary>Reads PrintProfile.SlaBottomLayersCount.</summary>
+    internal sealed class ProfileToken
+    {
+        internal static int Invoke(PrintProfile p) => p.SlaBottomLayersCount;
+    }
+
+    /// <summary>Reads PrintProfile.RestTimeBeforeLift.</summary>
+    internal sealed class ServiceHolder33
+    {
+        internal static float Invoke(PrintProfile p) => p.RestTimeBeforeLift;
+    }
+
+    /// <summary>Reads PrintProfile.CustomValue3.</summary>
+    internal sealed class SharedHolder092
+    {
+        internal static float Invoke(PrintProfile p) => p.CustomValue3;
+    }
+
+    /// <summary>Reads PrintProfile.CustomValue2.</summary>
+    internal sealed class SingletonHolder0065
+    {
+        internal static float Invoke(PrintProfile p) => p.CustomValue2;
     }
 
     /// <summary>Sets PrintProfile.SlaSmoothSharpCorners.</summary>
     internal sealed partial class SingletonHolder0076
     {
         internal static void Apply(PrintProfile p, bool value) => p.SlaSmoothSharpCorners = value;
+        internal static void Invoke(PrintProfile p, bool value) => p.SlaSmoothSharpCorners = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomValue1.</summary>
+    internal sealed class SingletonHolder0084
+    {
+        internal static float Invoke(PrintProfile p) => p.CustomValue1;
+    }
+
+    /// <summary>Reads PrintProfile.SlaSmoothHatchTransition.</summary>
+    internal sealed class SingletonHolder0304
+    {
+        internal static bool Invoke(PrintProfile p) => p.SlaSmoothHatchTransition;
     }
 
     /// <summary>Sets PrintProfile.ShrinkageScaleY.</summary>
     internal sealed partial class SingletonHolder049
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleY = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleY = value;
     }
 
     /// <summary>Sets PrintProfile.TwoStageLift.</summary>
     internal sealed partial class SingletonHolder0496
     {
         internal static void Apply(PrintProfile p, bool value) => p.TwoStageLift = value;
+        internal static void Invoke(PrintProfile p, bool value) => p.TwoStageLift = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomName3.</summary>
+    internal sealed class SingletonHolder0705
+    {
+        internal static string Invoke(PrintProfile p) => p.CustomName3;
+    }
+
+    /// <summary>Reads PrintProfile.SlaOverlapInfillWall.</summary>
+    internal sealed class SingletonHolder0802
+    {
+        internal static float Invoke(PrintProfile p) => p.SlaOverlapInfillWall;
+    }
+
+    /// <summary>Reads PrintProfile.ZBleedCorrection.</summary>
+    internal sealed class SingletonHolder0882
+    {
+        internal static float Invoke(PrintProfile p) => p.ZBleedCorrection;
     }
 
     /// <summary>Sets PrintProfile.PixelXYCorrectionMm.</summary>
     internal sealed partial class SingletonHolder1195
     {
         internal static void Apply(PrintProfile p, float value) => p.PixelXYCorrectionMm = value;
+        internal static void Invoke(PrintProfile p, float value) => p.PixelXYCorrectionMm = value;
     }
 
     /// <summary>Sets PrintProfile.ZResolution.</summary>
     internal sealed partial class SingletonHolder1293
     {
         internal static void Apply(PrintProfile p, float value) => p.ZResolution = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ZResolution = value;
+    }
+
+    /// <summary>Sets PrintProfile.ExposureTimeBottom.</summary>
+    internal sealed class SpacingYSetter
+    {
+        internal static void Invoke(PrintProfile p, int value) => p.ExposureTimeBottom = value;
+    }
+
+    /// <summary>Reads PrintProfile.ExposureTimeBottom.</summary>
+    internal sealed class StaticHolder0062
+    {
+        internal static int Invoke(PrintProfile p) => p.ExposureTimeBottom;
+    }
+
+    /// <summary>Reads PrintProfile.ShrinkageScaleZ.</summary>
+    internal sealed class StaticHolder0302
+    {
+        internal static float Invoke(PrintProfile p) => p.ShrinkageScaleZ;
+    }
+
+    /// <summary>Sets PrintProfile.CustomValue1.</summary>
+    internal sealed class StaticHolder033
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.CustomValue1 = value;
     }
 
     /// <summary>Sets PrintProfile.BottomLightOffDelay.</summary>
     internal sealed partial class StaticHolder0473
     {
         internal static void Apply(PrintProfile p, float value) => p.BottomLightOffDelay = value;
+        internal static void Invoke(PrintProfile p, float value) => p.BottomLightOffDelay = value;
+    }
+
+    /// <summary>Reads PrintProfile.PixelXYCorrectionMm.</summary>
+    internal sealed class StaticHolder055
+    {
+        internal static float Invoke(PrintProfile p) => p.PixelXYCorrectionMm;
     }
 
     /// <summary>Sets PrintProfile.Default.</summary>
@@ -1172,12 +1541,44 @@ namespace App
     internal sealed partial class StaticHolder1264
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleX = value;
+        internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleX = value;
+    }
+
+    /// <summary>Reads PrintProfile.CustomName2.</summary>
+    internal sealed class StaticHolder25
+    {
+        internal static string Invoke(PrintProfile p) => p.CustomName2;
     }
 
     /// <summary>Sets PrintProfile.SlaSmoothHatchTransition.</summary>
     internal sealed partial class SupportModule87
     {
         internal static void Apply(PrintProfile p, bool value) => p.SlaSmoothHatchTransition = value;
+        internal static void Invoke(PrintProfile p, bool value) => p.SlaSmoothHatchTransition = value;
+    }
+
+    /// <summary>Sets PrintProfile.CustomValue4.</summary>
+    internal sealed class ThresholdSetter
+    {
+        internal static void Invoke(PrintProfile p, float value) => p.CustomValue4 = value;
+    }
+
+    /// <summary>Reads PrintProfile.SlaInfillPctBottomTop.</summary>
+    internal sealed class WrenSlot
+    {
+        internal static float Invoke(PrintProfile p) => p.SlaInfillPctBottomTop;
+    }
+
+    /// <summary>Reads PrintProfile.RestTimeAfterLift.</summary>
+    internal sealed class YCoordinateReader
+    {
+        internal static float Invoke(PrintProfile p) => p.RestTimeAfterLift;
+    }
+
+    /// <summary>Reads PrintProfile.RestTimeAfterRetract.</summary>
+    internal sealed class ZCoordinateReader
+    {
+        internal static float Invoke(PrintProfile p) => p.RestTimeAfterRetract;
     }
 
     /// <summary>Sets FMachineSlice.Index.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using App;
 
 namespace valvivo.fsettings
@@ -60,7 +61,23 @@ namespace valvivo.fsettings
         public float BottomLightOffDelay { get; set; }
         public string Color { get; set; }
 
+        public float PixelDimmingWallThicknessMm { get; set; }
+        public float ZBleedCorrection { get; set; }
+        public string CustomName1 { get; set; }
+        public string CustomName2 { get; set; }
+        public string CustomName3 { get; set; }
+        public string CustomName4 { get; set; }
+        public string CustomName5 { get; set; }
+        public float CustomValue1 { get; set; }
+        public float CustomValue2 { get; set; }
+        public float CustomValue3 { get; set; }
+        public float CustomValue4 { get; set; }
+        public float CustomValue5 { get; set; }
+
         public bool IsDefault => Default;
+
+        /// <summary>Whether the profile has named custom settings of its own.</summary>
+        public bool IsAdvanced() => new[] { CustomName1, CustomName2, CustomName3, CustomName4, CustomName5 }.Any(name => !string.IsNullOrEmpty(name));
 
         /// <summary>The anti-aliasing an old profile's sampling count (2, 4 or 8 samples) stands for.</summary>
         public static AntiAliasing GetDefaultPrintProfileTypeForPrinterVendor(int sampling)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using App;
 using valvivo.code;
@@ -96,6 +97,9 @@ namespace valvivo.objects
         public Guid? LastSelectedMachineProfileId { get; set; }
         public Guid? LastSelectedPrintProfileId { get; set; }
         public bool ShowStartupNotice { get; set; }
+
+        /// <summary>The colour dialogs' custom colours, joined by the palette separator; white ones at first.</summary>
+        public string CustomColors { get; set; } = string.Join(ResourceKeys.GetString(48711), Enumerable.Repeat(0xFFFFFF, 16));
     }
 }
 
