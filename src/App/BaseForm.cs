@@ -47,5 +47,8 @@ namespace App
         }
 
         private void OnOkClick(object sender, EventArgs e) => Save();
+
+        /// <summary>Form's own dispose, for the pages that override Dispose.</summary>
+        internal void DisposeForm(bool disposing) => base.Dispose(disposing);
     }
 }

@@ -51,6 +51,8 @@ namespace App
     {
         internal static void SetValue(NumericUpDown box, float value) => box.Value = (decimal)value;
         internal static void SetConverted(NumericUpDown box, decimal value) => box.Value = value;
+        internal static void SetValue(NumericUpDown box, decimal value) => box.Value = value;
+        internal static void SetFloatValue(NumericUpDown box, float value) => box.Value = (decimal)value;
     }
 
     /// <summary>Reads a number box.</summary>
@@ -158,6 +160,8 @@ namespace App
     /// <summary>Texts of the forms from the resources.</summary>
     internal sealed partial class ResourceApplier
     {
+        internal static void Apply(Form form, ToolTip toolTip) => Apply(form, FLang.ResourceManager);
+
         internal static void Apply(Control root, ResourceManager resources)
         {
             root.Text = resources.GetString(root.Text, FLang.Culture);
@@ -196,6 +200,194 @@ namespace App
     {
         internal static void Call(PrintSettingsForm form, bool value) => form.ShowInTaskbar = value;
     }
+}
+
+namespace App
+{
+    /// <summary>Creates a component container.</summary>
+    internal sealed partial class Holder119 { internal static IContainer Call() => new Container(); }
+
+    /// <summary>Creates a tool tip.</summary>
+    internal sealed partial class MeshTable { internal static ToolTip Call(IContainer components) => new ToolTip(components); }
+
+    /// <summary>Creates a check box.</summary>
+    internal sealed partial class LumenVault { internal static CheckBox Call() => new CheckBox(); }
+
+    /// <summary>Creates a number box.</summary>
+    internal sealed partial class Holder1002 { internal static NumericUpDown Call() => new NumericUpDown(); }
+
+    /// <summary>Creates a label.</summary>
+    internal sealed partial class InstanceHolder1184 { internal static Label Call() => new Label(); }
+
+    /// <summary>Creates a colour dialog.</summary>
+    internal sealed partial class SupportModule122 { internal static ColorDialog Call() => new ColorDialog(); }
+
+    /// <summary>Creates a group box.</summary>
+    internal sealed partial class Bramble { internal static GroupBox Call() => new GroupBox(); }
+
+    /// <summary>Creates a track bar.</summary>
+    internal sealed partial class StaticHolder1104 { internal static TrackBar Call() => new TrackBar(); }
+
+    /// <summary>Creates a radio button.</summary>
+    internal sealed partial class Edelweiss { internal static RadioButton Call() => new RadioButton(); }
+
+    /// <summary>Starts a control's initialisation.</summary>
+    internal sealed partial class InstanceHolder13 { internal static void Invoke(ISupportInitialize control) => control.BeginInit(); }
+
+    /// <summary>Ends a control's initialisation.</summary>
+    internal sealed partial class SingletonHolder0944 { internal static void Invoke(ISupportInitialize control) => control.EndInit(); }
+
+    /// <summary>Suspends a control's layout.</summary>
+    internal sealed partial class BirchCatalog
+    {
+        internal static void Invoke(Control control) => control.SuspendLayout();
+        internal static void Call(Control control) => control.SuspendLayout();
+    }
+
+    /// <summary>Resumes a control's layout.</summary>
+    internal sealed partial class SharedHolder67
+    {
+        internal static void Invoke(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void Call(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+    }
+
+    /// <summary>Lays a control out.</summary>
+    internal sealed partial class FormPostInitializer { internal static void Invoke(Control control) => control.PerformLayout(); }
+
+    /// <summary>A control's children.</summary>
+    internal sealed partial class Holder423
+    {
+        internal static Control.ControlCollection Invoke(Control control) => control.Controls;
+        internal static Control.ControlCollection Call(Control control) => control.Controls;
+    }
+
+    /// <summary>Adds a child control.</summary>
+    internal sealed partial class InstanceHolder92 { internal static void Invoke(Control.ControlCollection controls, Control control) => controls.Add(control); }
+
+    /// <summary>Sets a control's anchors.</summary>
+    internal sealed partial class SingletonHolder114 { internal static void Invoke(Control control, AnchorStyles anchor) => control.Anchor = anchor; }
+
+    /// <summary>Sets a control's place.</summary>
+    internal sealed partial class SingletonHolder0345 { internal static void Invoke(Control control, Point location) => control.Location = location; }
+
+    /// <summary>Sets a control's name.</summary>
+    internal sealed partial class InstanceHolder43
+    {
+        internal static void Invoke(Control control, string name) => control.Name = name;
+        internal static void Call(Control control, string name) => control.Name = name;
+    }
+
+    /// <summary>Sets a control's size, or a form's client size.</summary>
+    internal sealed partial class SizeSetter
+    {
+        internal static void Invoke(Control control, Size size) => control.Size = size;
+        internal static void Call(Form form, Size size) => form.ClientSize = size;
+    }
+
+    /// <summary>Sets a control's tab order.</summary>
+    internal sealed partial class ChunkStreamer { internal static void Invoke(Control control, int index) => control.TabIndex = index; }
+
+    /// <summary>Sets whether a control sizes itself.</summary>
+    internal sealed partial class ServiceHolder74 { internal static void Invoke(Control control, bool autoSize) => control.AutoSize = autoSize; }
+
+    /// <summary>Sets whether tabbing stops at a control.</summary>
+    internal sealed partial class StaticHolder74 { internal static void Invoke(Control control, bool tabStop) => control.TabStop = tabStop; }
+
+    /// <summary>Sets whether tabbing stops at a radio button.</summary>
+    internal sealed partial class SingletonHolder0862 { internal static void Invoke(RadioButton button, bool tabStop) => button.TabStop = tabStop; }
+
+    /// <summary>Sets how a button's text and image share it.</summary>
+    internal sealed partial class StaticHolder1082 { internal static void Invoke(ButtonBase button, TextImageRelation relation) => button.TextImageRelation = relation; }
+
+    /// <summary>Sets whether a button paints its back with the visual style (the last line of each button block).</summary>
+    internal sealed partial class EnabledSetter { internal static void Invoke(ButtonBase button, bool value) => button.UseVisualStyleBackColor = value; }
+
+    /// <summary>Sets a control's tool tip.</summary>
+    internal sealed partial class Aspen { internal static void Invoke(ToolTip toolTip, Control control, string text) => toolTip.SetToolTip(control, text); }
+
+    /// <summary>Sets a label's text alignment.</summary>
+    internal sealed partial class SupportModule68 { internal static void Invoke(Label label, ContentAlignment alignment) => label.TextAlign = alignment; }
+
+    /// <summary>Sets a number box's text alignment.</summary>
+    internal sealed partial class SharedHolder076 { internal static void Invoke(NumericUpDown box, HorizontalAlignment alignment) => box.TextAlign = alignment; }
+
+    /// <summary>Sets a number box's decimal places.</summary>
+    internal sealed partial class Holder972 { internal static void Invoke(NumericUpDown box, int places) => box.DecimalPlaces = places; }
+
+    /// <summary>Sets a number box's step.</summary>
+    internal sealed partial class InstanceHolder1233 { internal static void Invoke(NumericUpDown box, decimal step) => box.Increment = step; }
+
+    /// <summary>Sets a number box's maximum.</summary>
+    internal sealed partial class DecimalSetter { internal static void Invoke(NumericUpDown box, decimal maximum) => box.Maximum = maximum; }
+
+    /// <summary>Sets a number box's minimum.</summary>
+    internal sealed partial class DefaultHolder004 { internal static void Invoke(NumericUpDown box, decimal minimum) => box.Minimum = minimum; }
+
+    /// <summary>Sets a number box's value.</summary>
+    internal sealed partial class InstanceHolder0754 { internal static void Invoke(NumericUpDown box, decimal value) => box.Value = value; }
+
+    /// <summary>A number as a decimal.</summary>
+    internal sealed partial class DecimalConverter { internal static decimal Call(float value) => (decimal)value; }
+
+    /// <summary>Sets a track bar's large step.</summary>
+    internal sealed partial class SingletonHolder0174 { internal static void Invoke(TrackBar bar, int step) => bar.LargeChange = step; }
+
+    /// <summary>Sets a track bar's maximum.</summary>
+    internal sealed partial class StaticHolder1162 { internal static void Invoke(TrackBar bar, int maximum) => bar.Maximum = maximum; }
+
+    /// <summary>Sets a track bar's minimum.</summary>
+    internal sealed partial class FocusTracker { internal static void Invoke(TrackBar bar, int minimum) => bar.Minimum = minimum; }
+
+    /// <summary>Sets a track bar's small step.</summary>
+    internal sealed partial class JointFactory { internal static void Invoke(TrackBar bar, int step) => bar.SmallChange = step; }
+
+    /// <summary>Sets a track bar's value.</summary>
+    internal sealed partial class Holder823 { internal static void Invoke(TrackBar bar, int value) => bar.Value = value; }
+
+    /// <summary>Reads a track bar's value.</summary>
+    internal sealed partial class InstanceHolder0905 { internal static int Invoke(TrackBar bar) => bar.Value; }
+
+    /// <summary>Sets a radio button.</summary>
+    internal sealed partial class InstanceHolder0919 { internal static void Invoke(RadioButton button, bool value) => button.Checked = value; }
+
+    /// <summary>Reads a radio button.</summary>
+    internal sealed partial class ViewportClamp { internal static bool Invoke(RadioButton button) => button.Checked; }
+
+    /// <summary>Sets whether a colour dialog offers every colour.</summary>
+    internal sealed partial class InstanceHolder004 { internal static void Invoke(ColorDialog dialog, bool value) => dialog.AnyColor = value; }
+
+    /// <summary>Sets whether a colour dialog opens in full.</summary>
+    internal sealed partial class StaticHolder0642 { internal static void Invoke(ColorDialog dialog, bool value) => dialog.FullOpen = value; }
+
+    /// <summary>Sets a form's scaling base size.</summary>
+    internal sealed partial class SharedHolder79 { internal static void Call(Form form, SizeF size) => form.AutoScaleDimensions = size; }
+
+    /// <summary>Sets a form's scaling mode.</summary>
+    internal sealed partial class SingletonHolder1034 { internal static void Call(Form form, AutoScaleMode mode) => form.AutoScaleMode = mode; }
+
+    /// <summary>The dialogs' back colour.</summary>
+    internal sealed partial class StaticHolder1153 { internal static Color Call() => SystemColors.Control; }
+
+    /// <summary>Disposes the components.</summary>
+    internal sealed partial class StaticHolder082 { internal static void Invoke(IContainer components) => components.Dispose(); }
+
+    /// <summary>The base dialog's own dispose.</summary>
+    internal sealed partial class StaticHolder0332 { internal static void Call(BaseForm form, bool disposing) => form.DisposeForm(disposing); }
+
+    /// <summary>Makes the main window a dialog's owner.</summary>
+    internal sealed partial class InstanceHolder0443 { internal static void Call(Form form, MainForm owner) => form.Owner = owner; }
+
+    /// <summary>A dialog's owning main window.</summary>
+    internal sealed partial class OwnerAccessor { internal static MainForm Call(Form form) => (MainForm)form.Owner; }
+
+    /// <summary>Handles the pending window messages.</summary>
+    internal sealed partial class ActionRunner { internal static void Run() => Application.DoEvents(); }
+
+    /// <summary>The preferences dialog's title.</summary>
+    internal sealed partial class SignalMonitor { internal static string Call() => FLang.Options; }
+
+    /// <summary>New whole-number arrays.</summary>
+    internal sealed partial class IntArrayFactory { internal static int[] NewIntArray(int length) => new int[length]; }
 }
 
 /// <summary>Colours, enum lists and form set-up shared by the forms.</summary>

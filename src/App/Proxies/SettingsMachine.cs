@@ -6,10 +6,191 @@ using System.IO;
 using System.Windows.Forms;
 using valvivo.code;
 using valvivo.fsettings;
+using valvivo.objects;
 using valvivo.slicer.gcode;
 
 namespace App
 {
+    /// <summary>Reads UserSettings.PreferenceCheck2.</summary>
+    internal sealed class DefaultHolder127
+    {
+        internal static bool Invoke(UserSettings u) => u.PreferenceCheck2;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceCheck7.</summary>
+    internal sealed class EmberBox
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.PreferenceCheck7 = value;
+    }
+
+    /// <summary>Sets UserSettings.ExportAfterSupports.</summary>
+    internal sealed class EmberVessel
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.ExportAfterSupports = value;
+    }
+
+    /// <summary>Sets UserSettings.MoveCameraAfterSupports.</summary>
+    internal sealed class FernBox
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.MoveCameraAfterSupports = value;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceNumber1.</summary>
+    internal sealed class Holder108
+    {
+        internal static int Invoke(UserSettings u) => u.PreferenceNumber1;
+    }
+
+    /// <summary>Sets UserSettings.SpaceMouseInvert.</summary>
+    internal sealed class Holder11
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.SpaceMouseInvert = value;
+    }
+
+    /// <summary>Reads UserSettings.UsbPort.</summary>
+    internal sealed class Holder272
+    {
+        internal static bool Invoke(UserSettings u) => u.UsbPort;
+    }
+
+    /// <summary>Reads UserSettings.SpaceMouseSensitivity.</summary>
+    internal sealed class InstanceHolder0642
+    {
+        internal static int Invoke(UserSettings u) => u.SpaceMouseSensitivity;
+    }
+
+    /// <summary>Reads UserSettings.MoveCameraAfterSupports.</summary>
+    internal sealed class InstanceHolder0645
+    {
+        internal static bool Invoke(UserSettings u) => u.MoveCameraAfterSupports;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceNumber1.</summary>
+    internal sealed class InstanceHolder1327
+    {
+        internal static void Invoke(UserSettings u, int value) => u.PreferenceNumber1 = value;
+    }
+
+    /// <summary>Reads UserSettings.NetworkTimeout.</summary>
+    internal sealed class NetworkTimeout
+    {
+        internal static float Invoke(UserSettings u) => u.NetworkTimeout;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceNumber3.</summary>
+    internal sealed class ObjectPool
+    {
+        internal static void Invoke(UserSettings u, float value) => u.PreferenceNumber3 = value;
+    }
+
+    /// <summary>Reads UserSettings.SpaceMouseInvert.</summary>
+    internal sealed class PointBank
+    {
+        internal static bool Invoke(UserSettings u) => u.SpaceMouseInvert;
+    }
+
+    /// <summary>Reads UserSettings.SpaceMouseSingleAxis.</summary>
+    internal sealed class ServiceHolder12
+    {
+        internal static bool Invoke(UserSettings u) => u.SpaceMouseSingleAxis;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceCheck3.</summary>
+    internal sealed class SettingReader1
+    {
+        internal static bool Invoke(UserSettings u) => u.PreferenceCheck3;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceCheck1.</summary>
+    internal sealed class SettingReader2
+    {
+        internal static bool Invoke(UserSettings u) => u.PreferenceCheck1;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceCheck6.</summary>
+    internal sealed class SettingReader3
+    {
+        internal static bool Invoke(UserSettings u) => u.PreferenceCheck6;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceCheck1.</summary>
+    internal sealed class SettingWriter1
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.PreferenceCheck1 = value;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceCheck2.</summary>
+    internal sealed class SettingWriter2
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.PreferenceCheck2 = value;
+    }
+
+    /// <summary>Sets UserSettings.ExportAfterSupportsValue.</summary>
+    internal sealed class SettingWriter3
+    {
+        internal static void Invoke(UserSettings u, float value) => u.ExportAfterSupportsValue = value;
+    }
+
+    /// <summary>Sets UserSettings.SpaceMouseSensitivity.</summary>
+    internal sealed class SettingWriter4
+    {
+        internal static void Invoke(UserSettings u, int value) => u.SpaceMouseSensitivity = value;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceNumber3.</summary>
+    internal sealed class SingletonHolder1182
+    {
+        internal static float Invoke(UserSettings u) => u.PreferenceNumber3;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceCheck3.</summary>
+    internal sealed class StaticHolder045
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.PreferenceCheck3 = value;
+    }
+
+    /// <summary>Sets UserSettings.SpaceMouseSingleAxis.</summary>
+    internal sealed class StaticHolder072
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.SpaceMouseSingleAxis = value;
+    }
+
+    /// <summary>Reads UserSettings.ExportAfterSupportsValue.</summary>
+    internal sealed class StaticHolder097
+    {
+        internal static float Invoke(UserSettings u) => u.ExportAfterSupportsValue;
+    }
+
+    /// <summary>Reads UserSettings.ExportAfterSupports.</summary>
+    internal sealed class StaticHolder1014
+    {
+        internal static bool Invoke(UserSettings u) => u.ExportAfterSupports;
+    }
+
+    /// <summary>Sets UserSettings.UsbPort.</summary>
+    internal sealed class UsbPort
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.UsbPort = value;
+    }
+
+    /// <summary>Sets UserSettings.PreferenceCheck6.</summary>
+    internal sealed class ValeToken
+    {
+        internal static void Invoke(UserSettings u, bool value) => u.PreferenceCheck6 = value;
+    }
+
+    /// <summary>Sets UserSettings.NetworkTimeout.</summary>
+    internal sealed class VertexLookup
+    {
+        internal static void Invoke(UserSettings u, float value) => u.NetworkTimeout = value;
+    }
+
+    /// <summary>Reads UserSettings.PreferenceCheck7.</summary>
+    internal sealed class VioletHolder
+    {
+        internal static bool Invoke(UserSettings u) => u.PreferenceCheck7;
+    }
+
     /// <summary>Sets Machine.DeadzoneXmax.</summary>
     internal sealed class Almond
     {

@@ -11,6 +11,9 @@ namespace App
         /// <summary>The chosen print profile; the rest of the program reads it as the current profile.</summary>
         private PrintProfile selectedprintprofile { get => Config.PrintProfile; set => Config.PrintProfile = value; }
 
+        /// <summary>Enables or disables the main window.</summary>
+        internal void SetState(bool enabled) => Enabled = enabled;
+
         /// <summary>Copies a support profile's sizes into the current machine's support settings, which the generator clones.</summary>
         internal static void ApplySupportProfile(SupportProfile profile)
         {

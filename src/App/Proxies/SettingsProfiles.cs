@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using valvivo.code;
 using valvivo.fsettings;
+using valvivo.objects;
 using valvivo.slicer.gcode;
 
 namespace App
