@@ -64,56 +64,56 @@ namespace App
         /// </summary>
         public override void Save()
         {
-            this.machine.profilename = this.profileNameBox.Text;
-            this.machine.bedcooling = this.debugModeCheck.Checked;
+            this.machine.Name = this.profileNameBox.Text;
+            this.machine.Default = this.debugModeCheck.Checked;
             // NumericUpDown.Value is a decimal. Going through double to float keeps about seven
             // significant digits, so 0.05 is stored as the nearest float, not exactly.
-            this.machine.nozzle_diameter = (float)(Convert.ToDouble(this.heightUpDown.Value));
-            this.machine.filament_diameter = (float)(Convert.ToDouble(this.marginTop.Value));
-            this.machine.temperature = (float)(Convert.ToDouble(this.marginUpDown.Value));
+            this.machine.SizeX = (float)(Convert.ToDouble(this.heightUpDown.Value));
+            this.machine.SizeY = (float)(Convert.ToDouble(this.marginTop.Value));
+            this.machine.SizeZ = (float)(Convert.ToDouble(this.marginUpDown.Value));
             // Convert.ToInt32 on a decimal rounds half to even, so 2.5 becomes 2 and 3.5 becomes
             // 4. A fractional entry is rounded, not truncated.
-            this.machine.first_layer_speed = Convert.ToInt32(this.bottomExposureTime.Value);
-            // Same half-to-even rounding as first_layer_speed.
-            this.machine.walldistance = Convert.ToInt32(this.bottomLayerCount.Value);
-            this.machine.conservative_settings = this.autoSaveCheckBox.Checked;
-            this.machine.lift_height = (float)(Convert.ToDouble(this.layerHeight.Value));
-            this.machine.overwidth = (float)(Convert.ToDouble(this.exposureTime.Value));
-            this.machine.firstlayer_height = (float)(Convert.ToDouble(this.liftDistance.Value));
-            this.machine.firstlayer_feedrate = (float)(Convert.ToDouble(this.liftSpeed.Value));
-            this.machine.second_layer_speed = (float)(Convert.ToDouble(this.contrastLevel.Value));
-            this.machine.z_offset_up_mm = (float)(Convert.ToDouble(this.brightnessLevel.Value));
-            this.machine.bedtemp = (float)(Convert.ToDouble(this.retryUpDown.Value));
-            this.machine.use_marlin_gcode = this.flipImageCheckBox.Checked;
-            this.machine.start_gcode = this.rotateTextBox.Text;
-            this.machine.end_gcode = this.flipHorizontalTextBox.Text;
-            this.machine.findDifferentZ_IslandToolpaths = this.enableLoggingCheck.Checked;
+            this.machine.PixelsY = Convert.ToInt32(this.bottomExposureTime.Value);
+            // Same half-to-even rounding as PixelsY.
+            this.machine.PixelsX = Convert.ToInt32(this.bottomLayerCount.Value);
+            this.machine.Zip = this.autoSaveCheckBox.Checked;
+            this.machine.DeadzoneXmin = (float)(Convert.ToDouble(this.layerHeight.Value));
+            this.machine.DeadzoneXmax = (float)(Convert.ToDouble(this.exposureTime.Value));
+            this.machine.DeadzoneYmin = (float)(Convert.ToDouble(this.liftDistance.Value));
+            this.machine.DeadzoneYmax = (float)(Convert.ToDouble(this.liftSpeed.Value));
+            this.machine.OriginX = (float)(Convert.ToDouble(this.contrastLevel.Value));
+            this.machine.OriginY = (float)(Convert.ToDouble(this.brightnessLevel.Value));
+            this.machine.CriticalBuildAngle = (float)(Convert.ToDouble(this.retryUpDown.Value));
+            this.machine.SlaCoordinateCorrection = this.flipImageCheckBox.Checked;
+            this.machine.SlaCoordinateCorrectionX = this.rotateTextBox.Text;
+            this.machine.SlaCoordinateCorrectionY = this.flipHorizontalTextBox.Text;
+            this.machine.LightMaskActivated = this.enableLoggingCheck.Checked;
             // SelectedItem is passed as a plain object. The caster alone decides the result when
             // nothing is selected.
-            this.machine.generator_type = SliceFormatCaster.ToSliceFormat(this.languageCombo.SelectedItem);
-            this.machine.color = this.materialNameTextBox.Text;
-            this.machine.layer_end_gcode = this.logPathBox.Text;
-            this.machine.firstlayer_bed_temp = this.topLiftCheckBox.Checked;
-            this.machine.minimiseMovementsOnLiftOff = this.bottomLiftCheckBox.Checked;
-            this.machine.removeloops = this.bottomFlipCheckBox.Checked;
-            this.machine.generate_perimeters_of_first_layer = this.checkUpdatesCheck.Checked;
-            this.machine.generate_support_perimeters = this.compactModeCheck.Checked;
-            this.machine.enableupdates = this.darkThemeCheck.Checked;
-            this.machine.use_blocks = this.footerBox.Text;
-            this.machine.optimize_movement_on_infill = this.autoStartCheck.Checked;
-            this.machine.only_retract_when_crossing_perimeters = this.enableLiftCheckBox.Checked;
-            this.machine.infill = this.hostBox.Text;
-            this.machine.sparse_infill_pattern = this.liftSpeedTextBox.Text;
-            this.machine.external_infill_pattern = this.exposureTextBox.Text;
-            this.machine.first_layer_pattern = StlLinkTypeCaster.ToStlLinkType(this.themeCombo.SelectedItem);
-            this.machine.gcode_letters = this.imagePathTextBox.Text;
-            this.machine.scale_speed_on_curves = this.useProxyCheck.Checked;
-            this.machine.gcode_newline = this.userBox.Text;
-            this.machine.pause_print_1time_gcode = this.confirmExitCheck.Checked;
-            this.machine.perimeter_on_top_bridges_first_layer = this.notesBox.Text;
-            this.machine.fill_perimeter_gaps = this.tertiaryBox.Text;
-            this.machine.support_material_build = this.secondaryBox.Text;
-            this.machine.support_material_xy_distance = this.exportNameBox.Text;
+            this.machine.SliceFormatId = SliceFormatCaster.ToSliceFormat(this.languageCombo.SelectedItem);
+            this.machine.SliceFileName = this.materialNameTextBox.Text;
+            this.machine.SliceJobName = this.logPathBox.Text;
+            this.machine.FlipX = this.topLiftCheckBox.Checked;
+            this.machine.FlipY = this.bottomLiftCheckBox.Checked;
+            this.machine.GCodeExportForDlp = this.bottomFlipCheckBox.Checked;
+            this.machine.DiamondShapePixelSlices = this.checkUpdatesCheck.Checked;
+            this.machine.DeleteFolderAfterZip = this.compactModeCheck.Checked;
+            this.machine.LightMaskCustom = this.darkThemeCheck.Checked;
+            this.machine.ZipExtension = this.footerBox.Text;
+            this.machine.DrawMachinePlatform = this.autoStartCheck.Checked;
+            this.machine.ExternalProgram = this.enableLiftCheckBox.Checked;
+            this.machine.ExternalProgramPath = this.hostBox.Text;
+            this.machine.ExternalProgramName = this.liftSpeedTextBox.Text;
+            this.machine.ExternalProgramArguments = this.exposureTextBox.Text;
+            this.machine.StlLinkFileType = StlLinkTypeCaster.ToStlLinkType(this.themeCombo.SelectedItem);
+            this.machine.LightMaskCustomPath = this.imagePathTextBox.Text;
+            this.machine.NanoDLP = this.useProxyCheck.Checked;
+            this.machine.NanoDLPIPAddress = this.userBox.Text;
+            this.machine.ForceCpuSlicing = this.confirmExitCheck.Checked;
+            this.machine.GCodeStart = this.notesBox.Text;
+            this.machine.GCodeEnd = this.tertiaryBox.Text;
+            this.machine.GCodeLayer = this.secondaryBox.Text;
+            this.machine.StlLinkPath = this.exportNameBox.Text;
         }
     }
 }
