@@ -12,7 +12,7 @@ using valvivo.slicer.gcode;
 namespace App
 {
     /// <summary>Reads UserSettings.PreferenceCheck2.</summary>
-    internal sealed class DefaultHolder127
+    internal sealed partial class DefaultHolder127
     {
         internal static bool Invoke(UserSettings u) => u.PreferenceCheck2;
     }
@@ -54,13 +54,13 @@ namespace App
     }
 
     /// <summary>Reads UserSettings.SpaceMouseSensitivity.</summary>
-    internal sealed class InstanceHolder0642
+    internal sealed partial class InstanceHolder0642
     {
         internal static int Invoke(UserSettings u) => u.SpaceMouseSensitivity;
     }
 
     /// <summary>Reads UserSettings.MoveCameraAfterSupports.</summary>
-    internal sealed class InstanceHolder0645
+    internal sealed partial class InstanceHolder0645
     {
         internal static bool Invoke(UserSettings u) => u.MoveCameraAfterSupports;
     }
@@ -84,13 +84,13 @@ namespace App
     }
 
     /// <summary>Reads UserSettings.SpaceMouseInvert.</summary>
-    internal sealed class PointBank
+    internal sealed partial class PointBank
     {
         internal static bool Invoke(UserSettings u) => u.SpaceMouseInvert;
     }
 
     /// <summary>Reads UserSettings.SpaceMouseSingleAxis.</summary>
-    internal sealed class ServiceHolder12
+    internal sealed partial class ServiceHolder12
     {
         internal static bool Invoke(UserSettings u) => u.SpaceMouseSingleAxis;
     }
@@ -156,13 +156,13 @@ namespace App
     }
 
     /// <summary>Reads UserSettings.ExportAfterSupportsValue.</summary>
-    internal sealed class StaticHolder097
+    internal sealed partial class StaticHolder097
     {
         internal static float Invoke(UserSettings u) => u.ExportAfterSupportsValue;
     }
 
     /// <summary>Reads UserSettings.ExportAfterSupports.</summary>
-    internal sealed class StaticHolder1014
+    internal sealed partial class StaticHolder1014
     {
         internal static bool Invoke(UserSettings u) => u.ExportAfterSupports;
     }
@@ -374,7 +374,7 @@ namespace App
     }
 
     /// <summary>Reads Machine.Type.</summary>
-    internal sealed class InstanceHolder0743
+    internal sealed partial class InstanceHolder0743
     {
         internal static MachineType Invoke(Machine m) => m.Type;
     }

@@ -996,7 +996,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaSpotsizeMm.</summary>
-    internal sealed partial class AlarmBuzzer
+    internal sealed class AlarmBuzzer
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaSpotsizeMm = value;
         internal static void Invoke(PrintProfile p, float value) => p.SlaSpotsizeMm = value;
@@ -1021,7 +1021,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ResinCostCurrency.</summary>
-    internal sealed partial class ConfigStore
+    internal sealed class ConfigStore
     {
         internal static void Apply(PrintProfile p, string value) => p.ResinCostCurrency = value;
         internal static void Invoke(PrintProfile p, string value) => p.ResinCostCurrency = value;
@@ -1046,14 +1046,14 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaInfillPct.</summary>
-    internal sealed partial class DuneAnchor
+    internal sealed class DuneAnchor
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaInfillPct = value;
         internal static void Invoke(PrintProfile p, float value) => p.SlaInfillPct = value;
     }
 
     /// <summary>Sets PrintProfile.BottomSlicesAmount.</summary>
-    internal sealed partial class EdgeTable
+    internal sealed class EdgeTable
     {
         internal static void Apply(PrintProfile p, int value) => p.BottomSlicesAmount = value;
         internal static void Invoke(PrintProfile p, int value) => p.BottomSlicesAmount = value;
@@ -1066,7 +1066,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ShrinkageScaleZ.</summary>
-    internal sealed partial class FolderHolder
+    internal sealed class FolderHolder
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleZ = value;
         internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleZ = value;
@@ -1079,7 +1079,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaSpeedBottomLayers.</summary>
-    internal sealed partial class HazeAnchor
+    internal sealed class HazeAnchor
     {
         internal static void Apply(PrintProfile p, int value) => p.SlaSpeedBottomLayers = value;
         internal static void Invoke(PrintProfile p, int value) => p.SlaSpeedBottomLayers = value;
@@ -1092,7 +1092,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaOverlapInfillWall.</summary>
-    internal sealed partial class Holder383
+    internal sealed class Holder383
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaOverlapInfillWall = value;
         internal static void Invoke(PrintProfile p, float value) => p.SlaOverlapInfillWall = value;
@@ -1111,7 +1111,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.Color.</summary>
-    internal sealed partial class HolderPair113
+    internal sealed class HolderPair113
     {
         internal static void Apply(PrintProfile p, string value) => p.Color = value;
         internal static void Invoke(PrintProfile p, string value) => p.Color = value;
@@ -1130,7 +1130,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ResinCostPerLiter.</summary>
-    internal sealed partial class InstanceHolder0159
+    internal sealed class InstanceHolder0159
     {
         internal static void Apply(PrintProfile p, float value) => p.ResinCostPerLiter = value;
         internal static void Invoke(PrintProfile p, float value) => p.ResinCostPerLiter = value;
@@ -1143,7 +1143,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.RestTimeAfterLift.</summary>
-    internal sealed partial class InstanceHolder0273
+    internal sealed class InstanceHolder0273
     {
         internal static void Apply(PrintProfile p, float value) => p.RestTimeAfterLift = value;
         internal static void Invoke(PrintProfile p, float value) => p.RestTimeAfterLift = value;
@@ -1174,20 +1174,20 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.TwoStageLift.</summary>
-    internal sealed class InstanceHolder0518
+    internal sealed partial class InstanceHolder0518
     {
         internal static bool Invoke(PrintProfile p) => p.TwoStageLift;
     }
 
     /// <summary>Sets PrintProfile.BottomLiftDistance.</summary>
-    internal sealed partial class InstanceHolder0582
+    internal sealed class InstanceHolder0582
     {
         internal static void Apply(PrintProfile p, float value) => p.BottomLiftDistance = value;
         internal static void Invoke(PrintProfile p, float value) => p.BottomLiftDistance = value;
     }
 
     /// <summary>Reads PrintProfile.PixelDimmingPct.</summary>
-    internal sealed class InstanceHolder061
+    internal sealed partial class InstanceHolder061
     {
         internal static float Invoke(PrintProfile p) => p.PixelDimmingPct;
     }
@@ -1205,14 +1205,14 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.PixelDimmingPct.</summary>
-    internal sealed partial class InstanceHolder0866
+    internal sealed class InstanceHolder0866
     {
         internal static void Apply(PrintProfile p, float value) => p.PixelDimmingPct = value;
         internal static void Invoke(PrintProfile p, float value) => p.PixelDimmingPct = value;
     }
 
     /// <summary>Reads PrintProfile.BottomLiftDistance.</summary>
-    internal sealed class InstanceHolder0879
+    internal sealed partial class InstanceHolder0879
     {
         internal static float Invoke(PrintProfile p) => p.BottomLiftDistance;
     }
@@ -1230,21 +1230,21 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaBottomLayersCount.</summary>
-    internal sealed partial class InstanceHolder0985
+    internal sealed class InstanceHolder0985
     {
         internal static void Apply(PrintProfile p, int value) => p.SlaBottomLayersCount = value;
         internal static void Invoke(PrintProfile p, int value) => p.SlaBottomLayersCount = value;
     }
 
     /// <summary>Sets PrintProfile.SlaInfillPctBottomTop.</summary>
-    internal sealed partial class InstanceHolder0997
+    internal sealed class InstanceHolder0997
     {
         internal static void Apply(PrintProfile p, float value) => p.SlaInfillPctBottomTop = value;
         internal static void Invoke(PrintProfile p, float value) => p.SlaInfillPctBottomTop = value;
     }
 
     /// <summary>Sets PrintProfile.RestTimeAfterRetract.</summary>
-    internal sealed partial class InstanceHolder1102
+    internal sealed class InstanceHolder1102
     {
         internal static void Apply(PrintProfile p, float value) => p.RestTimeAfterRetract = value;
         internal static void Invoke(PrintProfile p, float value) => p.RestTimeAfterRetract = value;
@@ -1269,21 +1269,21 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ZRetractSpeed.</summary>
-    internal sealed partial class InstanceHolder1147
+    internal sealed class InstanceHolder1147
     {
         internal static void Apply(PrintProfile p, float value) => p.ZRetractSpeed = value;
         internal static void Invoke(PrintProfile p, float value) => p.ZRetractSpeed = value;
     }
 
     /// <summary>Sets PrintProfile.ZLiftDistance.</summary>
-    internal sealed partial class InstanceHolder1284
+    internal sealed class InstanceHolder1284
     {
         internal static void Apply(PrintProfile p, float value) => p.ZLiftDistance = value;
         internal static void Invoke(PrintProfile p, float value) => p.ZLiftDistance = value;
     }
 
     /// <summary>Sets PrintProfile.ExposureTime.</summary>
-    internal sealed partial class InstanceHolder163
+    internal sealed class InstanceHolder163
     {
         internal static void Apply(PrintProfile p, int value) => p.ExposureTime = value;
         internal static void Invoke(PrintProfile p, int value) => p.ExposureTime = value;
@@ -1296,7 +1296,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.OffTimeBetweenLayers.</summary>
-    internal sealed class InstanceHolder76
+    internal sealed partial class InstanceHolder76
     {
         internal static int Invoke(PrintProfile p) => p.OffTimeBetweenLayers;
     }
@@ -1314,7 +1314,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.AntiAliasing.</summary>
-    internal sealed partial class InstanceHolderOneHundredThirtyOne
+    internal sealed class InstanceHolderOneHundredThirtyOne
     {
         internal static void Apply(PrintProfile p, AntiAliasing value) => p.AntiAliasing = value;
         internal static void Invoke(PrintProfile p, AntiAliasing value) => p.AntiAliasing = value;
@@ -1333,7 +1333,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.SlaSpeedBottomLayers.</summary>
-    internal sealed class Jonquil
+    internal sealed partial class Jonquil
     {
         internal static int Invoke(PrintProfile p) => p.SlaSpeedBottomLayers;
     }
@@ -1345,7 +1345,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ZLiftSpeedBottom.</summary>
-    internal sealed partial class LoggerSlot
+    internal sealed class LoggerSlot
     {
         internal static void Apply(PrintProfile p, float value) => p.ZLiftSpeedBottom = value;
         internal static void Invoke(PrintProfile p, float value) => p.ZLiftSpeedBottom = value;
@@ -1370,7 +1370,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ResinDensityGramPerMl.</summary>
-    internal sealed partial class OpacityTracker
+    internal sealed class OpacityTracker
     {
         internal static void Apply(PrintProfile p, float value) => p.ResinDensityGramPerMl = value;
         internal static void Invoke(PrintProfile p, float value) => p.ResinDensityGramPerMl = value;
@@ -1383,7 +1383,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.Name.</summary>
-    internal sealed class PathFinder
+    internal sealed partial class PathFinder
     {
         internal static string Invoke(PrintProfile p) => p.Name;
     }
@@ -1395,7 +1395,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.BottomLightOffDelay.</summary>
-    internal sealed class PointCatalog
+    internal sealed partial class PointCatalog
     {
         internal static float Invoke(PrintProfile p) => p.BottomLightOffDelay;
     }
@@ -1413,7 +1413,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.RestTimeBeforeLift.</summary>
-    internal sealed class ServiceHolder33
+    internal sealed partial class ServiceHolder33
     {
         internal static float Invoke(PrintProfile p) => p.RestTimeBeforeLift;
     }
@@ -1431,7 +1431,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaSmoothSharpCorners.</summary>
-    internal sealed partial class SingletonHolder0076
+    internal sealed class SingletonHolder0076
     {
         internal static void Apply(PrintProfile p, bool value) => p.SlaSmoothSharpCorners = value;
         internal static void Invoke(PrintProfile p, bool value) => p.SlaSmoothSharpCorners = value;
@@ -1450,14 +1450,14 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ShrinkageScaleY.</summary>
-    internal sealed partial class SingletonHolder049
+    internal sealed class SingletonHolder049
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleY = value;
         internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleY = value;
     }
 
     /// <summary>Sets PrintProfile.TwoStageLift.</summary>
-    internal sealed partial class SingletonHolder0496
+    internal sealed class SingletonHolder0496
     {
         internal static void Apply(PrintProfile p, bool value) => p.TwoStageLift = value;
         internal static void Invoke(PrintProfile p, bool value) => p.TwoStageLift = value;
@@ -1476,20 +1476,20 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.ZBleedCorrection.</summary>
-    internal sealed class SingletonHolder0882
+    internal sealed partial class SingletonHolder0882
     {
         internal static float Invoke(PrintProfile p) => p.ZBleedCorrection;
     }
 
     /// <summary>Sets PrintProfile.PixelXYCorrectionMm.</summary>
-    internal sealed partial class SingletonHolder1195
+    internal sealed class SingletonHolder1195
     {
         internal static void Apply(PrintProfile p, float value) => p.PixelXYCorrectionMm = value;
         internal static void Invoke(PrintProfile p, float value) => p.PixelXYCorrectionMm = value;
     }
 
     /// <summary>Sets PrintProfile.ZResolution.</summary>
-    internal sealed partial class SingletonHolder1293
+    internal sealed class SingletonHolder1293
     {
         internal static void Apply(PrintProfile p, float value) => p.ZResolution = value;
         internal static void Invoke(PrintProfile p, float value) => p.ZResolution = value;
@@ -1508,7 +1508,7 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.ShrinkageScaleZ.</summary>
-    internal sealed class StaticHolder0302
+    internal sealed partial class StaticHolder0302
     {
         internal static float Invoke(PrintProfile p) => p.ShrinkageScaleZ;
     }
@@ -1520,14 +1520,14 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.BottomLightOffDelay.</summary>
-    internal sealed partial class StaticHolder0473
+    internal sealed class StaticHolder0473
     {
         internal static void Apply(PrintProfile p, float value) => p.BottomLightOffDelay = value;
         internal static void Invoke(PrintProfile p, float value) => p.BottomLightOffDelay = value;
     }
 
     /// <summary>Reads PrintProfile.PixelXYCorrectionMm.</summary>
-    internal sealed class StaticHolder055
+    internal sealed partial class StaticHolder055
     {
         internal static float Invoke(PrintProfile p) => p.PixelXYCorrectionMm;
     }
@@ -1539,7 +1539,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.ShrinkageScaleX.</summary>
-    internal sealed partial class StaticHolder1264
+    internal sealed class StaticHolder1264
     {
         internal static void Apply(PrintProfile p, float value) => p.ShrinkageScaleX = value;
         internal static void Invoke(PrintProfile p, float value) => p.ShrinkageScaleX = value;
@@ -1552,7 +1552,7 @@ namespace App
     }
 
     /// <summary>Sets PrintProfile.SlaSmoothHatchTransition.</summary>
-    internal sealed partial class SupportModule87
+    internal sealed class SupportModule87
     {
         internal static void Apply(PrintProfile p, bool value) => p.SlaSmoothHatchTransition = value;
         internal static void Invoke(PrintProfile p, bool value) => p.SlaSmoothHatchTransition = value;
@@ -1571,13 +1571,13 @@ namespace App
     }
 
     /// <summary>Reads PrintProfile.RestTimeAfterLift.</summary>
-    internal sealed class YCoordinateReader
+    internal sealed partial class YCoordinateReader
     {
         internal static float Invoke(PrintProfile p) => p.RestTimeAfterLift;
     }
 
     /// <summary>Reads PrintProfile.RestTimeAfterRetract.</summary>
-    internal sealed class ZCoordinateReader
+    internal sealed partial class ZCoordinateReader
     {
         internal static float Invoke(PrintProfile p) => p.RestTimeAfterRetract;
     }
