@@ -68,17 +68,17 @@ namespace App
     // The user's 3D mouse settings.
     internal sealed partial class InstanceHolder0642
     {
-        internal static float Get(UserSettings settings) => settings.Mouse3DSpeed;
+        internal static int Get(UserSettings settings) => settings.SpaceMouseSensitivity;
     }
 
     internal sealed partial class ServiceHolder12
     {
-        internal static bool Get(UserSettings settings) => settings.Mouse3DLockHorizon;
+        internal static bool Get(UserSettings settings) => settings.SpaceMouseSingleAxis;
     }
 
     internal sealed partial class PointBank
     {
-        internal static bool Get(UserSettings settings) => settings.Mouse3DCameraMode;
+        internal static bool Get(UserSettings settings) => settings.SpaceMouseInvert;
     }
 
     // Vector, matrix and quaternion steps of the camera turns.
@@ -171,16 +171,5 @@ namespace App
     internal sealed class AlternateColorProvider
     {
         internal static Color Invoke() => Color.White;
-    }
-}
-
-namespace valvivo.objects
-{
-    public partial class UserSettings
-    {
-        /// <summary>The 3D mouse's speed, whether it keeps the horizon level (turns about the vertical only) and whether it moves the camera rather than the object.</summary>
-        public float Mouse3DSpeed { get; set; } = 1f;
-        public bool Mouse3DLockHorizon { get; set; }
-        public bool Mouse3DCameraMode { get; set; }
     }
 }

@@ -36,11 +36,6 @@ namespace App
         internal static string Invoke(Machine machine) => machine.Name;
     }
 
-    internal sealed partial class PathFinder
-    {
-        internal static string Invoke(PrintProfile profile) => profile.Name;
-    }
-
     internal sealed partial class Holder883
     {
         internal static Guid Invoke(PrintProfile profile) => profile.Id;
