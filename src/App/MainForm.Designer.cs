@@ -553,6 +553,7 @@ namespace App
             Controls.Add(mainMenu);
             Controls.Add(statusBar);
             Name = nameof(MainForm);
+            FormClosed += HandleFormClosed;
             ClientSize = new Size(1280, 800);
         }
 
