@@ -38,11 +38,6 @@ namespace App
         internal static string Call() => Config.ProjectFile;
     }
 
-    internal sealed partial class InstanceHolder1128
-    {
-        internal static bool Call(string text) => string.IsNullOrEmpty(text);
-    }
-
     internal sealed partial class InstanceHolderEightySix
     {
         internal static string Invoke(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
@@ -136,13 +131,7 @@ namespace App
 
     internal sealed partial class InstanceHolder0844
     {
-        internal static string Call() => FLang.Warning;
         internal static string Get() => FLang.Warning;
-    }
-
-    internal sealed partial class CaptionHolder
-    {
-        internal static string Call() => FLang.Information;
     }
 
     internal sealed class ReflectionProbe

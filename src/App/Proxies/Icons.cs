@@ -35,7 +35,7 @@ namespace App
         internal static ToolStripItemCollection Invoke(ToolStrip strip) => strip.Items;
     }
 
-    internal sealed class ServiceHolder74
+    internal sealed partial class ServiceHolder74
     {
         internal static void Invoke(Control control, bool autoSize) => control.AutoSize = autoSize;
     }
@@ -49,11 +49,6 @@ namespace App
     internal sealed class InstanceHolder1235
     {
         internal static bool Invoke(UserSettings settings) => settings.ToolOption85;
-    }
-
-    internal sealed class DefaultHolder127
-    {
-        internal static bool Invoke(UserSettings settings) => settings.ToolOption86;
     }
 
     internal sealed class InstanceHolder065
@@ -110,7 +105,7 @@ namespace App
         internal static void Invoke(Control control, int top) => control.Top = top;
     }
 
-    internal sealed class SingletonHolder0345
+    internal sealed partial class SingletonHolder0345
     {
         internal static void Invoke(Control control, Point location) => control.Location = location;
     }
@@ -120,7 +115,7 @@ namespace App
         internal static void Invoke(Control control, Size size) => control.Size = size;
     }
 
-    internal sealed class LogWriter2
+    internal sealed partial class LogWriter2
     {
         internal static void Invoke(Control control, Color color) => control.BackColor = color;
     }
@@ -140,7 +135,7 @@ namespace App
         internal static void Invoke(Control control, string text) => control.Text = text;
     }
 
-    internal sealed class SupportModule68
+    internal sealed partial class SupportModule68
     {
         internal static void Invoke(Label label, ContentAlignment alignment) => label.TextAlign = alignment;
     }
@@ -161,13 +156,13 @@ namespace App
     }
 
     /// <summary>The controls a control holds.</summary>
-    internal sealed class Holder423
+    internal sealed partial class Holder423
     {
         internal static Control.ControlCollection Invoke(Control control) => control.Controls;
         internal static Control.ControlCollection Call(Control control) => control.Controls;
     }
 
-    internal sealed class InstanceHolder92
+    internal sealed partial class InstanceHolder92
     {
         internal static void Invoke(Control.ControlCollection controls, Control control) => controls.Add(control);
     }
@@ -182,7 +177,7 @@ namespace App
         internal static PictureBox Call() => new PictureBox();
     }
 
-    internal sealed class InstanceHolder1184
+    internal sealed partial class InstanceHolder1184
     {
         internal static Label Call() => new Label();
     }
@@ -194,7 +189,7 @@ namespace App
     }
 
     /// <summary>The background of a plain panel or form.</summary>
-    internal sealed class StaticHolder1153
+    internal sealed partial class StaticHolder1153
     {
         internal static Color Call() => SystemColors.Control;
     }
@@ -219,11 +214,9 @@ namespace valvivo.objects
 {
     public partial class UserSettings
     {
-        // The on/off options that the tool buttons 85 to 89 show, each with a picture for either
+        // The on/off options that the tool buttons 85, 87, 88 and 89 show, each with a picture for either
         // state. The sources read them but name none of them.
         public bool ToolOption85 { get; set; }
-
-        public bool ToolOption86 { get; set; }
 
         public bool ToolOption87 { get; set; }
 
