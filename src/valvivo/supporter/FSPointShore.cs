@@ -7,7 +7,7 @@ namespace valvivo.supporter
     /// serializable, and renaming dh through dl breaks reading data saved earlier.
     /// </summary>
     [global::System.Serializable]
-    public class FSPointShore
+    public partial class FSPointShore
     {
         private FSPoint dh;
         private FSPoint di;
