@@ -172,10 +172,10 @@ namespace App {
 					// 90% in the cylinder's local space, with Z kept.
 					Vector3 startPoint = bottomWorld + (topWorld - bottomWorld).Normalized();
 					Vector3 endPoint = topWorld - (topWorld - bottomWorld).Normalized();
-					startRing.Add(Vector3.Transform(startPoint, toPlane));
-					endRing.Add(Vector3.Transform(endPoint, toPlane));
-					startContour.Add(Vector3.Transform(startPoint, toPlane).Xy);
-					endContour.Add(Vector3.Transform(endPoint, toPlane).Xy);
+					startRing.Add(Vector3.TransformPosition(startPoint, toPlane));
+					endRing.Add(Vector3.TransformPosition(endPoint, toPlane));
+					startContour.Add(Vector3.TransformPosition(startPoint, toPlane).Xy);
+					endContour.Add(Vector3.TransformPosition(endPoint, toPlane).Xy);
 				}
 				Vector3 startCenter = cylinder.TransformPoint(cylinder.Vertices[0]);
 				Vector3 endCenter = cylinder.TransformPoint(cylinder.Vertices[ringSize + 0]);
@@ -194,7 +194,7 @@ namespace App {
 					List<Vector3> loopPoints = new List<Vector3>();
 					List<Vector2> loopContour = new List<Vector2>();
 					foreach(FEdgeSmall loopEdge in loop) {
-						Vector3 loopPoint = Vector3.Transform(meshVertices[loopEdge.vi1], toPlane);
+						Vector3 loopPoint = Vector3.TransformPosition(meshVertices[loopEdge.vi1], toPlane);
 						loopPoints.Add(loopPoint);
 						loopContour.Add(loopPoint.Xy);
 					}
@@ -255,9 +255,9 @@ namespace App {
 							}
 							triangle.Vertex3 = new Vector3(triangle.Vertex3.X, triangle.Vertex3.Y, loopHeight);
 						}
-						triangle.Vertex1 = Vector3.Transform(triangle.Vertex1, fromPlane);
-						triangle.Vertex2 = Vector3.Transform(triangle.Vertex2, fromPlane);
-						triangle.Vertex3 = Vector3.Transform(triangle.Vertex3, fromPlane);
+						triangle.Vertex1 = Vector3.TransformPosition(triangle.Vertex1, fromPlane);
+						triangle.Vertex2 = Vector3.TransformPosition(triangle.Vertex2, fromPlane);
+						triangle.Vertex3 = Vector3.TransformPosition(triangle.Vertex3, fromPlane);
 						triangle.Recalculate();
 						// Cap normals are flipped so they do not point against the direction from
 						// referencePoint to the centre of their own end.

@@ -6,7 +6,7 @@ using OpenTK;
 
 namespace App
 {
-    internal sealed class IntArrayFactory
+    internal sealed partial class IntArrayFactory
     {
         internal static int[] NewIntArray(int length) => new int[length];
     }

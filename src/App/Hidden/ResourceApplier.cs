@@ -9,7 +9,7 @@ namespace App
     /// Applies the localized texts to a form's controls: each text comes from FLang's resources
     /// under the control's name, and stays as it is where no resource holds one.
     /// </summary>
-    internal static class ResourceApplier
+    internal static partial class ResourceApplier
     {
         private static string Localize(string key, string text)
         {
