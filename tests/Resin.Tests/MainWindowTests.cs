@@ -9,19 +9,21 @@ namespace Resin.Tests
         [Fact]
         public void MainWindowOpensWithItsBarsAndKeyedTabs()
         {
-            using (var form = new MainForm(new[] { "part.stl" }))
+            StartUp.RegisteredUserWithMachine();
+            using (var form = new MainForm(null))
             {
-                form.Show();
-                Assert.NotNull(form.MainMenuStrip);
-                Assert.True(form.Controls["mainToolStrip"].Height > 0);
-                Assert.True(form.Controls["statusBar"].Height > 0);
-                Assert.True(form.Controls["glControl"].Width > 0);
-                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys.
+                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys;
+                // the start-up then takes off the ones the edition does not show.
                 var tabs = (TabControl)form.Controls["MainTabs"];
                 foreach (int key in new[] { 3060, 2229, 2072, 5805, 1589 })
                 {
                     Assert.True(tabs.TabPages.ContainsKey(ResourceKeys.GetString(key)));
                 }
+                form.Show();
+                Assert.NotNull(form.MainMenuStrip);
+                Assert.True(form.Controls["mainToolStrip"].Height > 0);
+                Assert.True(form.Controls["statusBar"].Height > 0);
+                Assert.True(form.Controls["glControl"].Width > 0);
                 form.Close();
             }
         }

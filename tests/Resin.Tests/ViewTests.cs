@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App;
@@ -20,7 +21,7 @@ namespace Resin.Tests
         {
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();
-            App.Config.Instance = new Machine(MachineType.DLP, "view") { SizeX = 100, SizeY = 60, SizeZ = 80 };
+            App.Config.Instance = StartUp.RegisteredUserWithMachine();
             form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
             form.Show();
             form.CreateAndConfOpenGl();
@@ -131,6 +132,19 @@ namespace Resin.Tests
             {
                 Assert.Equal(Color.White.ToArgb(), picture.GetPixel(0, 0).ToArgb());
             }
+        }
+    }
+
+    /// <summary>A registered user with one machine, so the window's start-up asks nothing; the settings file in a new folder.</summary>
+    internal static class StartUp
+    {
+        internal static Machine RegisteredUserWithMachine()
+        {
+            App.Config.SettingsFile = Path.Combine(Path.GetTempPath(), "resin-view-" + Guid.NewGuid().ToString("N"), "settings.bin");
+            var machine = new Machine(MachineType.DLP, "view") { SizeX = 100, SizeY = 60, SizeZ = 80 };
+            App.Config.User = new UserSettings { Registered = true };
+            App.Config.User.Machines.Add(machine);
+            return machine;
         }
     }
 }

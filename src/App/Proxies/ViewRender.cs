@@ -280,19 +280,9 @@ namespace App
         internal static string Call() => FLang.HoleFailedIntersection;
     }
 
-    internal sealed partial class InstanceHolder0844
-    {
-        internal static string Call() => FLang.Warning;
-    }
-
     internal sealed class SingletonHolder0444
     {
         internal static string Call() => FLang.SelectionQuestion;
-    }
-
-    internal sealed partial class CaptionHolder
-    {
-        internal static string Call() => FLang.Select;
     }
 
     internal sealed class PromptHolder

@@ -67,8 +67,8 @@ namespace App
             CameraState.Up = Vector3.UnitZ;
             CameraState.Eye = new Vector3(0f, -1f, 1f).Normalized() * ViewDistance();
             BoundsCalculator.Zoom = 1f;
-            BoundsCalculator.ShadingMode = ShadingMode.Shaded;
             ApplyCamera();
+            SetShadedMode();
         }
 
         /// <summary>How far the views stand from the target: the machine's view distance, or twice the models' size without one.</summary>
