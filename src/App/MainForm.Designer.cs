@@ -123,6 +123,10 @@ namespace App
             MainTabs = new TabControl { Name = nameof(MainTabs) };
             // The 3D canvas: a plain panel holds its place until it becomes a GL control.
             glControl = new OpenTK.GLControl { Name = nameof(glControl) };
+            glControl.Paint += DrawScene;
+            glControl.MouseDown += HandleMouseEvent;
+            glControl.MouseMove += HandleCanvasMouse;
+            glControl.MouseUp += HandleCanvasMouseUp;
             toolTip = new ToolTip(components);
             // Several files can be opened at once (OpenSelectedFiles walks FileNames).
             openDialog = new OpenFileDialog { Multiselect = true };

@@ -15,7 +15,7 @@ using valvivo.supporter;
 namespace App
 {
     // The active support model and its generation (MainForm.12).
-    internal sealed class SingletonHolder115
+    internal sealed partial class SingletonHolder115
     {
         internal static StlMesh Call() => WorkQueue.Model;
         internal static StlMesh Run() => WorkQueue.Model;
