@@ -23,7 +23,7 @@ namespace App {
 					CameraPosition = InstanceHolder572.Invoke();
 					CameraForward = BoundsCalculator.Forward;
 					CameraTarget = BoundsCalculator.Target;
-					direction = XylemCatalog.Invoke(StaticHolder123.Invoke(InstanceHolder572.Invoke(), BoundsCalculator.Forward), BoundsCalculator.Target);
+					direction = XylemCatalog.Invoke(StaticHolder123.Invoke(InstanceHolder572.Invoke(), BoundsCalculator.Forward), BoundsCalculator.Up);
 					PickDirection = Sentinel066.Invoke(ref direction);
 					CameraUp = BoundsCalculator.Up;
 					// Only this branch stores PickHit, ViewMatrix and ProjectionMatrix; the other
@@ -44,7 +44,7 @@ namespace App {
 					CameraPosition = InstanceHolder572.Invoke();
 					CameraForward = BoundsCalculator.Forward;
 					CameraTarget = BoundsCalculator.Target;
-					direction = XylemCatalog.Invoke(StaticHolder123.Invoke(InstanceHolder572.Invoke(), BoundsCalculator.Forward), BoundsCalculator.Target);
+					direction = XylemCatalog.Invoke(StaticHolder123.Invoke(InstanceHolder572.Invoke(), BoundsCalculator.Forward), BoundsCalculator.Up);
 					PickDirection = Sentinel066.Invoke(ref direction);
 					CameraUp = BoundsCalculator.Up;
 					CtrlHeld = ConstantTable.GetInt32(11092) != 0;

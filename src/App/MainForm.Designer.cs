@@ -123,7 +123,7 @@ namespace App
             MainTabs = new TabControl { Name = nameof(MainTabs) };
             // The 3D canvas: a plain panel holds its place until it becomes a GL control.
             glControl = new OpenTK.GLControl { Name = nameof(glControl) };
-            glControl.Paint += DrawScene;
+            glControl.Paint += PaintScene;
             glControl.MouseDown += HandleMouseEvent;
             glControl.MouseMove += HandleCanvasMouse;
             glControl.MouseUp += HandleCanvasMouseUp;

@@ -155,7 +155,7 @@ namespace App
         }
     }
 
-    // Whether a frame can be drawn.
+    /// <summary>Whether a frame can be drawn: the window shows.</summary>
     internal sealed class ServiceHolder99
     {
         internal static bool Call(MainForm form) => form.Visible;

@@ -20,6 +20,30 @@ namespace App
         readonly List<Vector3> previewPoints = new List<Vector3>();
         readonly List<FLine> LineOutput = new List<FLine>();
 
+        /// <summary>Set while a frame is drawn.</summary>
+        bool painting;
+
+        /// <summary>
+        /// Draws the frame once at a time: a pick's prompt lets the canvas's paint messages through
+        /// while the frame waits on it, and a frame begun there would pick the same click again.
+        /// </summary>
+        private void PaintScene(object sender, PaintEventArgs e)
+        {
+            if (painting)
+            {
+                return;
+            }
+            painting = true;
+            try
+            {
+                DrawScene(sender, e);
+            }
+            finally
+            {
+                painting = false;
+            }
+        }
+
         /// <summary>The frames drawn so far.</summary>
         internal int FrameCount { get; private set; }
 

@@ -82,8 +82,8 @@ namespace App
 
         /// <summary>
         /// Makes the view and projection matrices from the camera and loads them for the view's
-        /// size. A camera on its target steps back along the front diagonal; an up vector along the
-        /// line of sight is replaced by Z, or by Y for the views along Z.
+        /// size. A camera on its target steps back along the front diagonal; a sight across the
+        /// platform keeps Z up, a sight along Z keeps its up vector unless it is Z itself (then Y).
         /// </summary>
         internal void ApplyCamera()
         {
@@ -93,17 +93,19 @@ namespace App
                 back = new Vector3(0f, -1f, 1f).Normalized() * ViewDistance();
                 CameraState.Eye = CameraState.Target + back;
             }
-            if (Vector3.Cross(back.Normalized(), CameraState.Up).LengthSquared < 1e-6f)
+            if (Math.Abs(back.Normalized().Z) < 0.9999f)
             {
-                CameraState.Up = UprightFor(back);
+                // A sight across the platform keeps Z up (or down, for a view turned over the top).
+                CameraState.Up = Vector3.Dot(CameraState.Up, Vector3.UnitZ) < 0f ? -Vector3.UnitZ : Vector3.UnitZ;
+            }
+            else if (Vector3.Cross(back.Normalized(), CameraState.Up).LengthSquared < 1e-6f)
+            {
+                CameraState.Up = Vector3.UnitY;
             }
             CameraState.ViewDirection = DirectionOf(back);
             UpdateViewMatrix();
             UpdateView();
         }
-
-        /// <summary>Z up, or Y for a line of sight along Z.</summary>
-        static Vector3 UprightFor(Vector3 back) => Math.Abs(back.Normalized().Z) > 0.9f ? Vector3.UnitY : Vector3.UnitZ;
 
         /// <summary>The fixed direction a line of sight runs along, or Free.</summary>
         static ViewDirection DirectionOf(Vector3 back)
@@ -261,7 +263,7 @@ namespace App
             BoundsCalculator.ProjectionKind = RenderMode.RenderModeKind.Perspective;
             BoundsCalculator.Target = Vector3.Zero;
             CameraState.Eye = position;
-            CameraState.Up = UprightFor(position);
+            CameraState.Up = Vector3.UnitY;
             ApplyCamera();
             glControl.Invalidate();
         }

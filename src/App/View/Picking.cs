@@ -17,8 +17,10 @@ namespace App
 
         internal bool MatchesPickedDot(FDot dot) => IsPickedDot(dot);
 
-        /// <summary>A selected triangle's id is its key in the selection.</summary>
-        internal bool IsPickedTriangle(KeyValuePair<int, FTriangle> entry) => (uint)entry.Key == PickedId;
+        /// <summary>A selected triangle's pick id: its key in the selection, above the ids the geometries take.</summary>
+        internal static uint TrianglePickId(int key) => 0x00400000u + (uint)key;
+
+        internal bool IsPickedTriangle(KeyValuePair<int, FTriangle> entry) => TrianglePickId(entry.Key) == PickedId;
     }
 
     /// <summary>What the pick ray hit on a model: the face as a triangle, or null.</summary>
@@ -39,7 +41,7 @@ namespace App
     {
         internal uint TriangleKey;
 
-        internal bool Matches(KeyValuePair<int, FTriangle> entry) => (uint)entry.Key == TriangleKey;
+        internal bool Matches(KeyValuePair<int, FTriangle> entry) => PickState.TrianglePickId(entry.Key) == TriangleKey;
     }
 
     /// <summary>A face of a mesh as a world triangle that keeps its face index and the mesh's faces.</summary>

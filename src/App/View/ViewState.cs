@@ -49,6 +49,8 @@ namespace App
         /// <summary>Set while the models are drawn a second time as lines over the filled pass.</summary>
         internal static bool WireframeOverlay { get; set; }
         internal static bool ShowGrid { get; set; } = true;
+        /// <summary>The colour of selected faces.</summary>
+        internal static Color SelectionColor { get; set; } = Color.OrangeRed;
         internal static bool ShowAxes { get; set; }
 
         internal static bool SectionViewEnabled { get; set; }
@@ -60,6 +62,17 @@ namespace App
         /// <summary>The spheres that mark picked points, and the quads the tools show.</summary>
         internal static readonly List<FSphereSelectPoint> SpherePoints = new List<FSphereSelectPoint>();
         internal static readonly List<FQuad> Quads = new List<FQuad>();
+
+        /// <summary>A triangle's colour: its pick id's in the pick pass (its key in the selection), else the selection colour.</summary>
+        internal static Color TriangleColor(FTriangle triangle)
+        {
+            if (!PickPass)
+            {
+                return SelectionColor;
+            }
+            int key = SelectedTriangles.FirstOrDefault(t => t.Value == triangle).Key;
+            return Color.FromArgb((int)PickState.TrianglePickId(key));
+        }
 
         /// <summary>Set during the off-screen pass, where each geometry is drawn in its pick id's colour.</summary>
         internal static bool PickPass { get; private set; }

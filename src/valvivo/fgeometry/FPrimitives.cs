@@ -226,14 +226,22 @@ namespace valvivo.fgeometry
         public void Select() => Selected = true;
         public void Unselect() => Selected = false;
 
+        /// <summary>Draws the triangle just in front of the face it lies on: in the pick pass in its pick id's colour, else selected ones in the selection colour.</summary>
         public void Draw()
         {
+            if (App.BoundsCalculator.PickPass || Selected)
+            {
+                GL.Color4(App.BoundsCalculator.TriangleColor(this));
+                GL.Enable(EnableCap.PolygonOffsetFill);
+                GL.PolygonOffset(-1f, -1f);
+            }
             GL.Begin(PrimitiveType.Triangles);
             GL.Normal3(Normal);
             GL.Vertex3(v[0]);
             GL.Vertex3(v[1]);
             GL.Vertex3(v[2]);
             GL.End();
+            GL.Disable(EnableCap.PolygonOffsetFill);
         }
     }
 
