@@ -24,7 +24,6 @@ namespace Resin.Tests
                 Assert.True(form.Controls["mainToolStrip"].Height > 0);
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
-                form.Close();
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App;
 using OpenTK;
@@ -24,13 +25,19 @@ namespace Resin.Tests
             App.Config.Instance = StartUp.RegisteredUserWithMachine();
             form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
             form.Show();
+            // The start-up's load worker ends through the message loop; frames wait for it.
+            for (int i = 0; i < 200 && form.FrameCount == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             form.CreateAndConfOpenGl();
             form.InitCamera();
         }
 
         public void Dispose()
         {
-            form.Close();
+            // Closing would end the application (HandleFormClosed), and with it the next test's window.
             form.Dispose();
             CameraState.Models.Clear();
             App.Config.Instance = null;
@@ -72,9 +79,11 @@ namespace Resin.Tests
                 Assert.True(ViewItem(view.Item1).Checked);
                 Assert.Equal(1, new[] { "BackViewMenuItem", "PerspectiveMenuItem", "SideViewMenuItem", "RightViewMenuItem", "TopViewMenuItem", "BottomViewMenuItem", "LeftViewMenuItem", "FrontViewMenuItem" }.Count(n => ViewItem(n).Checked));
             }
-            // From above, X runs to the right of the picture and Y up it.
+            // From above, X runs to the right of the picture and Y up it; a view across the platform after it stands upright.
             ViewItem("TopViewMenuItem").PerformClick();
             Assert.True(InView(Vector3.UnitX).X > 0.99f && InView(Vector3.UnitY).Y > 0.99f);
+            ViewItem("RightViewMenuItem").PerformClick();
+            Assert.True(InView(Vector3.UnitZ).Y - InView(Vector3.Zero).Y > 0.99f);
         }
 
         [Fact]
@@ -90,16 +99,63 @@ namespace Resin.Tests
             Assert.False(float.IsNaN(BoundsCalculator.ViewMatrix.M11));
         }
 
-        [Fact]
-        public void PickRayThroughAPixelHitsTheTriangleUnderIt()
+        void Mouse(string what, MouseButtons button, int x, int y)
         {
+            Control canvas = form.Controls["glControl"];
+            typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        [Fact]
+        public void ClickPicksTheDotOrTheModelUnderTheCursor()
+        {
+            StlMesh plate = Plate(20, Color.Gray);
             ViewItem("TopViewMenuItem").PerformClick();
-            Size size = new Size(640, 480);
-            Vector3 a = new Vector3(-5, -5, 0), b = new Vector3(5, -5, 0), c = new Vector3(0, 5, 0);
-            FRay centre = MainForm.PickRayThrough(new Point(320, 240), size, BoundsCalculator.ViewMatrix, BoundsCalculator.ProjectionMatrix);
-            Assert.True(FIntersect.RayTriangle(centre.Origin, centre.Direction, a, b, c) > 0);
-            FRay corner = MainForm.PickRayThrough(new Point(5, 5), size, BoundsCalculator.ViewMatrix, BoundsCalculator.ProjectionMatrix);
-            Assert.True(FIntersect.RayTriangle(corner.Origin, corner.Direction, a, b, c) <= 0);
+            // The pick pass draws a dot in its own colour, which is its id; a click on it takes it off.
+            var dot = new FDot(new Vector3(0, 0, 0.5f), Vector3.UnitZ, false, Color.FromArgb(255, 10, 200, 30), 24f, null, null);
+            CameraState.SelectedDots.Add(dot);
+            Control canvas = form.Controls["glControl"];
+            Mouse("MouseDown", MouseButtons.Left, 3, 3);
+            canvas.Refresh();
+            Assert.Contains(dot, CameraState.SelectedDots);
+            Assert.False(BoundsCalculator.PickRequested);
+            Mouse("MouseDown", MouseButtons.Left, canvas.Width / 2, canvas.Height / 2);
+            Assert.True(BoundsCalculator.PickRequested);
+            canvas.Refresh();
+            Assert.DoesNotContain(dot, CameraState.SelectedDots);
+            Assert.False(plate.Selected);
+            // With no tool and no dot there, the click selects the model and shows what it is.
+            Mouse("MouseDown", MouseButtons.Left, canvas.Width / 2, canvas.Height / 2);
+            canvas.Refresh();
+            Assert.True(plate.Selected);
+            var properties = (SplitContainer)form.Controls["MainTabs"].Controls.Find("objectPropertiesHost", true).Single();
+            Assert.IsType<ObjectInfoView>(properties.Panel2.Controls[0]);
+        }
+
+        [Fact]
+        public void RightDragTurnsTheViewAroundTheTarget()
+        {
+            Control canvas = form.Controls["glControl"];
+            Vector3 before = CameraState.Eye;
+            Mouse("MouseDown", MouseButtons.Right, canvas.Width / 2, canvas.Height / 2);
+            Mouse("MouseMove", MouseButtons.Right, canvas.Width / 2 + 100, canvas.Height / 2 + 40);
+            Mouse("MouseUp", MouseButtons.Right, canvas.Width / 2 + 100, canvas.Height / 2 + 40);
+            Vector3 after = CameraState.Eye;
+            Assert.True((after - before).Length > 10f);
+            Assert.Equal(before.Length, after.Length, 2);
+            // The up vector stays across the line of sight, and the view matrix follows the eye.
+            Assert.True(Math.Abs(Vector3.Dot(CameraState.Up.Normalized(), (after - CameraState.Target).Normalized())) < 1e-3f);
+            Assert.True((InView(after) - Vector3.Zero).Length < 1e-2f);
+        }
+
+        [Fact]
+        public void EscapeLeavesTheSupportTool()
+        {
+            CameraState.CurrentEditMode = EditMode.SupportTree;
+            CameraState.SelectedDots.Add(new FDot(Vector3.Zero, Vector3.UnitZ, false, null, 1f, null, null));
+            var message = new Message();
+            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { message, Keys.Escape });
+            Assert.Equal(EditMode.None, CameraState.CurrentEditMode);
+            Assert.Empty(CameraState.SelectedDots);
         }
 
         [Fact]

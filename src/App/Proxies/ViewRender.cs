@@ -320,7 +320,7 @@ namespace App
 
     internal sealed class InstanceHolderOneHundredSeventeen
     {
-        internal static void Invoke(TabControl tabs, string key) => tabs.SelectTab(key);
+        internal static void Invoke(TabControl tabs, string key) => tabs.SelectedTab = tabs.TabPages[key];
     }
 
     internal sealed class MenuShowHolder

@@ -304,7 +304,11 @@ namespace App
         {
             GL.ClearColor(background);
             GL.Clear(ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit | ClearBufferMask.StencilBufferBit);
+            // A click waiting for the next frame's pick pass must not turn this picture into id colours.
+            bool pick = BoundsCalculator.PickRequested;
+            BoundsCalculator.PickRequested = false;
             BoundsCalculator.BeginRender();
+            BoundsCalculator.PickRequested = pick;
             if (BoundsCalculator.RenderStyle != ShadingMode.Wireframe)
             {
                 BoundsCalculator.DrawModels();
