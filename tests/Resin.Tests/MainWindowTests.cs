@@ -9,12 +9,11 @@ namespace Resin.Tests
         [Fact]
         public void MainWindowOpensWithItsBarsAndKeyedTabs()
         {
-            // The first start registers and makes a machine, and the named file's extension is refused: the closer answers.
-            valvivo.objects.Config.SettingsFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "resin-window-settings.bin");
-            using (new ModalCloser())
-            using (var form = new MainForm(new[] { "part.stl" }))
+            StartUp.RegisteredUserWithMachine();
+            using (var form = new MainForm(null))
             {
-                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys.
+                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys;
+                // the start-up then takes off the ones the edition does not show.
                 var tabs = (TabControl)form.Controls["MainTabs"];
                 foreach (int key in new[] { 3060, 2229, 2072, 5805, 1589 })
                 {
@@ -25,7 +24,6 @@ namespace Resin.Tests
                 Assert.True(form.Controls["mainToolStrip"].Height > 0);
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
-                // Closing would end the whole program (HandleFormClosed): the using disposes the window instead.
             }
         }
     }

@@ -40,6 +40,8 @@ internal class ConstantTable {
     internal static float GetSingle(int offset) => (float)Read(offset);
     internal static float c922e0dbbcf779e8b675c8328c1662338(int offset) => (float)Read(offset);
     internal static double GetDouble(int offset) => Read(offset);
+    /// <summary>The status text a job's final refresh shows; the table holds numbers only, so it is empty.</summary>
+    internal static string StatusText => string.Empty;
 }
 
 namespace App {

@@ -65,7 +65,7 @@ namespace App
         internal static float GetSizeX(Machine machine) => machine.SizeX;
     }
 
-    internal sealed class ScaleYConverter
+    internal sealed partial class ScaleYConverter
     {
         internal static float GetSizeY(Machine machine) => machine.SizeY;
     }

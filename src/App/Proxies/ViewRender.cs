@@ -155,7 +155,7 @@ namespace App
         }
     }
 
-    // Whether a frame can be drawn.
+    /// <summary>Whether a frame can be drawn: the window shows.</summary>
     internal sealed class ServiceHolder99
     {
         internal static bool Call(MainForm form) => form.Visible;
@@ -280,19 +280,9 @@ namespace App
         internal static string Call() => FLang.HoleFailedIntersection;
     }
 
-    internal sealed partial class InstanceHolder0844
-    {
-        internal static string Call() => FLang.Warning;
-    }
-
     internal sealed class SingletonHolder0444
     {
         internal static string Call() => FLang.SelectionQuestion;
-    }
-
-    internal sealed partial class CaptionHolder
-    {
-        internal static string Call() => FLang.Select;
     }
 
     internal sealed class PromptHolder
@@ -330,7 +320,7 @@ namespace App
 
     internal sealed class InstanceHolderOneHundredSeventeen
     {
-        internal static void Invoke(TabControl tabs, string key) => tabs.SelectTab(key);
+        internal static void Invoke(TabControl tabs, string key) => tabs.SelectedTab = tabs.TabPages[key];
     }
 
     internal sealed class MenuShowHolder

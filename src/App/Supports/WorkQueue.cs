@@ -1,0 +1,42 @@
+using System.Linq;
+using System.Threading.Tasks;
+using valvivo.objects;
+using valvivo.supporter;
+
+namespace App
+{
+    /// <summary>Runs the automatic support generation of the active support model off the UI thread, one run after the other.</summary>
+    internal static class WorkQueue
+    {
+        static Task last = Task.FromResult(0);
+
+        /// <summary>The model the support commands work on: the one last given to the generation.</summary>
+        internal static StlMesh Model { get; set; }
+
+        /// <summary>
+        /// Queues a run for the model with the active support profile and marks the model busy until
+        /// it ends; the model's Join waits for it.
+        /// </summary>
+        internal static void Start()
+        {
+            StlMesh model = Model;
+            if (model == null)
+                return;
+            SupportProcessor processor = model.Supporter ?? (model.Supporter = new SupportProcessor(model));
+            var job = new SupportJob(StaticHolder0363.ActiveSupportProfile ?? Config.Instance?.SupportProfiles.FirstOrDefault());
+            model.BeginStage(0);
+            processor.previous = processor.running;
+            processor.running = last = last.ContinueWith(_ =>
+            {
+                try
+                {
+                    processor.Run(job);
+                }
+                finally
+                {
+                    model.EndStage(0);
+                }
+            }, TaskScheduler.Default);
+        }
+    }
+}
