@@ -131,7 +131,13 @@ namespace App
 
     internal sealed partial class InstanceHolder0844
     {
+        internal static string Call() => FLang.Warning;
         internal static string Get() => FLang.Warning;
+    }
+
+    internal sealed partial class CaptionHolder
+    {
+        internal static string Call() => FLang.Select;
     }
 
     internal sealed class ReflectionProbe
