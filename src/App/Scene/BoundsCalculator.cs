@@ -10,13 +10,21 @@ namespace App
     /// <summary>The kinds BoundsCalculator names; its ToolMode property hides the type in expressions only.</summary>
     internal class BoundsCalculatorKinds
     {
-        internal enum ToolMode
+        /// <summary>The tool a click uses, by number (0 none); None is an instance member so it also reads through the property.</summary>
+        internal struct ToolMode
         {
-            None,
-            Select,
-            Orient,
-            Dot,
-            Hole
+            readonly int value;
+
+            ToolMode(int value)
+            {
+                this.value = value;
+            }
+
+            internal ToolMode None => default(ToolMode);
+
+            public static explicit operator int(ToolMode mode) => mode.value;
+
+            public static explicit operator ToolMode(int value) => new ToolMode(value);
         }
 
         protected BoundsCalculatorKinds() { }
