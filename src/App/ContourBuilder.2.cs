@@ -8,10 +8,10 @@ namespace App
     public sealed partial class ContourBuilder
     {
         public void BuildLineChains(bool a) {
-            for (int i = 0; i < LayerCount; i++) {
+            for (int i = 0; i < layerCount; i++) {
                 Dictionary<int, VertexGroup> seaedges = new Dictionary<int, VertexGroup>();
                 List<LineChain> patcheslist = new List<LineChain>();
-                foreach (FLineVertex ks in layerSegments[i]) {
+                foreach (FLineVertex ks in layerLines[i]) {
                     // A segment with no neighbour on either side cannot link and is left out.
                     if (ks.nb1 == -1 && ks.nb2 == -1) {
                         continue  ;
@@ -191,15 +191,15 @@ namespace App
                     }
                 }
                 if (a) {
-                    // With i = 5 and LayerCount 20 this gives 25 and the text ProgressCaption
+                    // With i = 5 and layerCount 20 this gives 25 and the text ProgressCaption
                     // followed by "5/20". The last layer reports below 100.
-                    int percentages = i * 100 / LayerCount;
+                    int percentages = i * 100 / layerCount;
                     object[] objArray = new  object[5];
                     objArray[0] = ProgressCaption;
                     objArray[1] = "";
                     objArray[2] = i;
                     objArray[3] = "/";
-                    objArray[4] = LayerCount;
+                    objArray[4] = layerCount;
                     BoundsCalculator.ReportProgress(percentages, string.Concat(objArray));
                 }
             }

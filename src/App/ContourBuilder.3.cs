@@ -217,7 +217,7 @@ namespace App
             }
 
             // Enumerable.Max throws InvalidOperationException when the builder list is empty.
-            state.MaxLevel = state.Builders.Max(v => v.LevelCount);
+            state.MaxLevel = state.Builders.Max(v => v.layerCount);
 
             state.Levels = ListOfListArrayFactory.NewListOfListArray(state.MaxLevel);
 

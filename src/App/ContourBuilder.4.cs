@@ -27,10 +27,10 @@ namespace App
             System.Drawing.Color color = default(System.Drawing.Color); bool flagged = default(bool); int vertexIndex = 0; Vector3 start = default(Vector3), end = default(Vector3); FLine line = default(FLine);
             try
             {
-                // When ChainLayers is null, no lines or points are added and no error is raised.
-                if (this.ChainLayers != null)
+                // When contours is null, no lines or points are added and no error is raised.
+                if (this.contours != null)
                 {
-                    layers = this.ChainLayers;
+                    layers = this.contours;
                     layerIndex = 0;
                     while (layerIndex < layers.Length)
                     {
@@ -125,10 +125,10 @@ namespace App
             {
                 if (this.GridLayers != null)
                 {
-                    // Layer i sits at StartOffset + (k + i) * LayerSpacing, where k is the table
-                    // factor. With StartOffset 2, LayerSpacing 0.5 and k = 1, layer 0 is at 2.5
+                    // Layer i sits at minimumHeight + (k + i) * layerHeight, where k is the table
+                    // factor. With minimumHeight 2, layerHeight 0.5 and k = 1, layer 0 is at 2.5
                     // and layer 3 is at 4.
-                    offset = this.StartOffset + ConstantTable.GetDouble(168848) * this.LayerSpacing;
+                    offset = this.minimumHeight + ConstantTable.GetDouble(168848) * this.layerHeight;
                     layers = this.GridLayers;
                     layerIndex = 0;
                     while (layerIndex < layers.Length)
@@ -156,12 +156,12 @@ namespace App
                                     end = Vector3.Zero;
                                     // Axis 0 puts the layer height on X, and axis 1 puts it on Y.
                                     // Any other value puts it on Z.
-                                    if ((int)this.Axis == 0)
+                                    if ((int)this.axis == 0)
                                     {
                                         start = new Vector3((float)offset, (float)contour[pointIndex].X, (float)contour[pointIndex].Y);
                                         end = new Vector3((float)offset, (float)contour[nextIndex].X, (float)contour[nextIndex].Y);
                                     }
-                                    else if ((int)this.Axis == 1)
+                                    else if ((int)this.axis == 1)
                                     {
                                         // On this axis the two contour coordinates are swapped:
                                         // contour Y goes to X and contour X goes to Z.
@@ -185,7 +185,7 @@ namespace App
                         }
                         // The offset moves on for every layer, including empty ones, so each
                         // height stays tied to its layer index.
-                        offset += this.LayerSpacing;
+                        offset += this.layerHeight;
                         layerIndex = layerIndex + 1;
                     }
                 }
@@ -214,7 +214,7 @@ namespace App
             {
                 if (this.BorderLayers != null)
                 {
-                    offset = this.StartOffset + ConstantTable.GetDouble(168952) * this.LayerSpacing;
+                    offset = this.minimumHeight + ConstantTable.GetDouble(168952) * this.layerHeight;
                     layers = this.BorderLayers;
                     layerIndex = 0;
                     while (layerIndex < layers.Length)
@@ -236,12 +236,12 @@ namespace App
                                     }
                                     start = Vector3.Zero;
                                     end = Vector3.Zero;
-                                    if ((int)this.Axis == 0)
+                                    if ((int)this.axis == 0)
                                     {
                                         start = new Vector3((float)offset, (float)contour[pointIndex].X, (float)contour[pointIndex].Y);
                                         end = new Vector3((float)offset, (float)contour[nextIndex].X, (float)contour[nextIndex].Y);
                                     }
-                                    else if ((int)this.Axis == 1)
+                                    else if ((int)this.axis == 1)
                                     {
                                         start = new Vector3((float)contour[pointIndex].Y, (float)offset, (float)contour[pointIndex].X);
                                         end = new Vector3((float)contour[nextIndex].Y, (float)offset, (float)contour[nextIndex].X);
@@ -272,7 +272,7 @@ namespace App
                         {
                             contours.Dispose();
                         }
-                        offset += this.LayerSpacing;
+                        offset += this.layerHeight;
                         layerIndex = layerIndex + 1;
                     }
                 }

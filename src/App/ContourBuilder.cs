@@ -61,12 +61,12 @@ endNeighbour = meshFaces[face].neighbouring_faces[2];
 if (hasStart & hasEnd) {
 startPoint = OpenTK.Vector3d.Zero;
 endPoint = OpenTK.Vector3d.Zero;
-if ((int)sliceAxis == 0) {
+if ((int)axis == 0) {
 // Set the slice coordinate to the exact height to drop interpolation rounding.
 startPoint = new Vector3d(height, start.Y, start.Z);
 endPoint = new Vector3d(height, end.Y, end.Z);
 }
-else if ((int)sliceAxis == 1) {
+else if ((int)axis == 1) {
 startPoint = new Vector3d(start.X, height, start.Z);
 endPoint = new Vector3d(end.X, height, end.Z);
 }

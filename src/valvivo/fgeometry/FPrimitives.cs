@@ -239,7 +239,7 @@ namespace valvivo.fgeometry
 
     /// <summary>A coloured line from point1 to point2, in the parent's space when there is one.</summary>
     [Serializable]
-    public class FLine
+    public partial class FLine
     {
         public Vector3 point1;
         public Vector3 point2;
@@ -263,7 +263,7 @@ namespace valvivo.fgeometry
 
     /// <summary>A cut segment of face fi, from point1 to point2; nb1 and nb2 are the faces across its ends (-1 for none).</summary>
     [Serializable]
-    public class FLineVertex
+    public partial class FLineVertex
     {
         public Vector3d point1;
         public Vector3d point2;
