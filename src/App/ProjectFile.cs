@@ -9,7 +9,7 @@ using valvivo.fsettings;
 
 namespace App
 {
-    public sealed class ProjectFile
+    public sealed partial class ProjectFile
     {
         public uint FileVersion;
         public int HeaderVersion;

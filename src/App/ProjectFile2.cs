@@ -9,7 +9,7 @@ using valvivo.fsettings;
 
 namespace App {
 
-    public sealed class ProjectFile2
+    public sealed partial class ProjectFile2
     {
         public int Version;
         public int HeaderFlags;

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using App;
 using OpenTK;
 using valvivo.fgeometry;
+using valvivo.fsettings;
 using Xunit;
 
 namespace Resin.Tests
@@ -28,6 +30,70 @@ namespace Resin.Tests
                 Assert.Equal(-5000, square.Min(p => p.Y));
                 Assert.Equal(5000, square.Max(p => p.Y));
             }
+        }
+    
+        static Machine SmallMachine() => new Machine { Name = "test printer", PixelsX = 40, PixelsY = 30, SizeX = 40, SizeY = 30 };
+
+        static PrintProfile Profile() => new PrintProfile { ZResolution = 0.5f, ExposureTime = 8000, ExposureTimeBottom = 60000, BottomSlicesAmount = 2 };
+
+        /// <summary>Layer i of a small raster: a lit square whose side grows with i, grey at its edge.</summary>
+        static byte[] LayerPixels(int i)
+        {
+            var pixels = new byte[40 * 30];
+            for (int y = 5; y < 10 + i; y++)
+                for (int x = 5; x < 12 + i; x++)
+                    pixels[x + 40 * y] = (byte)(x == 5 ? 128 : 255);
+            return pixels;
+        }
+
+        static string TempFile(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "slicing-tests", name);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, name);
+        }
+
+        [Fact]
+        public void PhotonLikeFileIsReadBackLayerByLayer()
+        {
+            string path = TempFile("job.photon");
+            using (var preview = new Bitmap(16, 12))
+            using (var stream = File.Create(path))
+            {
+                var file = new ProjectFile(SmallMachine(), Profile(), preview, 3, null);
+                file.WriteHeader(stream, 3);
+                for (int i = 0; i < 3; i++)
+                    file.WriteLayer(stream, LayerPixels(i), Profile(), i, 40, 30);
+            }
+            var read = new ProjectFile(path);
+            Assert.Equal(3, read.LayerCount);
+            Assert.Equal(40, read.ImageWidth);
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(LayerPixels(i), ImageCodec2.DecodeLayer(40, 30, read.Layers[i].ImageData));
+            // The reader dumps both previews and every layer as pictures beside the file.
+            Assert.Equal(5, Directory.GetFiles(Path.GetDirectoryName(path)).Length - 1);
+        }
+
+        [Fact]
+        public void AntialiasedFileIsReadBackLayerByLayer()
+        {
+            string path = TempFile("job.ctb");
+            using (var preview = new Bitmap(16, 12))
+            using (var stream = File.Create(path))
+            {
+                var file = new ProjectFile2(SmallMachine(), Profile(), preview, 3, null);
+                file.WriteProjectFile(stream, 3);
+                for (int i = 0; i < 3; i++)
+                    file.WriteLayerEntry(stream, LayerPixels(i), Profile(), i);
+            }
+            var read = new ProjectFile2(path);
+            Assert.Equal(3, read.Layers.Count);
+            Assert.Equal(1f, read.Layers[1].PositionZ);
+            Assert.Equal(60f, read.Layers[1].ExposureTime);
+            Assert.Equal(8f, read.Layers[2].ExposureTime);
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(LayerPixels(i), read.Layers[i].GetPixels(read.ResolutionX, read.ResolutionY));
         }
     }
 }
