@@ -461,7 +461,7 @@ namespace App
                            // ring list therefore needs at least as many entries as the largest
                            // step count of any slice. Note that the default from GridTable.Rings
                            // counts as rafting too whenever it is non-null.
-                           pixels = this.RenderLayerPixels(raftLayers[step], width, height);
+                           pixels = RenderLayerPixels(raftLayers[step], width, height);
                         }
                         else
                         {

@@ -60,12 +60,12 @@ namespace App
         int sliceIndex;
         int layerIndex;
 
-        ProgressReporter progressReporter;
-        PrinterLink printerLink;
-        ImageBuffer imageBuffer;
-        ProjectFile2 sessionTimer;
-        ProjectFile exportLog;
-        FileStream logStream;
+        internal ProgressReporter progressReporter;
+        internal PrinterLink printerLink;
+        internal ImageBuffer imageBuffer;
+        internal ProjectFile2 sessionTimer;
+        internal ProjectFile exportLog;
+        internal FileStream logStream;
         public string exportPath = "";
 
         public ExportBuilder(string fn, int h, float lth, int sw, int sh, bool gradient_slice, int interlace, bool waxsupportview_needed, int wax_cocoon_size, bool slice_dlp_compensated, 
@@ -154,7 +154,7 @@ namespace App
             }
         }
 
-        bool running {
+        internal bool running {
             get {
                 return isRunning;
             }
@@ -163,7 +163,7 @@ namespace App
             }
         }
 
-        MainForm mainform {
+        internal MainForm mainform {
             get {
                 return mainForm;
             }
@@ -181,7 +181,7 @@ namespace App
             }
         }
 
-        float layer_thickness {
+        internal float layer_thickness {
             get {
                 return layerThickness;
             }
@@ -190,7 +190,7 @@ namespace App
             }
         }
 
-        int slice_w {
+        internal int slice_w {
             get {
                 return sliceWidth;
             }
@@ -199,7 +199,7 @@ namespace App
             }
         }
 
-        int slice_h {
+        internal int slice_h {
             get {
                 return sliceHeight;
             }
@@ -217,7 +217,7 @@ namespace App
             }
         }
 
-        int wax_cocoon_size {
+        internal int wax_cocoon_size {
             get {
                 return waxCocoonSize;
             }
@@ -280,7 +280,7 @@ namespace App
             }
         }
 
-        Bitmap screenshot {
+        internal Bitmap screenshot {
             get {
                 return screenshotImage;
             }
@@ -289,7 +289,7 @@ namespace App
             }
         }
 
-        Bitmap screenshot_transparent {
+        internal Bitmap screenshot_transparent {
             get {
                 return transparentScreenshotImage;
             }

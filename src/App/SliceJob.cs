@@ -13,7 +13,7 @@ namespace App
     /// Tries a set of tilt-angle pairs on the mesh's first geometry, records one candidate per
     /// pair, picks the best for the chosen mode, and applies it to the geometry.
     /// </summary>
-    public sealed class SliceJob
+    public sealed partial class SliceJob
     {
         #region Fields
 

@@ -10,8 +10,47 @@ using Xunit;
 
 namespace Resin.Tests
 {
-    public class SlicingTests
+    public class SlicingTests : System.IDisposable
     {
+        public void Dispose()
+        {
+            CameraState.Models.Clear();
+            Config.Instance = null;
+            Config.PrintProfile = null;
+        }
+
+        /// <summary>A 40 by 30 mm platform of 40 by 30 pixels, with a 10 mm cube on it whose corner is at (5, 5) from the platform's back left.</summary>
+        static void CubeScene(bool cpu)
+        {
+            Config.Instance = SmallMachine();
+            Config.Instance.ForceCpuSlicing = cpu;
+            Config.PrintProfile = Profile();
+            var model = new valvivo.objects.StlMesh("cube");
+            model.Geometries.Add(new FBox(Color.Gray, new Vector3(-10, 5, 0), new Vector3(-10, 5, 10), 10, 10, false, false));
+            CameraState.Models.Add(model);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LayersOfTheSceneAreRenderedOnTheGpuOrTheCpu(bool cpu)
+        {
+            CubeScene(cpu);
+            ContourTable table = ContourTable.Invoke();
+            table.Resize(40, 30, false);
+            table.Prepare(false, false);
+            table.SetLayer(3);
+            byte[] pixels = table.RenderLayer(40, 30);
+            Assert.True(table.UsesGpu);
+            // The cube covers x 5..15 and y 0..10 mm; row 0 is the platform's back (y = 15 mm).
+            int lit = pixels.Count(p => p != 0);
+            Assert.InRange(lit, 90, 125);
+            Assert.NotEqual(0, pixels[10 + 40 * 10]);
+            Assert.Equal(0, pixels[10 + 40 * 25]);
+            Assert.Equal(0, pixels[30 + 40 * 10]);
+            table.SetLayer(25);
+            Assert.All(table.RenderLayer(40, 30), p => Assert.Equal(0, p));
+        }
         /// <summary>A cube of the given side standing on the platform at (x, y).</summary>
         static FBox Cube(float x, float y, float side) =>
             new FBox(Color.Gray, new Vector3(x, y, 0), new Vector3(x, y, side), side, side, false, false);

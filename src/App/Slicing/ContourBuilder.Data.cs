@@ -215,3 +215,59 @@ namespace renvatix.geometry
     /// <summary>The shape of a debug point mark.</summary>
     public enum MarkerShape { Default, Cross }
 }
+
+namespace App
+{
+    public sealed partial class ContourBuilder
+    {
+        /// <summary>
+        /// Slices the scene's models and their attached objects (supports) into outlines a layer height
+        /// apart from the platform up, in millimetres from the platform's corner.
+        /// </summary>
+        public static List<List<Vector2d>>[] SliceScene(IEnumerable<valvivo.objects.StlMesh> models, double layerHeight, double sizeX, double sizeY, bool showProgress)
+        {
+            var geometries = new List<FGeometry>();
+            foreach (valvivo.objects.StlMesh model in models)
+            {
+                geometries.AddRange(model.Geometries);
+                foreach (valvivo.objects.FAttachedObject attached in model.attached_objects)
+                    geometries.AddRange(attached.Geometries);
+            }
+            var builders = geometries.Where(g => g.Faces.Length > 0).Select(g => new ContourBuilder(g, layerHeight, 2, 0)).ToList();
+            if (builders.Count == 0)
+                return new List<List<Vector2d>>[0];
+            // Every builder counts its layers from the platform, so level i is the same height in all.
+            double top = builders.Max(b => b.minimumHeight + b.layerCount * layerHeight);
+            foreach (ContourBuilder b in builders)
+                b.Rebase(0, (int)Math.Ceiling(top / layerHeight));
+            List<List<LongPoint>>[] levels = AssignLevels(ModeKind.Standard, builders, showProgress);
+            return levels.Select(level => (level ?? new List<List<LongPoint>>())
+                .Select(outline => outline.Select(p => new Vector2d(p.X / ContourState.Scale + sizeX / 2, p.Y / ContourState.Scale + sizeY / 2)).ToList())
+                .ToList()).ToArray();
+        }
+
+        /// <summary>Moves the first plane to start + half a layer and sets the layer count, sorting the faces into the new layers.</summary>
+        private void Rebase(double start, int count)
+        {
+            minimumHeight = start;
+            firstLayerOffset = layerHeight / 2;
+            layerCount = count;
+            layerFaces = new List<int>[count];
+            layerLines = new List<FLineVertex>[count];
+            contours = new List<LineChain>[count];
+            for (int i = 0; i < count; i++)
+            {
+                layerFaces[i] = new List<int>();
+                layerLines[i] = new List<FLineVertex>();
+                contours[i] = new List<LineChain>();
+            }
+            for (int face = 0; face < meshFaces.Length; face++)
+            {
+                double low = Enumerable.Range(0, 3).Min(c => vertices[meshFaces[face].vertices[c]][axis]);
+                int first = (int)Math.Ceiling((low - minimumHeight - firstLayerOffset) / layerHeight);
+                if (count > 0)
+                    layerFaces[Math.Max(0, Math.Min(count - 1, first))].Add(face);
+            }
+        }
+    }
+}

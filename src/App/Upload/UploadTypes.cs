@@ -4,7 +4,7 @@ using System.IO;
 namespace App
 {
     /// <summary>Reports a job's progress: a message, the value reached, the maximum and a detail.</summary>
-    internal delegate void ProgressCallback(string message, int value, int maximum, string detail);
+    public delegate void ProgressCallback(string message, int value, int maximum, string detail);
 
     /// <summary>The base of the components that send a file to a printer.</summary>
     internal abstract class UploadComponentBase : Component

@@ -15,8 +15,11 @@ namespace valvivo.fsettings
         public int Height { get; set; }
         public bool Transparent { get; set; }
     }
+}
 
-    /// <summary>A run of layers of one height in a variable-height slicing.</summary>
+namespace valvivo.code
+{
+    /// <summary>A run of layers of one height in a variable-height slicing (found by ExportBuilder.2 and FMachinePrintProfile through valvivo.code).</summary>
     [Serializable]
     public partial class FMachineSlice
     {
