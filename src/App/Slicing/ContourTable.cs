@@ -95,10 +95,24 @@ namespace App
         {
             Machine machine = StaticHolder21.Invoke();
             if (cpuLayers == null)
-                cpuLayers = ContourBuilder.SliceScene(BoundsCalculator.Models, layerHeight, machine.SizeX, machine.SizeY, false);
+                cpuLayers = ToRaster(ContourBuilder.SliceScene(BoundsCalculator.Models, layerHeight, machine.SizeX, machine.SizeY, false));
             int index = layer - 1;
             var outlines = index >= 0 && index < cpuLayers.Length ? cpuLayers[index] : new List<List<Vector2d>>();
             return ExportBuilder.RenderLayerPixels(outlines, width, height);
+        }
+
+        /// <summary>
+        /// Mirrors outlines so that RenderLayerPixels lays them out as the GPU does (row 0 at the back,
+        /// flipped as the machine asks); with oversampling it mirrors them itself.
+        /// </summary>
+        internal static List<List<Vector2d>>[] ToRaster(List<List<Vector2d>>[] layers)
+        {
+            RasterSettings raster = StaticHolder21.GetSettings();
+            if (raster.raster_oversampling)
+                return layers;
+            return layers.Select(layer => layer.Select(outline => outline.Select(p => new Vector2d(
+                raster.raster_flip_x ? raster.raster_generator_x_surplus - p.X : p.X,
+                raster.raster_flip_y ? p.Y : raster.raster_generator_y_surplus - p.Y)).ToList()).ToList()).ToArray();
         }
 
         private void RunOnCanvas(Action action)

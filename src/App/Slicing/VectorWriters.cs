@@ -164,6 +164,6 @@ namespace App
             this.layerHeight = layerHeight;
         }
 
-        public void Generate() => Rings = SceneOutlines.Build(layerHeight);
+        public void Generate() => Rings = ContourTable.ToRaster(SceneOutlines.Build(layerHeight));
     }
 }
