@@ -91,11 +91,6 @@ namespace App
         internal static ViewState Call(List<ViewState> list, int index) => list[index];
     }
 
-    internal sealed class Sentinel033
-    {
-        internal static float Invoke(ref Vector3 vector) => vector.Length;
-    }
-
     internal sealed class WallResizer
     {
         internal static void Call(Wall wall, float thickness) => wall.Thickness = thickness;

@@ -199,7 +199,7 @@ namespace App
     internal sealed class SingletonHolder0635 { internal static bool Invoke(ref List<MachineExportFile>.Enumerator e) => e.MoveNext(); }
     internal sealed class InstanceHolder012 { internal static MachineExportFile Invoke(ref List<MachineExportFile>.Enumerator e) => e.Current; }
     internal sealed class FileNameProxy { internal static string Call(MachineExportFile f) => f.FileName; }
-    internal sealed class UpdateManifest { internal static MachineExportFileType Call(MachineExportFile f) => f.Type; internal static MachineExportFileType Invoke(MachineExportFile f) => f.Type; }
+    internal sealed partial class UpdateManifest { internal static MachineExportFileType Call(MachineExportFile f) => f.Type; }
     internal sealed class EmberSentinel { internal static bool Call(MachineExportFile f) => f.Transparent; }
     internal sealed class EmberAnchor { internal static string Call(MachineExportFile f) => f.Text; }
     internal sealed class SingletonHolder0995 { internal static int Call(MachineExportFile f) => f.Width; }
@@ -219,7 +219,6 @@ namespace App
     internal sealed class FileWatcher2 { internal static Bitmap Invoke(int w, int h) => new Bitmap(w, h); }
     internal sealed class InstanceHolder89 { internal static Graphics Invoke(Bitmap b) => Graphics.FromImage(b); }
     internal sealed class InstanceHolder15 { internal static void Call(Graphics g, Color c) => g.Clear(c); }
-    internal sealed partial class YarrowHolder { internal static Color Invoke() => Color.White; }
     internal sealed partial class StaticHolder082 { internal static void Call(IDisposable item) => item.Dispose(); }
     internal sealed class ImageDisposer
     {
@@ -294,7 +293,7 @@ namespace App
 
     // Auto-orientation.
     internal sealed class SingletonHolder0562 { internal static Vector3 Call(ref Matrix4 m) => m.ExtractScale(); }
-    internal sealed class SingletonHolder0622 { internal static Matrix4 Call(ref Matrix4 m) => Matrix4.CreateTranslation(m.ExtractTranslation()); }
+    internal sealed partial class SingletonHolder0622 { internal static Matrix4 Call(ref Matrix4 m) => Matrix4.CreateTranslation(m.ExtractTranslation()); }
     internal sealed class MatrixHelper { internal static Matrix4 Call(Vector3 scale) => Matrix4.CreateScale(scale); }
     internal sealed partial class UmberProvider { internal static Matrix4 Call(Matrix4 a, Matrix4 b) => a * b; }
     internal sealed class SettingsHolder113
@@ -303,7 +302,6 @@ namespace App
         internal static SettingsProvider002 Settings;
     }
     internal sealed partial class SingletonHolder076 { internal static Vector3 Call(Vector3 v, float factor) => v * factor; }
-    internal sealed partial class SharedHolder1272 { internal static Vector3 Call(Vector3 a, Vector3 b) => a + b; }
     internal sealed partial class SingletonHolder0045 { internal static Vector2 Call(ref Vector3 v) => v.Xy; }
     internal sealed partial class InstanceHolder1163 { internal static Vector2 Call(Vector2 a, Vector2 b) => a - b; }
     internal sealed partial class InstanceHolder1223 { internal static void Invoke(AbortCallback callback, bool aborted) => callback?.Invoke(aborted); }
