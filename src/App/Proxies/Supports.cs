@@ -136,7 +136,7 @@ namespace App
         internal static Vector3 Invoke(Tuple<Vector3, Vector3> bounds) => bounds.Item1;
     }
 
-    internal sealed class InstanceHolder1245
+    internal sealed partial class InstanceHolder1245
     {
         internal static Vector3 Invoke(Tuple<Vector3, Vector3> bounds) => bounds.Item2;
     }
@@ -484,13 +484,9 @@ namespace App
 
     internal sealed partial class PineMarker
     {
-        internal static float GetLimit(Machine machine) => machine.CriticalBuildAngle;
+        internal static float GetLimit(RasterSettings settings) => settings.machine.CriticalBuildAngle;
     }
 
-    internal sealed partial class StaticHolder21
-    {
-        internal static Machine GetSettings() => Config.Instance;
-    }
 
     internal sealed class LineNodeAccessor
     {
