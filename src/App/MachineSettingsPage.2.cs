@@ -45,7 +45,7 @@ namespace App
             }
         }
 
-        private bool loaded
+        internal bool loaded
         {
             get
             {

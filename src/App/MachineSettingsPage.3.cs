@@ -27,7 +27,7 @@ namespace App
             ExposureOptions exposureOptions = null;
             Bitmap customImage = null;
             Exception imageError = null;
-            fsettings.SliceFormat sliceFormat = default(fsettings.SliceFormat);
+            valvivo.fsettings.SliceFormat sliceFormat = default(valvivo.fsettings.SliceFormat);
             try
             {
                 // If this fails, LoadLogo reports the error and rethrows, and the catch below

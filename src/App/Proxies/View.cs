@@ -70,7 +70,7 @@ namespace App
         internal static float GetSizeY(Machine machine) => machine.SizeY;
     }
 
-    internal sealed class Holder983
+    internal sealed partial class Holder983
     {
         internal static float GetSizeZ(Machine machine) => machine.SizeZ;
     }

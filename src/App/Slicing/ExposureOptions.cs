@@ -12,7 +12,7 @@ namespace App
     /// The machine's light mask as a grid of LightMaskPointsX by LightMaskPointsY grey values (255 full
     /// light), spread over the raster by bilinear interpolation.
     /// </summary>
-    public sealed class ExposureOptions
+    public sealed partial class ExposureOptions
     {
         private static readonly char[] Separators = { ' ', ',', ';', '\t', '\r', '\n' };
         private readonly Machine machine;

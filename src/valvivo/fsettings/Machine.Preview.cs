@@ -10,16 +10,18 @@ namespace valvivo.fsettings
     public partial class Machine
     {
         /// <summary>
-        /// Draws the build plate of sizeX by sizeY mm into a picture of the given size: the usable
+        /// Draws the build plate of sizeX by sizeY mm into a picture of the given width, as high as the
+        /// plate's proportions ask: the usable
         /// area, the dead zone around it when deadZone is set, the origin, and a line every 10 mm
         /// when showGrid is set. flipX and flipY mirror the drawing as the slices are mirrored;
         /// diamond draws the pixel grid turned by 45 degrees. The label names the resolution.
         /// </summary>
-        public static Bitmap RenderPreview(Size size, bool flipX, bool flipY, float sizeX, float sizeY, int pixelsY, int pixelsX,
+        public static Bitmap RenderPreview(int width, bool flipX, bool flipY, float sizeX, float sizeY, int pixelsY, int pixelsX,
             bool deadZone, float deadzoneXmin, float deadzoneXmax, float deadzoneYmin, float deadzoneYmax, float originX, float originY,
             int machineType, bool showGrid, bool diamond, int margin)
         {
-            Bitmap bitmap = new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height));
+            int height = sizeX > 0 && sizeY > 0 ? (int)Math.Round((width - 2f * margin) * sizeY / sizeX + 2 * margin) : width;
+            Bitmap bitmap = new Bitmap(Math.Max(1, width), Math.Max(1, height));
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
