@@ -17,7 +17,10 @@ namespace App
         /// <summary>The support kinds the support list shows, in the order of cbSupportSet's items.</summary>
         static readonly Type[] SupportSets = { typeof(FSupportSingle), typeof(FSupportTree), typeof(FSupportVolumeSupport), typeof(FSupportInkjet), typeof(FSupportLatticeSplit) };
 
-        /// <summary>Each model's selection before the last generation, by model Id.</summary>
+        /// <summary>The items of cbSupportSet: the support kinds' names.</summary>
+        static object[] SupportSetNames() => SupportSets.Select(t => (object)t.Name).ToArray();
+
+        /// <summary>Each model's visibility before the last generation, by model Id.</summary>
         Dictionary<Guid, bool> objectLog = new Dictionary<Guid, bool>();
 
         /// <summary>Lists the active model's supports of the kind cbSupportSet names; with refresh the scene is updated and drawn again.</summary>
@@ -48,10 +51,14 @@ namespace App
         /// <summary>Takes the edited model's new state into the scene: its bounds and the drawing.</summary>
         private void ApplyChanges() => CameraState.UpdateScene();
 
-        /// <summary>Takes the active support profile's sizes into the machine's support settings and lists the supports anew.</summary>
+        /// <summary>Takes the active support profile's sizes into the machine's support settings and generates the active model's supports with them.</summary>
         private void ApplySupportSettings()
         {
             ApplySupportProfile(StaticHolder0363.ActiveSupportProfile ?? Config.Instance?.SupportProfiles.FirstOrDefault());
+            if (MainScene.FAttachedObjects != null)
+            {
+                GenerateSupports(MainScene.FAttachedObjects);
+            }
             UpdateSupportsView(true);
         }
 

@@ -100,39 +100,24 @@ namespace valvivo.objects
             return point.Z >= Math.Min(a.Z, b.Z) && point.Z <= Math.Max(a.Z, b.Z);
         }
 
-        /// <summary>The angle (radians) the column's width spans, seen from its start, at height z.</summary>
+        /// <summary>The angle (radians) the column's width at height z spans over the column's whole length.</summary>
         float o_ribAngle(FSPoint p, float z)
         {
-            float diameter = convertToRealZAxisAndClipFlatish(p, z);
-            return (float)Math.Atan(diameter / Math.Max(p.p1w.Z - z, diameter));
+            float length = Math.Max(p.p1w.Z - p.pfoot.Z, 1e-3f);
+            return (float)Math.Atan(convertToRealZAxisAndClipFlatish(p, z) / length);
         }
 
         /// <summary>
-        /// With columns, joins every column's joints top down into vertical struts. Then braces each
-        /// column to its nearest neighbour within the main pole distance, every spacing down their
-        /// shared height, where the tester finds the brace clear of the model; crossed adds the
-        /// second diagonal of each bay.
+        /// Braces each column to its nearest neighbour within the main pole distance, every spacing
+        /// down their shared height, where the tester finds the brace clear of the model (crossed adds
+        /// the second diagonal of each bay); the braces' ends become joints of their columns. With
+        /// columns, then joins every column's joints top down into vertical struts.
         /// </summary>
         public void ApplyCrossBracing(LatticeObstacleTester tester, bool withColumns, float spacing, bool crossed)
         {
             FNodeLineGeometryType style = getLineStyle(Sizes.Type);
-            if (withColumns)
-            {
-                foreach (FSPoint p in columns)
-                {
-                    p.storeVerticalConnections();
-                    foreach (FVector3Pair piece in p.vertical_connections)
-                    {
-                        FNode upper = NodeAt(piece.Vec1, p), lower = NodeAt(piece.Vec2, p);
-                        if (upper != lower && !upper.getLines().Any(l => l.other(upper) == lower))
-                            addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, upper, lower, 1f, style));
-                    }
-                }
-            }
-            if (spacing <= 0f)
-                return;
             var braced = new HashSet<Tuple<FSPoint, FSPoint>>();
-            foreach (FSPoint p in columns)
+            foreach (FSPoint p in spacing > 0f ? columns : new List<FSPoint>())
             {
                 FSPoint next = columns.Where(o => o != p && (o.p1w.Xy - p.p1w.Xy).Length <= Sizes.MainPoleDistance)
                     .OrderBy(o => (o.p1w.Xy - p.p1w.Xy).Length).FirstOrDefault();
@@ -146,6 +131,18 @@ namespace valvivo.objects
                         Brace(tester, next, p, z, z - spacing, style);
                 }
             }
+            if (!withColumns)
+                return;
+            foreach (FSPoint p in columns)
+            {
+                p.storeVerticalConnections();
+                foreach (FVector3Pair piece in p.vertical_connections)
+                {
+                    FNode upper = NodeAt(piece.Vec1, p), lower = NodeAt(piece.Vec2, p);
+                    if (upper != lower && !upper.getLines().Any(l => l.other(upper) == lower))
+                        addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, upper, lower, 1f, style));
+                }
+            }
         }
 
         void Brace(LatticeObstacleTester tester, FSPoint from, FSPoint to, float high, float low, FNodeLineGeometryType style)
@@ -153,6 +150,8 @@ namespace valvivo.objects
             Vector3 a = new Vector3(from.p1w.X, from.p1w.Y, high), b = new Vector3(to.p1w.X, to.p1w.Y, low);
             if (tester.intersects(a, b, (b - a).Length))
                 return;
+            from.joints.Add(a);
+            to.joints.Add(b);
             addLineToVisualized(new FNodeLine(FNodeLineType.AUX, NodeAt(a, from), NodeAt(b, to), 1f, style));
         }
 

@@ -23,8 +23,7 @@ namespace valvivo.objects {
 
             var mesh = _geometry.First();
             var ints  = new List<int>(mesh._faces.Length);
-            // Only every third face index is recorded, starting at 0.
-            for (int i=0;i<mesh._faces.Length ;i+=3 ) {
+            for (int i=0;i<mesh._faces.Length ;i+=1 ) {
               ints.Add(i);
             }
             Octree = new FOctTreeLocal(ibox,ints);

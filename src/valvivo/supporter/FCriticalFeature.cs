@@ -194,12 +194,13 @@ namespace valvivo.supporter
 
         /// <summary>
         /// Grid: the points of an XY grid threshold apart that fall on a face (each face keeps the
-        /// grid points inside its outline seen from below). Random: area / threshold² points a face,
+        /// grid points inside its outline seen from below; a point on a shared edge is placed once). Random: area / threshold² points a face,
         /// from a random source seeded by the feature, so the same feature gives the same points.
         /// </summary>
         public override void placeSupport(IProgress<float> progress, SupportMesh mesh, FSupportModel supports)
         {
             var random = new Random(Id.GetHashCode());
+            var placed = new HashSet<Vector2>();
             for (int f = 0; f < triangles.Count; f++)
             {
                 Vector3[] v = triangles[f];
@@ -211,7 +212,7 @@ namespace valvivo.supporter
                         for (double y = Math.Ceiling(min.Y / threshold) * threshold; y <= max.Y; y += threshold)
                         {
                             Vector3? at = OnFace(v, (float)x, (float)y);
-                            if (at.HasValue)
+                            if (at.HasValue && placed.Add(new Vector2((float)x, (float)y)))
                                 AddPoint(supports, at.Value, faceNormals[f]);
                         }
                     }
@@ -244,7 +245,7 @@ namespace valvivo.supporter
             float a = ((v[1].Y - v[2].Y) * (x - v[2].X) + (v[2].X - v[1].X) * (y - v[2].Y)) / d;
             float b = ((v[2].Y - v[0].Y) * (x - v[2].X) + (v[0].X - v[2].X) * (y - v[2].Y)) / d;
             float c = 1f - a - b;
-            if (a < 0f || b < 0f || c < 0f)
+            if (a < -1e-5f || b < -1e-5f || c < -1e-5f)
                 return null;
             return a * v[0] + b * v[1] + c * v[2];
         }
