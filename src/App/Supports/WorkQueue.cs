@@ -10,8 +10,14 @@ namespace App
     {
         static Task last = Task.FromResult(0);
 
-        /// <summary>The model the support commands work on: the one last given to the generation.</summary>
-        internal static StlMesh Model { get; set; }
+        static StlMesh model;
+
+        /// <summary>The model the support commands work on: the one last given to the generation, else the scene's active model.</summary>
+        internal static StlMesh Model
+        {
+            get => model != null && CameraState.Models.Contains(model) ? model : CameraState.ActiveModel;
+            set => model = value;
+        }
 
         /// <summary>
         /// Queues a run for the model with the active support profile and marks the model busy until
@@ -19,12 +25,12 @@ namespace App
         /// </summary>
         internal static void Start()
         {
-            StlMesh model = Model;
-            if (model == null)
+            StlMesh target = Model;
+            if (target == null)
                 return;
-            SupportProcessor processor = model.Supporter ?? (model.Supporter = new SupportProcessor(model));
+            SupportProcessor processor = target.Supporter ?? (target.Supporter = new SupportProcessor(target));
             var job = new SupportJob(StaticHolder0363.ActiveSupportProfile ?? Config.Instance?.SupportProfiles.FirstOrDefault());
-            model.BeginStage(0);
+            target.BeginStage(0);
             processor.previous = processor.running;
             processor.running = last = last.ContinueWith(_ =>
             {
@@ -34,7 +40,7 @@ namespace App
                 }
                 finally
                 {
-                    model.EndStage(0);
+                    target.EndStage(0);
                 }
             }, TaskScheduler.Default);
         }

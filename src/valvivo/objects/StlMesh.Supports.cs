@@ -13,8 +13,8 @@ namespace valvivo.objects
         /// <summary>The processor that generates the model's supports; made on the first generation.</summary>
         public SupportProcessor Supporter { get; set; }
 
-        /// <summary>The support points and critical features of the model, or null before any generation.</summary>
-        public FSupportModel SupportModel => Supporter?.Model;
+        /// <summary>The support points and critical features of the model (its processor is made on first use).</summary>
+        public FSupportModel SupportModel => (Supporter ?? (Supporter = new SupportProcessor(this))).Model;
         public FSupportModel SupportPoints => SupportModel;
 
         /// <summary>The model as the support processor casts its rays at it.</summary>
