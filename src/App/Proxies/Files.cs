@@ -131,11 +131,11 @@ namespace App
 
     internal sealed partial class InstanceHolder0844
     {
-        internal static string Call() => FLang.Warning;
         internal static string Get() => FLang.Warning;
+        internal static string Call() => FLang.Warning;
     }
 
-    internal sealed partial class CaptionHolder
+    internal sealed class CaptionHolder
     {
         internal static string Call() => FLang.Information;
     }
