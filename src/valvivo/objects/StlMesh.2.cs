@@ -23,7 +23,7 @@ namespace valvivo.objects {
 
             var mesh = _geometry.First();
             var ints  = new List<int>(mesh._faces.Length);
-            for (int i=0;i<mesh._faces.Length ;i++ ) {
+            for (int i=0;i<mesh._faces.Length ;i+=1 ) {
               ints.Add(i);
             }
             Octree = new FOctTreeLocal(ibox,ints);
