@@ -9,11 +9,12 @@ namespace Resin.Tests
         [Fact]
         public void MainWindowOpensWithItsBarsAndKeyedTabs()
         {
-            StartUp.RegisteredUserWithMachine();
-            using (var form = new MainForm(null))
+            // The first start registers and makes a machine, and the named file's extension is refused: the closer answers.
+            valvivo.objects.Config.SettingsFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "resin-window-settings.bin");
+            using (new ModalCloser())
+            using (var form = new MainForm(new[] { "part.stl" }))
             {
-                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys;
-                // the start-up then takes off the ones the edition does not show.
+                // RunStartupChecks, ConfigureControls and the object pick find the tab pages by these keys.
                 var tabs = (TabControl)form.Controls["MainTabs"];
                 foreach (int key in new[] { 3060, 2229, 2072, 5805, 1589 })
                 {
@@ -24,6 +25,7 @@ namespace Resin.Tests
                 Assert.True(form.Controls["mainToolStrip"].Height > 0);
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
+                // Closing would end the whole program (HandleFormClosed): the using disposes the window instead.
             }
         }
     }
