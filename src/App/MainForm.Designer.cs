@@ -209,6 +209,8 @@ namespace App
             exportButton = new ToolStripButton { Name = nameof(exportButton) };
             // Shown in the export button's place while an export runs.
             cancelExportButton = new ToolStripButton { Name = nameof(cancelExportButton), Visible = false };
+            exportButton.Click += OnExportClick;
+            cancelExportButton.Click += OnExportClick;
 
             toolItem01 = new ToolStripButton { Name = nameof(toolItem01) };
             toolItem02 = new ToolStripButton { Name = nameof(toolItem02) };

@@ -101,17 +101,17 @@ namespace App
         internal static Dictionary<Guid, bool> Run() => new Dictionary<Guid, bool>();
     }
 
-    internal sealed class InstanceHolder0453
+    internal sealed partial class InstanceHolder0453
     {
         internal static List<StlMesh>.Enumerator Invoke(List<StlMesh> models) => models.GetEnumerator();
     }
 
-    internal sealed class InstanceHolder070
+    internal sealed partial class InstanceHolder070
     {
         internal static bool Run(ref List<StlMesh>.Enumerator enumerator) => enumerator.MoveNext();
     }
 
-    internal sealed class InstanceHolder046
+    internal sealed partial class InstanceHolder046
     {
         internal static StlMesh Run(ref List<StlMesh>.Enumerator enumerator) => enumerator.Current;
     }
@@ -158,7 +158,7 @@ namespace App
         internal static Vector3 Run(float factor, Vector3 v) => factor * v;
     }
 
-    internal sealed class SingletonHolder1183
+    internal sealed partial class SingletonHolder1183
     {
         internal static void Invoke(ToolStripMenuItem item, bool value) => item.Checked = value;
     }
