@@ -134,5 +134,95 @@ namespace Resin.Tests
             for (int i = 0; i < 3; i++)
                 Assert.Equal(LayerPixels(i), read.Layers[i].GetPixels(read.ResolutionX, read.ResolutionY));
         }
+
+        /// <summary>The cube scene's layers as the slicing dialog renders them.</summary>
+        static List<byte[]> CubeLayers(int count)
+        {
+            CubeScene(false);
+            ContourTable table = ContourTable.Invoke();
+            table.Resize(40, 30, false);
+            table.Prepare(false, false);
+            var layers = new List<byte[]>();
+            for (int i = 1; i <= count; i++)
+            {
+                table.SetLayer(i);
+                layers.Add(table.RenderLayer(40, 30));
+            }
+            return layers;
+        }
+
+        [Fact]
+        public void EveryLayeredFormatIsWrittenFromTheSlicedCube()
+        {
+            List<byte[]> layers = CubeLayers(4);
+            Machine machine = Config.Instance;
+            PrintProfile profile = Config.PrintProfile;
+            string photon = TempFile("cube.photon"), ctb = TempFile("cube.ctb"), layered = TempFile("cube.rslc"), link = TempFile("cube.rlnk"), image = TempFile("cube.rimg");
+            using (var stream = File.Create(photon))
+            {
+                var file = new ProjectFile(machine, profile, null, 4, null);
+                file.WriteHeader(stream, 4);
+                for (int i = 0; i < 4; i++) file.WriteLayer(stream, layers[i], profile, i, 40, 30);
+            }
+            using (var stream = File.Create(ctb))
+            {
+                var file = new ProjectFile2(machine, profile, null, 4, null);
+                file.WriteProjectFile(stream, 4);
+                for (int i = 0; i < 4; i++) file.WriteLayerEntry(stream, layers[i], profile, i);
+            }
+            using (var stream = File.Create(layered))
+            {
+                var writer = new ProgressReporter { Writer = new SliceWriter(machine, profile, 4, 0), Thumbnail = new ThumbnailWriter(null, 0), Preview = new ThumbnailWriter(null, 0) };
+                writer.WriteHeader(stream, 4);
+                for (int i = 0; i < 4; i++) writer.WriteLayer(stream, new LayerImage(layers[i], profile, i, writer.Writer.LayerEncoding, 0), i);
+            }
+            using (var stream = File.Create(link))
+            {
+                var writer = new PrinterLink();
+                writer.WriteHeader(stream, machine, profile, 4, null);
+                for (int i = 0; i < 4; i++) writer.WriteLayer(stream, layers[i], i, 40, 30, layers[i].Count(p => p != 0));
+            }
+            using (var stream = File.Create(image))
+            {
+                var writer = new ImageBuffer(machine, profile, null, 4, null);
+                writer.WriteHeader(stream);
+                for (int i = 0; i < 4; i++) writer.WriteLayer(stream, layers[i], profile, i);
+            }
+            var readPhoton = new ProjectFile(photon);
+            var readCtb = new ProjectFile2(ctb);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal(layers[i], ImageCodec2.DecodeLayer(40, 30, readPhoton.Layers[i].ImageData));
+                Assert.Equal(layers[i], readCtb.Layers[i].GetPixels(40, 30));
+            }
+            // The files without a reader hold their header and the four coded layers.
+            foreach (string path in new[] { layered, link, image })
+                Assert.True(new FileInfo(path).Length > 4 * ImageCodec2.DecodeLayers(layers[0], 40, 30, 0).Length, path);
+        }
+
+        [Fact]
+        public void VectorFormatsTraceTheCubesOutlines()
+        {
+            CubeScene(false);
+            string folder = Path.GetDirectoryName(TempFile("vector")) + Path.DirectorySeparatorChar;
+            var svg = new MaskGenerator(folder + "layer", false, false, 0.5f, 0, false, 0, false, false, false, false);
+            svg.Generate();
+            Assert.Equal(20, svg.Count);
+            // The cube's square runs x 5..15 mm and, top down as SVG draws, y 5..15 mm.
+            string path = File.ReadAllText(folder + "layer0" + ResourceKeys.Get(2421));
+            foreach (string corner in new[] { "5,5 ", "15,5 ", "15,15 ", "5,15 " })
+                Assert.Contains(corner, path);
+            new SupportGenerator(folder + "cube.slc", false, false, 0.5f, 0, false, 0).Generate();
+            using (var reader = new BinaryReader(File.OpenRead(folder + "cube.slc")))
+            {
+                reader.BaseStream.Position = System.Array.IndexOf(File.ReadAllBytes(folder + "cube.slc"), (byte)0x1a) + 1 + 256 + 1 + 16;
+                Assert.Equal(0.25f, reader.ReadSingle());
+                Assert.Equal(1u, reader.ReadUInt32());
+            }
+            new BrimGenerator(folder + "cube.gcode", false, false, 0.5f, valvivo.slicer.gcode.GCodeEndOfLineChar.CRLF).Generate();
+            string[] code = File.ReadAllLines(folder + "cube.gcode");
+            Assert.Equal(20, code.Count(l => l.StartsWith("G1 Z")));
+            Assert.Contains("G1 X15 Y25", code);
+        }
     }
 }

@@ -237,7 +237,7 @@ namespace App
             if (builders.Count == 0)
                 return new List<List<Vector2d>>[0];
             // Every builder counts its layers from the platform, so level i is the same height in all.
-            double top = builders.Max(b => b.minimumHeight + b.layerCount * layerHeight);
+            double top = builders.Max(b => b.vertices.Max(v => v[b.axis]));
             foreach (ContourBuilder b in builders)
                 b.Rebase(0, (int)Math.Ceiling(top / layerHeight));
             List<List<LongPoint>>[] levels = AssignLevels(ModeKind.Standard, builders, showProgress);

@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using System.Threading;
 using valvivo.fsettings;
 
@@ -6,12 +8,20 @@ namespace App
     /// <summary>Sends a finished export to the machine's HTTP upload address with FileUploader.</summary>
     internal static class PrinterUpload
     {
-        /// <summary>The outcome of the last upload: empty while none has ended, else its message ("" on success).</summary>
+        /// <summary>The outcome of the last upload ("" when it succeeded), null before any has ended.</summary>
         internal static string LastResult;
 
-        /// <summary>Checks the machine's upload settings and starts the upload; with wait, returns when it has ended.</summary>
-        internal static bool Send(Machine machine, string path, bool wait)
+        /// <summary>
+        /// Uploads the file the export at exportPath wrote beside its folder (its archive or its printer
+        /// file, the newest of those named after it). Checks the machine's upload settings first; with
+        /// wait, returns when the upload has ended.
+        /// </summary>
+        internal static bool Send(Machine machine, string exportPath, bool wait)
         {
+            string folder = Path.GetDirectoryName(Path.GetFullPath(exportPath));
+            string path = Directory.Exists(folder)
+                ? new DirectoryInfo(folder).GetFiles(Path.GetFileName(exportPath) + "*").OrderByDescending(f => f.LastWriteTimeUtc).Select(f => f.FullName).FirstOrDefault() ?? exportPath
+                : exportPath;
             var done = new ManualResetEventSlim();
             var uploader = new FileUploader(machine.HttpUploadFilenameField, machine.HttpUploadNameField);
             string problem = uploader.CheckSubmission(machine.HttpUploadUrl, path, null, (success, result, error) =>
