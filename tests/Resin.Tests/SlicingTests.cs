@@ -224,5 +224,27 @@ namespace Resin.Tests
             Assert.Equal(20, code.Count(l => l.StartsWith("G1 Z")));
             Assert.Contains("G1 X15 Y25", code);
         }
+
+        [Fact]
+        public void AFinishedExportIsUploadedToThePrinter()
+        {
+            string job = TempFile("job");
+            string layer = job + "-00001.png";
+            File.WriteAllBytes(layer, new byte[] { 1, 2, 3 });
+            using (var printer = new PrinterStandIn.UploadReceiver(18741))
+            {
+                Config.Instance = SmallMachine();
+                Config.Instance.ZipExtension = ".zip";
+                Config.Instance.SectionHttpUpload = true;
+                Config.Instance.HttpUploadUrl = printer.Address;
+                Config.Instance.HttpUploadFilenameField = "file";
+                Config.PrintProfile = Profile();
+                var export = new ExportBuilder(job, 1, 0.5f, 40, 30, false, 0, false, 0, false, new SliceJob(), null, true, null, null) { create_zipfile = true };
+                export.FilePaths.Add(layer);
+                string archive = export.ExportArchive();
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => printer.Parts.Count > 0, 10000));
+                Assert.Equal(File.ReadAllBytes(archive), printer.Parts.Single(p => p.Field == "file").Data);
+            }
+        }
     }
 }

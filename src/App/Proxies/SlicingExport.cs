@@ -291,7 +291,7 @@ namespace App
 
     // Auto-orientation.
     internal sealed class SingletonHolder0562 { internal static Vector3 Call(ref Matrix4 m) => m.ExtractScale(); }
-    internal sealed partial class SingletonHolder0622 { internal static Matrix4 Call(ref Matrix4 m) => Matrix4.CreateTranslation(m.ExtractTranslation()); }
+    internal sealed partial class SingletonHolder0622 { internal static Matrix4 Call(ref Matrix4 m) => Matrix4.CreateFromQuaternion(m.ExtractRotation()); }
     internal sealed class MatrixHelper { internal static Matrix4 Call(Vector3 scale) => Matrix4.CreateScale(scale); }
     internal sealed partial class UmberProvider { internal static Matrix4 Call(Matrix4 a, Matrix4 b) => a * b; }
     internal sealed class SettingsHolder113
