@@ -115,6 +115,7 @@ namespace App
                 raster.raster_flip_y ? p.Y : raster.raster_generator_y_surplus - p.Y)).ToList()).ToList()).ToArray();
         }
 
+        /// <summary>Runs GL work on the calling thread with the canvas's context, which is let go again afterwards.</summary>
         private void RunOnCanvas(Action action)
         {
             if (canvas == null)
@@ -122,9 +123,15 @@ namespace App
                 if (!UsesGpu) return;
                 canvas = new GLControl { Dock = DockStyle.Bottom, Height = 1 };
                 Controls.Add(canvas);
-                canvas.CreateControl();
             }
-            if (canvas.InvokeRequired) canvas.Invoke(action); else action();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                OpenTK.Graphics.GraphicsContext.CurrentContext?.MakeCurrent(null);
+            }
         }
 
         private byte[] RenderOnGpu(int width, int height, double z)

@@ -83,6 +83,8 @@ namespace App
         internal SettingsProvider001(MainForm form)
         {
             this.form = form;
+            // The slicing dialog belongs to the window's thread, so it is made here, before the worker starts.
+            ContourTable.Invoke();
         }
 
         internal void Run() => CurrentExport.Get()?.StartExport();
