@@ -44,7 +44,11 @@ namespace App
     internal sealed class LedgerBox { internal static string GetText() => FLang.CustomMaskNotFound; }
     internal sealed partial class InstanceHolder0844 { internal static string GetCaption() => FLang.Warning; }
     internal sealed class InstanceHolder033 { internal static string GetText() => FLang.CustomMaskHasIncorrectSize; }
-    internal sealed class StaticHolder042 { internal static string GetText() => FLang.MaskNotFound; }
+    internal sealed class StaticHolder042
+    {
+        internal static string GetText() => FLang.MaskNotFound;
+        internal static string Call() => FLang.MaskNotFound;
+    }
     internal sealed class InstanceHolder0962 { internal static string GetText() => FLang.FunctionNotActivatedForCurrentMachine; }
     internal sealed class StaticHolder0983 { internal static string GetCaption() => FLang.Warning; }
 
@@ -119,7 +123,11 @@ namespace App
     internal sealed partial class InstanceHolder0569 { internal static void SetValue(ToolStripProgressBar bar, int value) => bar.Value = value; }
     internal sealed partial class SingletonHolder1212 { internal static bool IsActive() => Config.Instance.Zip; }
     internal sealed class Sentinel012 { internal static void SetFlag(ExportBuilder export, bool zip) => export.create_zipfile = zip; }
-    internal sealed class Sentinel079 { internal static void SetFlag(bool busy) => BoundsCalculator.IsBusy = busy; }
+    internal sealed class Sentinel079
+    {
+        internal static void SetFlag(bool busy) => BoundsCalculator.IsBusy = busy;
+        internal static void Call(bool busy) => BoundsCalculator.IsBusy = busy;
+    }
     internal sealed partial class InstanceHolder0453 { internal static List<StlMesh>.Enumerator GetEnumerator(List<StlMesh> list) => list.GetEnumerator(); }
     internal sealed partial class InstanceHolder070 { internal static bool MoveNext(ref List<StlMesh>.Enumerator e) => e.MoveNext(); }
     internal sealed partial class InstanceHolder046 { internal static StlMesh GetCurrent(ref List<StlMesh>.Enumerator e) => e.Current; }

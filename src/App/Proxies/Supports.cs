@@ -66,7 +66,7 @@ namespace App
         internal static string Run() => FLang.Loading;
     }
 
-    internal sealed class Ambrosia
+    internal sealed partial class Ambrosia
     {
         internal static string Run() => FLang.Done;
     }
