@@ -24,6 +24,8 @@ namespace Resin.Tests
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();
             CameraState.History.Clear();
+            // The full edition keeps the support page (the edition checks take it away otherwise).
+            App.Config.FullEdition = true;
             App.Config.Instance = new Machine(MachineType.DLP, "supports") { SizeX = 100, SizeY = 60, SizeZ = 80 };
             var sizes = App.Config.Instance.SupportSingleSetting;
             sizes.DiameterTop = 0.4f;
@@ -51,6 +53,7 @@ namespace Resin.Tests
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();
             App.Config.Instance = null;
+            App.Config.FullEdition = false;
             StaticHolder0363.ActiveSupportProfile = null;
             WorkQueue.Model = null;
         }
