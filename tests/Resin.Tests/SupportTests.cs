@@ -24,9 +24,9 @@ namespace Resin.Tests
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();
             CameraState.History.Clear();
-            // The full edition keeps the support page (the edition checks take it away otherwise).
+            // A registered user with this machine, so the window's start-up asks nothing; the full edition keeps the support tab.
+            App.Config.Instance = StartUp.RegisteredUserWithMachine();
             App.Config.FullEdition = true;
-            App.Config.Instance = new Machine(MachineType.DLP, "supports") { SizeX = 100, SizeY = 60, SizeZ = 80 };
             var sizes = App.Config.Instance.SupportSingleSetting;
             sizes.DiameterTop = 0.4f;
             sizes.DiameterMiddle = sizes.DiameterBottom = 1f;
@@ -48,7 +48,6 @@ namespace Resin.Tests
 
         public void Dispose()
         {
-            form.Close();
             form.Dispose();
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();

@@ -226,20 +226,28 @@ namespace valvivo.fgeometry
         public void Select() => Selected = true;
         public void Unselect() => Selected = false;
 
+        /// <summary>Draws the triangle just in front of the face it lies on: in the pick pass in its pick id's colour, else selected ones in the selection colour.</summary>
         public void Draw()
         {
+            if (App.BoundsCalculator.PickPass || Selected)
+            {
+                GL.Color4(App.BoundsCalculator.TriangleColor(this));
+                GL.Enable(EnableCap.PolygonOffsetFill);
+                GL.PolygonOffset(-1f, -1f);
+            }
             GL.Begin(PrimitiveType.Triangles);
             GL.Normal3(Normal);
             GL.Vertex3(v[0]);
             GL.Vertex3(v[1]);
             GL.Vertex3(v[2]);
             GL.End();
+            GL.Disable(EnableCap.PolygonOffsetFill);
         }
     }
 
     /// <summary>A coloured line from point1 to point2, in the parent's space when there is one.</summary>
     [Serializable]
-    public class FLine
+    public partial class FLine
     {
         public Vector3 point1;
         public Vector3 point2;
@@ -263,7 +271,7 @@ namespace valvivo.fgeometry
 
     /// <summary>A cut segment of face fi, from point1 to point2; nb1 and nb2 are the faces across its ends (-1 for none).</summary>
     [Serializable]
-    public class FLineVertex
+    public partial class FLineVertex
     {
         public Vector3d point1;
         public Vector3d point2;
