@@ -68,7 +68,7 @@ namespace App
     }
 
     /// <summary>Writes the sliced scene as one SLC file: a text header, a sampling table, then each layer's outlines.</summary>
-    public sealed class SupportGenerator
+    public sealed partial class SupportGenerator
     {
         private readonly string path;
         private readonly float layerHeight;

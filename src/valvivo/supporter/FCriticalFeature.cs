@@ -125,9 +125,18 @@ namespace valvivo.supporter
             UpdateSupportPoints(points);
         }
 
+        /// <summary>The most support points a model takes; placing stops there.</summary>
+        public const int MaxPoints = 1000000;
+
+        /// <summary>A new support point of the feature; none past MaxPoints (the generator notes that it was reached).</summary>
         protected FSPoint AddPoint(FSupportModel supports, Vector3 position, Vector3 normal)
         {
             var point = new FSPoint(position, normal, Status, Id, false, supports.Count);
+            if (supports.Count >= MaxPoints)
+            {
+                App.SupportGenerator.million_reached = true;
+                return point;
+            }
             supports.Add(point);
             return point;
         }

@@ -171,7 +171,7 @@ namespace valvivo.supporter
             {
                 return;
             }
-            float reach = SupportGenerator.remove_overlap;
+            float reach = App.SupportGenerator.remove_overlap;
             FSPoint host = model.Where(o => o != this && o.enabled && !o.deleted && o.p1w.Z > pw.Z)
                 .Where(o => (o.p1w.Xy - pw.Xy).Length < reach)
                 .OrderBy(o => (o.p1w.Xy - pw.Xy).Length).FirstOrDefault();

@@ -96,6 +96,7 @@ namespace valvivo.supporter
             try
             {
                 SupportGenerator.remove_overlap = job.TipRadius * 2f;
+                SupportGenerator.million_reached = false;
                 worldMesh = new SupportMesh(CrossSlicer);
                 Context = new LatticeObstacleTester(worldMesh, CrossBracingDistance);
                 Regions = BuildRegions();
@@ -334,15 +335,5 @@ namespace valvivo.supporter
         internal volatile bool cancel_requested;
         internal IProgress<float> progress;
         internal bool IsRunning;
-    }
-
-    /// <summary>The support generator's shared values.</summary>
-    public partial class SupportGenerator
-    {
-        /// <summary>Whether a run stopped placing points at a million.</summary>
-        public static bool million_reached;
-        /// <summary>Supports closer than this (squared, scaled with the model) overlap; set from the tip size for each run.</summary>
-        public static float remove_overlap;
-        public static string status_prefix = "";
     }
 }
