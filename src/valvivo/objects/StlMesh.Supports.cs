@@ -26,10 +26,14 @@ namespace valvivo.objects
         /// <summary>The model's bounds (min, max) in the world.</summary>
         public Tuple<Vector3, Vector3> bounds => GetBounds(false, false);
 
-        /// <summary>Takes off the attached objects of the kind (an FAttachedObject.FAType number): a new generation starts from none.</summary>
+        /// <summary>
+        /// Takes off the generated attached objects (the generator names them with a leading
+        /// underscore) of the kind, an FAttachedObject.FAType number: a new generation replaces the
+        /// last one and leaves the supports placed by hand.
+        /// </summary>
         public void Reset(uint kind)
         {
-            attached_objects.RemoveAll(a => (uint)a.Type == kind);
+            attached_objects.RemoveAll(a => (uint)a.Type == kind && a.Name != null && a.Name.StartsWith("_"));
         }
 
         /// <summary>The centre of the model's surface, its faces weighted by their area.</summary>
