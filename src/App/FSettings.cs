@@ -1,8 +1,4 @@
-using valvivo.files;
 using valvivo.objects;
-using valvivo.objects.geometry;
-using valvivo.ui;
-using valvivo.tools;
 using System.Windows.Forms;
 
 namespace App

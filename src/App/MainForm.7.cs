@@ -6,7 +6,6 @@ using System.Drawing;
 using OpenTK;
 using valvivo.fgeometry;
 using valvivo.objects;
-using valvivo.logic;
 using valvivo.Settings;
 using valvivo.Lib;
 

@@ -3,16 +3,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using OpenTK;
-using Triangulator;
 using valvivo;
-using valvivo.threed;
-using valvivo.controls;
-using FFileCore;
 using valvivo.fgeometry;
-using valvivo.Actions;
-using valvivo.Windows;
 using valvivo.objects;
-using valvivo.Backup;
 namespace App
 {
     public sealed partial class MainForm : Form

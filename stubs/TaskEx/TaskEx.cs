@@ -8,5 +8,3 @@ internal static class TaskEx
 {
     internal static Task Run(Action action) => Task.Run(action);
 }
-
-namespace Microsoft.Threading.Tasks { }

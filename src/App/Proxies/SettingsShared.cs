@@ -13,10 +13,3 @@ namespace App
         internal static string Value;
     }
 }
-
-// Namespaces that FSettings.cs imports and that hold no type yet.
-namespace valvivo.files { }
-namespace valvivo.objects.geometry { }
-namespace valvivo.ui { }
-namespace valvivo.tools { }
-namespace valvivo.UI { }

@@ -1,6 +1,5 @@
 using System;
 using App;
-using valvivo.UI;
 
 namespace valvivo.fsettings
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using App;
 using valvivo.fgeometry;
-using valvivo.helper;
 using OpenTK;
 
 namespace valvivo.objects

@@ -36,8 +36,3 @@ namespace valvivo.util
         }
     }
 }
-
-// Namespaces the StlMesh parts name; they call no type of theirs.
-namespace valvivo.extentions { }
-namespace valvivo.commands { }
-namespace valvivo.geometry { }

@@ -10,7 +10,6 @@ using Ver4;
 using valvivo.math;
 using valvivo.fgeometry;
 using geometry3;
-using valvivo.extentions;
 
 namespace valvivo.objects {
     public partial class StlMesh : FObject {

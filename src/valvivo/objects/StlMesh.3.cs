@@ -1,8 +1,5 @@
-using valvivo.commands;
-using valvivo.geometry;
 using valvivo.util;
 using App;
-using Microsoft.Threading.Tasks;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using System;

@@ -6,8 +6,6 @@ using System.Threading.Tasks;
 using System.Drawing;
 using System.Threading;
 using OpenTK;
-using valvivo.geometry_base;
-using FaceType = System.Collections.Generic.List<valvivo.geometry_base.TVertexStruct>;
 using valvivo.fgeometry;
 using Config = valvivo.objects.Config;
 using valvivo.objects;

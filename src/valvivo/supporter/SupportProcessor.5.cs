@@ -1,12 +1,5 @@
-using valvivo.supporter.drawing;
-using valvivo.supporter.support; 
 using geometry3;
-using valvivo.supporter.fill;
-using valvivo.helpers;
-using valvivo.models;
 using System.Drawing;
-using valvivo.features;
-using valvivo.drawing;
 
 namespace valvivo.supporter
 {
