@@ -1,7 +1,6 @@
-// Stand-in for the geometry3Sharp library (namespaces g3 and geometry3), which no package registry
-// serves. The program names DMeshAABBTree3 and MeshSignedDistanceGrid only as the types of two static
-// fields that nothing fills or reads, and imports geometry3 without using a name from it, so the
-// classes carry no members.
+// Stand-in for the geometry3Sharp library (namespace g3), which no package registry serves. The
+// program names DMeshAABBTree3 and MeshSignedDistanceGrid only as the types of two static fields
+// that nothing fills or reads, so the classes carry no members.
 namespace g3
 {
     /// <summary>Bounding-volume tree over a mesh.</summary>
@@ -13,8 +12,4 @@ namespace g3
     public class MeshSignedDistanceGrid
     {
     }
-}
-
-namespace geometry3
-{
 }

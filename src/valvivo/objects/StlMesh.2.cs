@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Ver4;
 using valvivo.math;
 using valvivo.fgeometry;
-using geometry3;
 
 namespace valvivo.objects {
     public partial class StlMesh : FObject {

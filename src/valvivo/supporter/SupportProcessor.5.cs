@@ -1,4 +1,3 @@
-using geometry3;
 using System.Drawing;
 
 namespace valvivo.supporter
