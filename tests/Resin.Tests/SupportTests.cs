@@ -49,10 +49,10 @@ namespace Resin.Tests
         public void Dispose()
         {
             form.Dispose();
-            App.Config.FullEdition = false;
             CameraState.Models.Clear();
             CameraState.SelectedDots.Clear();
             App.Config.Instance = null;
+            App.Config.FullEdition = false;
             StaticHolder0363.ActiveSupportProfile = null;
             WorkQueue.Model = null;
         }
