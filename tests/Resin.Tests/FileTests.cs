@@ -257,11 +257,19 @@ namespace Resin.Tests
                 var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("loadWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                 Action<MotionConfig> run = job =>
                 {
+                    // The worker reports to the context it starts under; this test's own, pumped here on
+                    // the window's thread, so the reports do not wait on a thread that may be gone.
+                    var runner = System.Threading.SynchronizationContext.Current;
+                    var reports = new PumpedContext();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(reports);
                     worker.RunWorkerAsync(job);
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(runner);
                     while (worker.IsBusy)
                     {
+                        reports.Pump();
                         Application.DoEvents();
                     }
+                    reports.Pump();
                 };
                 run(Job("ply"));
                 Assert.Single(CameraState.Models);
@@ -344,6 +352,20 @@ namespace Resin.Tests
                 Assert.Same(machine, combo.SelectedItem);
                 Assert.True(File.Exists(Config.SettingsFile));
             }
+        }
+    }
+
+    /// <summary>Keeps what is posted to it until Pump runs it on the pumping thread.</summary>
+    internal sealed class PumpedContext : System.Threading.SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+        public override void Post(System.Threading.SendOrPostCallback callback, object state) => posts.Enqueue(() => callback(state));
+
+        public void Pump()
+        {
+            while (posts.TryDequeue(out Action post))
+                post();
         }
     }
 }

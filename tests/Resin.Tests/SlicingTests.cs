@@ -12,11 +12,14 @@ namespace Resin.Tests
 {
     public class SlicingTests : System.IDisposable
     {
+        readonly Machine machine = Config.Instance;
+        readonly PrintProfile profile = Config.PrintProfile;
+
         public void Dispose()
         {
             CameraState.Models.Clear();
-            Config.Instance = null;
-            Config.PrintProfile = null;
+            Config.Instance = machine;
+            Config.PrintProfile = profile;
         }
 
         /// <summary>A 40 by 30 mm platform of 40 by 30 pixels, with a 10 mm cube on it whose corner is at (5, 5) from the platform's back left.</summary>
@@ -30,26 +33,41 @@ namespace Resin.Tests
             CameraState.Models.Add(model);
         }
 
+        /// <summary>The slicing dialog prepared for the 40 by 30 raster, let go when the test ends.</summary>
+        static void WithDialog(System.Action<ContourTable> use)
+        {
+            using (ContourTable table = ContourTable.Invoke())
+            {
+                table.Resize(40, 30, false);
+                table.Prepare(false, false);
+                use(table);
+            }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
         public void LayersOfTheSceneAreRenderedOnTheGpuOrTheCpu(bool cpu)
         {
             CubeScene(cpu);
-            ContourTable table = ContourTable.Invoke();
-            table.Resize(40, 30, false);
-            table.Prepare(false, false);
-            table.SetLayer(3);
-            byte[] pixels = table.RenderLayer(40, 30);
-            Assert.True(table.UsesGpu);
+            byte[] pixels = null, above = null;
+            bool gpu = false;
+            WithDialog(table =>
+            {
+                table.SetLayer(3);
+                pixels = table.RenderLayer(40, 30);
+                gpu = table.UsesGpu;
+                table.SetLayer(25);
+                above = table.RenderLayer(40, 30);
+            });
+            Assert.True(gpu);
             // The cube covers x 5..15 and y 0..10 mm; row 0 is the platform's back (y = 15 mm).
             int lit = pixels.Count(p => p != 0);
             Assert.InRange(lit, 90, 125);
             Assert.NotEqual(0, pixels[10 + 40 * 10]);
             Assert.Equal(0, pixels[10 + 40 * 25]);
             Assert.Equal(0, pixels[30 + 40 * 10]);
-            table.SetLayer(25);
-            Assert.All(table.RenderLayer(40, 30), p => Assert.Equal(0, p));
+            Assert.All(above, p => Assert.Equal(0, p));
         }
         /// <summary>A cube of the given side standing on the platform at (x, y).</summary>
         static FBox Cube(float x, float y, float side) =>
@@ -138,16 +156,16 @@ namespace Resin.Tests
         /// <summary>The cube scene's layers as the slicing dialog renders them.</summary>
         static List<byte[]> CubeLayers(int count)
         {
-            CubeScene(false);
-            ContourTable table = ContourTable.Invoke();
-            table.Resize(40, 30, false);
-            table.Prepare(false, false);
+            CubeScene(true);
             var layers = new List<byte[]>();
-            for (int i = 1; i <= count; i++)
+            WithDialog(table =>
             {
-                table.SetLayer(i);
-                layers.Add(table.RenderLayer(40, 30));
-            }
+                for (int i = 1; i <= count; i++)
+                {
+                    table.SetLayer(i);
+                    layers.Add(table.RenderLayer(40, 30));
+                }
+            });
             return layers;
         }
 

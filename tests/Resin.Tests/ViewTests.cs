@@ -24,10 +24,16 @@ namespace Resin.Tests
             CameraState.SelectedDots.Clear();
             App.Config.Instance = StartUp.RegisteredUserWithMachine();
             form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
+            // The start-up's load worker reports its end to the context it starts under; this test's
+            // own, pumped here, so frames (which wait for it) do not depend on another thread's loop.
+            var runner = System.Threading.SynchronizationContext.Current;
+            var reports = new PumpedContext();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(reports);
             form.Show();
-            // The start-up's load worker ends through the message loop; frames wait for it.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(runner);
             for (int i = 0; i < 200 && form.FrameCount == 0; i++)
             {
+                reports.Pump();
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
