@@ -251,6 +251,9 @@ namespace Resin.Tests
         [Fact]
         public void TheLoadWorkerAddsUndoableModelsOpensAProjectUnchangedAndTellsOfABadFile()
         {
+            // The worker reports back through the thread's context, as on the program's window thread (xunit's own
+            // context would run the handlers on another thread).
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var closer = new ModalCloser())
             using (var form = new MainForm(null))
             {
