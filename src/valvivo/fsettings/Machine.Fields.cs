@@ -12,9 +12,9 @@ namespace valvivo.fsettings
     [Serializable]
     public partial class Machine
     {
-        private List<PrintProfile> printProfileList;
-        private List<MachineExportFile> exportFileList;
-        private List<SupportProfile> supportProfileList;
+        private List<PrintProfile> printProfileList = new List<PrintProfile>();
+        private List<MachineExportFile> exportFileList = new List<MachineExportFile>();
+        private List<SupportProfile> supportProfileList = new List<SupportProfile>();
         private string remarksText;
         private string versionText;
         private bool isDefaultFlag;
@@ -109,38 +109,23 @@ namespace valvivo.fsettings
         private string httpUploadUrl;
 
         /// <summary>An empty machine with empty lists and fresh support settings, filled by the importer.</summary>
-        public Machine()
-        {
-            SupportSingleSetting = new FSupportSingleSettings();
-            SupportLatticeSetting = new FSupportLatticeSettings();
-            SupportTreeSetting = new FSupportTreeSettings();
-            SupportInternalSetting = new FSupportInternalSettings();
-            SupportInternalTreeSetting = new FSupportInternalTreeSettings();
-            SupportBasePlateSetting = new FSupportBasePlateSetting();
-            SupportLatticeSplitSetting = new FSupportLatticeSplitSettings();
-            DrainageHoleSettings = new FDrainageHoleSettings();
-            SupportBaseConnectorSetting = new FSupportBaseConnectorSettings();
-            SupportScaffoldingSettings = new FSupportScaffoldingSettings();
-            SupportProfiles = new List<SupportProfile>();
-            PrintProfiles = new List<PrintProfile>();
-            ExportFiles = new List<MachineExportFile>();
-        }
+        public Machine() { }
 
         public List<PrintProfile> PrintProfiles { get => printprofiles; set => printprofiles = value; }
         public List<SupportProfile> SupportProfiles { get => supportprofiles; set => supportprofiles = value; }
         public List<MachineExportFile> ExportFiles { get => exportfiles; set => exportfiles = value; }
         public bool IsDefault => Default;
 
-        public FSupportSingleSettings SupportSingleSetting { get; set; }
-        public FSupportLatticeSettings SupportLatticeSetting { get; set; }
-        public FSupportTreeSettings SupportTreeSetting { get; set; }
-        public FSupportInternalSettings SupportInternalSetting { get; set; }
-        public FSupportInternalTreeSettings SupportInternalTreeSetting { get; set; }
-        public FSupportBasePlateSetting SupportBasePlateSetting { get; set; }
-        public FSupportLatticeSplitSettings SupportLatticeSplitSetting { get; set; }
-        public FDrainageHoleSettings DrainageHoleSettings { get; set; }
-        public FSupportBaseConnectorSettings SupportBaseConnectorSetting { get; set; }
-        public FSupportScaffoldingSettings SupportScaffoldingSettings { get; set; }
+        public FSupportSingleSettings SupportSingleSetting { get; set; } = new FSupportSingleSettings();
+        public FSupportLatticeSettings SupportLatticeSetting { get; set; } = new FSupportLatticeSettings();
+        public FSupportTreeSettings SupportTreeSetting { get; set; } = new FSupportTreeSettings();
+        public FSupportInternalSettings SupportInternalSetting { get; set; } = new FSupportInternalSettings();
+        public FSupportInternalTreeSettings SupportInternalTreeSetting { get; set; } = new FSupportInternalTreeSettings();
+        public FSupportBasePlateSetting SupportBasePlateSetting { get; set; } = new FSupportBasePlateSetting();
+        public FSupportLatticeSplitSettings SupportLatticeSplitSetting { get; set; } = new FSupportLatticeSplitSettings();
+        public FDrainageHoleSettings DrainageHoleSettings { get; set; } = new FDrainageHoleSettings();
+        public FSupportBaseConnectorSettings SupportBaseConnectorSetting { get; set; } = new FSupportBaseConnectorSettings();
+        public FSupportScaffoldingSettings SupportScaffoldingSettings { get; set; } = new FSupportScaffoldingSettings();
 
         /// <summary>The picture a new machine starts with.</summary>
         private byte[] CreateDefaults() => CreateDummyImage();
