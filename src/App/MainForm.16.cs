@@ -30,7 +30,7 @@ namespace App
                 ImageScalingSetter.Invoke(toolStripItem, (System.Windows.Forms.ToolStripItemImageScaling)ConstantTable.Get(16704));
             }
 
-            embeddedControl.InitializePicture();
+            embeddedControl.InitializeComponent();
             Kestrel.Invoke(toolItem01, InstanceHolderSeventyEight.Invoke(toolItem02));
             Kestrel.Invoke(toolItem03, InstanceHolderSeventyEight.Invoke(toolItem04));
             SingletonHolder1045.Invoke(toolItem05, InstanceHolder12111.Get());

@@ -52,6 +52,13 @@ namespace App {
         }
         
         /// <summary>
+        /// Does nothing more: the constructor has already built the label and the picture.
+        /// </summary>
+        public void InitializeComponent()
+        {
+        }
+        
+        /// <summary>
         /// Each call creates and adds another picture with its own click handler.
         /// </summary>
         public void InitializePicture()
