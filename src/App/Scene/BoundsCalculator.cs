@@ -80,10 +80,7 @@ namespace App
             {
                 return Tuple.Create(Vector3.Zero, Vector3.Zero);
             }
-            var all = Models.Select(m => m.GetBounds(false, false)).ToList();
-            return Tuple.Create(
-                all.Select(b => b.Item1).Aggregate(Vector3.ComponentMin),
-                all.Select(b => b.Item2).Aggregate(Vector3.ComponentMax));
+            return FObject.MergeBounds(Models.Select(m => m.GetBounds(false, false)).ToList());
         }
 
         /// <summary>Draws the visible models with their attached objects.</summary>

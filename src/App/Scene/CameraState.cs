@@ -61,9 +61,9 @@ internal sealed class CameraState : CameraStateKinds
     /// <summary>World units per pixel at the target's distance.</summary>
     internal static float PanScale => (Eye - Target).Length / Math.Max(1, BoundsCalculator.MaxViewportHeight);
 
-    /// <summary>Lowest and highest Z of the visible models.</summary>
-    internal static float BaseHeight => Models.Count == 0 ? 0f : Models.Min(m => m.GetBounds(false, false).Item1.Z);
-    internal static float PeakHeight => Models.Count == 0 ? 0f : Models.Max(m => m.GetBounds(false, false).Item2.Z);
+    /// <summary>Lowest and highest Z of the models: the Z of the corners of their bounds (0 without models).</summary>
+    internal static float BaseHeight => BoundsCalculator.Calculate().Item1.Z;
+    internal static float PeakHeight => BoundsCalculator.Calculate().Item2.Z;
 
     internal static Vector3 Eye { get => Camera.Eye; set => Camera.Eye = value; }
     internal static Vector3 Target { get => Camera.Target; set => Camera.Target = value; }

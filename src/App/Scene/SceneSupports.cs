@@ -40,7 +40,8 @@ namespace App
             {
                 return Vector3.Zero;
             }
-            return (boxes.Select(b => b.Item1).Aggregate(Vector3.ComponentMin) + boxes.Select(b => b.Item2).Aggregate(Vector3.ComponentMax)) / 2f;
+            var box = FObject.MergeBounds(boxes);
+            return (box.Item1 + box.Item2) / 2f;
         }
     }
 

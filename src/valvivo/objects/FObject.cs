@@ -31,7 +31,12 @@ namespace valvivo.objects
             {
                 return Tuple.Create(Vector3.Zero, Vector3.Zero);
             }
-            var boxes = _geometry.Select(g => g.GetBounds(local, unused)).ToList();
+            return MergeBounds(_geometry.Select(g => g.GetBounds(local, unused)).ToList());
+        }
+
+        /// <summary>The box (min, max) around the given boxes; there must be at least one.</summary>
+        public static Tuple<Vector3, Vector3> MergeBounds(List<Tuple<Vector3, Vector3>> boxes)
+        {
             return Tuple.Create(boxes.Select(b => b.Item1).Aggregate(Vector3.ComponentMin), boxes.Select(b => b.Item2).Aggregate(Vector3.ComponentMax));
         }
 
