@@ -88,9 +88,12 @@ namespace App
         internal void ApplyCamera()
         {
             Vector3 back = CameraState.Eye - CameraState.Target;
+            // The view distance scans every model, so it is taken once here and handed to the projection.
+            float? viewDistance = null;
             if (back.LengthSquared < 1e-12f)
             {
-                back = new Vector3(0f, -1f, 1f).Normalized() * ViewDistance();
+                viewDistance = ViewDistance();
+                back = new Vector3(0f, -1f, 1f).Normalized() * viewDistance.Value;
                 CameraState.Eye = CameraState.Target + back;
             }
             if (Math.Abs(back.Normalized().Z) < 0.9999f)
@@ -104,7 +107,7 @@ namespace App
             }
             CameraState.ViewDirection = DirectionOf(back);
             UpdateViewMatrix();
-            UpdateView();
+            UpdateProjection(viewDistance ?? ViewDistance());
         }
 
         /// <summary>The fixed direction a line of sight runs along, or Free.</summary>
@@ -138,12 +141,18 @@ namespace App
             {
                 CameraState.UpdateScene();
             }
+            UpdateProjection(ViewDistance());
+        }
+
+        /// <summary>UpdateView's projection and viewport, for the view distance already taken.</summary>
+        void UpdateProjection(float viewDistance)
+        {
             Size size = ViewSize;
             float aspect = size.Height > 0 ? size.Width / (float)size.Height : 1f;
             float zoom = Math.Max(BoundsCalculator.Zoom * (1f + BoundsCalculator.ViewFactor), 0.01f);
             float distance = Math.Max((CameraState.Eye - CameraState.Target).Length, 0.001f);
             float angle = BoundsCalculator.ViewAngle > 0f ? BoundsCalculator.ViewAngle : BoundsCalculator.DefaultViewAngle;
-            float far = distance + 2f * ViewDistance(), near = Math.Max(far / 10000f, 0.01f);
+            float far = distance + 2f * viewDistance, near = Math.Max(far / 10000f, 0.01f);
             if (BoundsCalculator.ProjectionKind == RenderMode.RenderModeKind.Orthographic)
             {
                 float half = distance * (float)Math.Tan(MathHelper.DegreesToRadians(angle) / 2f) / zoom;
