@@ -52,23 +52,38 @@ namespace App
         {
             if (pickFramebuffer != 0)
             {
-                GL.DeleteFramebuffer(pickFramebuffer);
-                GL.DeleteRenderbuffer(pickColorBuffer);
-                GL.DeleteRenderbuffer(pickDepthBuffer);
+                DeleteTarget(pickFramebuffer, pickColorBuffer, pickDepthBuffer);
             }
             int width = Math.Max(glControl.Width, 1), height = Math.Max(glControl.Height, 1);
-            pickColorBuffer = GL.GenRenderbuffer();
-            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, pickColorBuffer);
-            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Rgba8, width, height);
-            pickDepthBuffer = GL.GenRenderbuffer();
-            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, pickDepthBuffer);
-            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Depth24Stencil8, width, height);
-            pickFramebuffer = GL.GenFramebuffer();
-            GL.BindFramebuffer(FramebufferTarget.Framebuffer, pickFramebuffer);
-            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.ColorAttachment0, RenderbufferTarget.Renderbuffer, pickColorBuffer);
-            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.DepthStencilAttachment, RenderbufferTarget.Renderbuffer, pickDepthBuffer);
+            CreateTarget(width, height, out pickFramebuffer, out pickColorBuffer, out pickDepthBuffer);
             GL.BindFramebuffer(FramebufferTarget.Framebuffer, 0);
             pickBufferDirty = false;
+        }
+
+        /// <summary>
+        /// Makes an off-screen target of the size (the pick buffer's and a capture's): a colour
+        /// renderbuffer with alpha and a depth-stencil one on a framebuffer, which is left bound.
+        /// </summary>
+        static void CreateTarget(int width, int height, out int framebuffer, out int color, out int depth)
+        {
+            color = GL.GenRenderbuffer();
+            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, color);
+            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Rgba8, width, height);
+            depth = GL.GenRenderbuffer();
+            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, depth);
+            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Depth24Stencil8, width, height);
+            framebuffer = GL.GenFramebuffer();
+            GL.BindFramebuffer(FramebufferTarget.Framebuffer, framebuffer);
+            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.ColorAttachment0, RenderbufferTarget.Renderbuffer, color);
+            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.DepthStencilAttachment, RenderbufferTarget.Renderbuffer, depth);
+        }
+
+        /// <summary>Deletes a target CreateTarget made.</summary>
+        static void DeleteTarget(int framebuffer, int color, int depth)
+        {
+            GL.DeleteFramebuffer(framebuffer);
+            GL.DeleteRenderbuffer(color);
+            GL.DeleteRenderbuffer(depth);
         }
 
         /// <summary>Ends a pick: the click is handled, so the next one starts a new selection.</summary>

@@ -287,16 +287,7 @@ namespace App
             glControl.MakeCurrent();
             captureWidth = width;
             captureHeight = height;
-            captureFramebuffer = GL.GenFramebuffer();
-            captureColor = GL.GenRenderbuffer();
-            captureDepth = GL.GenRenderbuffer();
-            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, captureColor);
-            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Rgba8, width, height);
-            GL.BindRenderbuffer(RenderbufferTarget.Renderbuffer, captureDepth);
-            GL.RenderbufferStorage(RenderbufferTarget.Renderbuffer, RenderbufferStorage.Depth24Stencil8, width, height);
-            GL.BindFramebuffer(FramebufferTarget.Framebuffer, captureFramebuffer);
-            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.ColorAttachment0, RenderbufferTarget.Renderbuffer, captureColor);
-            GL.FramebufferRenderbuffer(FramebufferTarget.Framebuffer, FramebufferAttachment.DepthStencilAttachment, RenderbufferTarget.Renderbuffer, captureDepth);
+            CreateTarget(width, height, out captureFramebuffer, out captureColor, out captureDepth);
             savedKind = BoundsCalculator.ProjectionKind;
             if (orthographic)
             {
@@ -372,9 +363,7 @@ namespace App
         internal void RestoreViewport()
         {
             GL.BindFramebuffer(FramebufferTarget.Framebuffer, 0);
-            GL.DeleteFramebuffer(captureFramebuffer);
-            GL.DeleteRenderbuffer(captureColor);
-            GL.DeleteRenderbuffer(captureDepth);
+            DeleteTarget(captureFramebuffer, captureColor, captureDepth);
             captureFramebuffer = 0;
             BoundsCalculator.ProjectionKind = savedKind;
             UpdateView();
