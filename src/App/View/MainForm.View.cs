@@ -305,10 +305,7 @@ namespace App
             GL.ClearColor(background);
             GL.Clear(ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit | ClearBufferMask.StencilBufferBit);
             // A click waiting for the next frame's pick pass must not turn this picture into id colours.
-            bool pick = BoundsCalculator.PickRequested;
-            BoundsCalculator.PickRequested = false;
-            BoundsCalculator.BeginRender();
-            BoundsCalculator.PickRequested = pick;
+            BoundsCalculator.BeginRender(false);
             if (BoundsCalculator.RenderStyle != ShadingMode.Wireframe)
             {
                 BoundsCalculator.DrawModels();

@@ -77,13 +77,16 @@ namespace App
         /// <summary>Set during the off-screen pass, where each geometry is drawn in its pick id's colour.</summary>
         internal static bool PickPass { get; private set; }
 
+        /// <summary>Begins the pass a waiting pick asks for: the pick pass while PickRequested is set.</summary>
+        internal static void BeginRender() => BeginRender(PickRequested);
+
         /// <summary>
         /// Loads the camera's matrices and the state of a pass: the pick pass draws flat id colours
         /// with no lighting or blending, the visible pass lit faces in the shading mode's normals.
         /// </summary>
-        internal static void BeginRender()
+        internal static void BeginRender(bool pickPass)
         {
-            PickPass = PickRequested;
+            PickPass = pickPass;
             GL.MatrixMode(MatrixMode.Projection);
             GL.LoadMatrix(ref ProjectionMatrix);
             GL.MatrixMode(MatrixMode.Modelview);
