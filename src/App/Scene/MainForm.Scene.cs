@@ -38,7 +38,7 @@ namespace App
 
         internal void SetProgressVisible(bool visible) => progressBar.Visible = visible;
 
-        internal void RedrawView() => glControl.Invalidate();
+        internal void RedrawView() => RefreshView();
 
         /// <summary>The model or attached object with the pick id, selected (or its selection flipped); null when none has it.</summary>
         internal FObject SelectObjectByPickId(uint pickId, bool toggle)

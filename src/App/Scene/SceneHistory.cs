@@ -19,7 +19,6 @@ namespace App
         readonly Stack<ILifecycleHandler> undone = new Stack<ILifecycleHandler>();
         readonly Stack<ILifecycleHandler> done = new Stack<ILifecycleHandler>();
 
-        internal int UndoCount => done.Count;
         internal int RedoCount => undone.Count;
 
         /// <summary>Does the change and records it as the newest step; refresh also recomputes the models' bounds.</summary>

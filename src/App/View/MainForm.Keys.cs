@@ -42,10 +42,7 @@ namespace App
         /// <summary>Draws the slice view again; a full update takes the camera anew.</summary>
         private void UpdateSlicePreview(bool full, bool rebuild, bool now)
         {
-            if (rebuild)
-            {
-                CameraState.UpdateScene();
-            }
+            UpdateSceneIf(rebuild);
             RefreshView(full);
             if (now)
             {

@@ -137,11 +137,17 @@ namespace App
         /// </summary>
         internal void UpdateView(bool rebuild = false)
         {
+            UpdateSceneIf(rebuild);
+            UpdateProjection(ViewDistance());
+        }
+
+        /// <summary>A rebuild's first step: the models' bounds recomputed (and the scene redrawn), when asked for.</summary>
+        static void UpdateSceneIf(bool rebuild)
+        {
             if (rebuild)
             {
                 CameraState.UpdateScene();
             }
-            UpdateProjection(ViewDistance());
         }
 
         /// <summary>UpdateView's projection and viewport, for the view distance already taken.</summary>
@@ -216,10 +222,7 @@ namespace App
         /// <summary>Draws the view now rather than at the next idle moment; a rebuild recomputes the models' bounds first.</summary>
         internal void Redraw(bool rebuild = false)
         {
-            if (rebuild)
-            {
-                CameraState.UpdateScene();
-            }
+            UpdateSceneIf(rebuild);
             glControl.Refresh();
         }
 

@@ -134,13 +134,18 @@ namespace App
             }
             smoothed.Remove(geometry);
             var normals = new Vector3[geometry.Faces.Length * 3];
-            var sums = new Vector3[geometry.Vertices.Length];
             FFace[] faces = geometry.Faces;
-            for (int f = 0; f < faces.Length; f++)
+            // Only smooth normals average the faces' normals at each vertex.
+            Vector3[] sums = null;
+            if (smooth)
             {
-                for (int k = 0; k < 3; k++)
+                sums = new Vector3[geometry.Vertices.Length];
+                for (int f = 0; f < faces.Length; f++)
                 {
-                    sums[faces[f].vertices[k]] += faces[f].n;
+                    for (int k = 0; k < 3; k++)
+                    {
+                        sums[faces[f].vertices[k]] += faces[f].n;
+                    }
                 }
             }
             for (int f = 0; f < faces.Length; f++)
