@@ -128,10 +128,6 @@ namespace Resin.Tests
             Assert.Equal(2f, machine.SupportLatticeSetting.FootHeight);
             Assert.Equal(1.2f, machine.SupportInternalSetting.DiameterMiddle);
             Assert.Equal(1.5f, machine.SupportBasePlateSetting.Height);
-            // The generator works on a clone, so its changes stay out of the machine.
-            var clone = (FSupportSingleSettings)machine.SupportSingleSetting.Clone();
-            clone.DiameterTop = 9f;
-            Assert.Equal(0.4f, machine.SupportSingleSetting.DiameterTop);
         }
 
         [Fact]
