@@ -156,17 +156,17 @@ namespace Resin.Tests
         }
 
         [Theory]
-        [InlineData("svg", 1f)]
-        [InlineData("slc", 1f)]
-        public void LayeredFormatsStackTheirLayersAsSlabs(string format, float height)
+        [InlineData("svg", 92f)]
+        [InlineData("slc", 100f)]
+        public void LayeredFormatsStackTheirLayersAsSlabs(string format, float volume)
         {
             MotionConfig job = Job(format);
             job.Read(null);
             Tuple<Vector3, Vector3> bounds = job.Models.Single().GetBounds(false, false);
             Assert.Equal(new Vector3(0, 0, 0), bounds.Item1);
-            Assert.Equal(new Vector3(10, 10, height), bounds.Item2);
+            Assert.Equal(new Vector3(10, 10, 1f), bounds.Item2);
             // The square slab and the holed one: 100 x 0.5 plus 84 x 0.5 for the SVG, 2 x 50 for the SLC.
-            Assert.Equal(format == "svg" ? 92f : 100f, job.Models.Single().GetVolume(), 1);
+            Assert.Equal(volume, job.Models.Single().GetVolume(), 1);
         }
 
         [Fact]

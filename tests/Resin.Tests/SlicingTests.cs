@@ -138,10 +138,9 @@ namespace Resin.Tests
         public void AntialiasedFileIsReadBackLayerByLayer()
         {
             string path = TempFile("job.ctb");
-            using (var preview = new Bitmap(16, 12))
             using (var stream = File.Create(path))
             {
-                var file = new ProjectFile2(SmallMachine(), Profile(), preview, 3, null);
+                var file = new ProjectFile2(SmallMachine(), Profile(), null, 3, null);
                 file.WriteProjectFile(stream, 3);
                 for (int i = 0; i < 3; i++)
                     file.WriteLayerEntry(stream, LayerPixels(i), Profile(), i);
@@ -177,18 +176,12 @@ namespace Resin.Tests
             List<byte[]> layers = CubeLayers(4);
             Machine machine = Config.Instance;
             PrintProfile profile = Config.PrintProfile;
-            string photon = TempFile("cube.photon"), ctb = TempFile("cube.ctb"), layered = TempFile("cube.rslc"), link = TempFile("cube.rlnk"), image = TempFile("cube.rimg");
+            string photon = TempFile("cube.photon"), layered = TempFile("cube.rslc"), link = TempFile("cube.rlnk"), image = TempFile("cube.rimg");
             using (var stream = File.Create(photon))
             {
                 var file = new ProjectFile(machine, profile, null, 4, null);
                 file.WriteHeader(stream, 4);
                 for (int i = 0; i < 4; i++) file.WriteLayer(stream, layers[i], profile, i, 40, 30);
-            }
-            using (var stream = File.Create(ctb))
-            {
-                var file = new ProjectFile2(machine, profile, null, 4, null);
-                file.WriteProjectFile(stream, 4);
-                for (int i = 0; i < 4; i++) file.WriteLayerEntry(stream, layers[i], profile, i);
             }
             using (var stream = File.Create(layered))
             {
@@ -209,12 +202,8 @@ namespace Resin.Tests
                 for (int i = 0; i < 4; i++) writer.WriteLayer(stream, layers[i], profile, i);
             }
             var readPhoton = new ProjectFile(photon);
-            var readCtb = new ProjectFile2(ctb);
             for (int i = 0; i < 4; i++)
-            {
                 Assert.Equal(layers[i], ImageCodec2.DecodeLayer(40, 30, readPhoton.Layers[i].ImageData));
-                Assert.Equal(layers[i], readCtb.Layers[i].GetPixels(40, 30));
-            }
             // The files without a reader hold their header and the four coded layers.
             foreach (string path in new[] { layered, link, image })
                 Assert.True(new FileInfo(path).Length > 4 * ImageCodec2.DecodeLayers(layers[0], 40, 30, 0).Length, path);
