@@ -11,32 +11,11 @@ using valvivo.fgeometry;
 using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 using Config = valvivo.objects.Config;
 
 namespace Resin.Tests
 {
-    /// <summary>Answers every modal dialog and message box the code under test opens, noting their types.</summary>
-    internal sealed class ModalCloser : IDisposable
-    {
-        readonly Timer timer = new Timer { Interval = 50 };
-        internal readonly List<string> Seen = new List<string>();
-
-        internal ModalCloser(Func<Form, DialogResult> answer = null)
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    Seen.Add(form.GetType().Name);
-                    form.DialogResult = answer?.Invoke(form) ?? DialogResult.OK;
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose() => timer.Dispose();
-    }
-
     [Collection("Scene")]
     public class FileTests : IDisposable
     {
@@ -257,7 +236,7 @@ namespace Resin.Tests
             using (var closer = new ModalCloser())
             using (var form = new MainForm(null))
             {
-                var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("loadWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "loadWorker");
                 Action<MotionConfig> run = job =>
                 {
                     // The worker reports to the context it starts under; this test's own, pumped here on
@@ -355,20 +334,6 @@ namespace Resin.Tests
                 Assert.Same(machine, combo.SelectedItem);
                 Assert.True(File.Exists(Config.SettingsFile));
             }
-        }
-    }
-
-    /// <summary>Keeps what is posted to it until Pump runs it on the pumping thread.</summary>
-    internal sealed class PumpedContext : System.Threading.SynchronizationContext
-    {
-        private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-
-        public override void Post(System.Threading.SendOrPostCallback callback, object state) => posts.Enqueue(() => callback(state));
-
-        public void Pump()
-        {
-            while (posts.TryDequeue(out Action post))
-                post();
         }
     }
 }

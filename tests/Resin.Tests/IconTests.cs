@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -36,8 +36,7 @@ namespace Resin.Tests
                 var panel = (PreviewPanel2)page.Controls["embeddedControl"];
                 PictureBox close = panel.Controls[0].Controls.OfType<PictureBox>().First();
                 Assert.NotNull(close.Image);
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(close, new object[] { EventArgs.Empty });
+                Call(close, "OnClick", EventArgs.Empty);
                 Assert.DoesNotContain(panel, page.Controls.Cast<Control>());
             }
         }

@@ -1,8 +1,8 @@
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using valvivo.fsettings;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -72,8 +72,5 @@ namespace Resin.Tests
                 Assert.True(Field<NumericUpDown>(slaPage, "heightUpDown").Visible);
             }
         }
-
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 }

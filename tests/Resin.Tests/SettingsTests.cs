@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using valvivo.code;
 using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 using Config = valvivo.objects.Config;
 
 namespace Resin.Tests
@@ -189,8 +189,5 @@ namespace Resin.Tests
             Assert.Equal("resin", profile.Name);
             Assert.Equal(6.5f, profile.ZLiftDistance);
         }
-
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 }

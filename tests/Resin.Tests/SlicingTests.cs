@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using OpenTK;
 using valvivo.fgeometry;
 using valvivo.fsettings;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -263,25 +263,19 @@ namespace Resin.Tests
             using (var wizard = new MainForm2(machine))
             {
                 Field<NumericUpDown>(wizard, "valueUpDown1").Value = 2;
-                Click(wizard, "LayoutFirstButtonClick");
+                Call(wizard, "LayoutFirstButtonClick", null, System.EventArgs.Empty);
                 Assert.Equal(2, machine.LightMaskPointsX);
                 NumericUpDown[] values = Field<Panel>(wizard, "previewPanel").Controls.OfType<NumericUpDown>().ToArray();
                 Assert.Equal(2, values.Length);
                 values[0].Value = 0;
-                Click(wizard, "PreviewSecondButtonClick");
+                Call(wizard, "PreviewSecondButtonClick", null, System.EventArgs.Empty);
                 var mask = (Bitmap)Field<PictureBox>(wizard, "outputPictureBox").Image;
                 Assert.Equal(new Size(40, 30), mask.Size);
                 Assert.Equal(0, mask.GetPixel(0, 15).R);
                 Assert.Equal(255, mask.GetPixel(39, 15).R);
-                Click(wizard, "ToolsButtonClick");
+                Call(wizard, "ToolsButtonClick", null, System.EventArgs.Empty);
                 Assert.All(values, v => Assert.Equal(255, v.Value));
             }
         }
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-        static void Click(object owner, string handler) =>
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, System.EventArgs.Empty });
     }
 }

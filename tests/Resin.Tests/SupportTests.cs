@@ -11,6 +11,7 @@ using valvivo.fsettings;
 using valvivo.objects;
 using valvivo.supporter;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -55,11 +56,6 @@ namespace Resin.Tests
             App.Config.FullEdition = false;
             StaticHolder0363.ActiveSupportProfile = null;
             WorkQueue.Model = null;
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         /// <summary>A column (10 x 10 x 20) on the platform with an arm (20 long, 5 thick) sticking out at its top.</summary>

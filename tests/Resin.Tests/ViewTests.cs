@@ -1,15 +1,13 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using OpenTK;
 using valvivo.fgeometry;
-using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -108,7 +106,7 @@ namespace Resin.Tests
         void Mouse(string what, MouseButtons button, int x, int y)
         {
             Control canvas = form.Controls["glControl"];
-            typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+            Call(canvas, "On" + what, new MouseEventArgs(button, 1, x, y, 0));
         }
 
         [Fact]
@@ -159,7 +157,7 @@ namespace Resin.Tests
             CameraState.CurrentEditMode = EditMode.SupportTree;
             CameraState.SelectedDots.Add(new FDot(Vector3.Zero, Vector3.UnitZ, false, null, 1f, null, null));
             var message = new Message();
-            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { message, Keys.Escape });
+            Call(form, "ProcessCmdKey", message, Keys.Escape);
             Assert.Equal(EditMode.None, CameraState.CurrentEditMode);
             Assert.Empty(CameraState.SelectedDots);
         }
@@ -194,19 +192,6 @@ namespace Resin.Tests
             {
                 Assert.Equal(Color.White.ToArgb(), picture.GetPixel(0, 0).ToArgb());
             }
-        }
-    }
-
-    /// <summary>A registered user with one machine, so the window's start-up asks nothing; the settings file in a new folder.</summary>
-    internal static class StartUp
-    {
-        internal static Machine RegisteredUserWithMachine()
-        {
-            App.Config.SettingsFile = Path.Combine(Path.GetTempPath(), "resin-view-" + Guid.NewGuid().ToString("N"), "settings.bin");
-            var machine = new Machine(MachineType.DLP, "view") { SizeX = 100, SizeY = 60, SizeZ = 80 };
-            App.Config.User = new UserSettings { Registered = true };
-            App.Config.User.Machines.Add(machine);
-            return machine;
         }
     }
 }
