@@ -19,7 +19,7 @@ namespace Resin.Tests
     [Collection("Scene")]
     public class FileTests : IDisposable
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "resin-files-" + Guid.NewGuid().ToString("N"));
+        readonly SettingsFolder settings = new SettingsFolder("resin-files");
 
         // A tetrahedron with its corners at the origin and 10 along each axis; its faces counter-clockwise from outside.
         static readonly Vector3[] Corners = { Vector3.Zero, new Vector3(10, 0, 0), new Vector3(0, 10, 0), new Vector3(0, 0, 10) };
@@ -27,23 +27,18 @@ namespace Resin.Tests
 
         public FileTests()
         {
-            Directory.CreateDirectory(folder);
-            Config.SettingsFile = Path.Combine(folder, "settings.bin");
-            Config.User = new UserSettings();
-            CameraState.Models.Clear();
-            CameraState.History.Clear();
-            CameraState.Changes = new ChangeTracker(null);
+            ClearScene();
         }
 
         public void Dispose()
         {
             CameraState.Models.Clear();
-            Directory.Delete(folder, true);
+            settings.Dispose();
         }
 
         string Write(string name, string text)
         {
-            string path = Path.Combine(folder, name);
+            string path = Path.Combine(settings.Folder, name);
             File.WriteAllText(path, text.Replace("\n", Environment.NewLine));
             return path;
         }
@@ -61,7 +56,7 @@ namespace Resin.Tests
                     return new AsciiStlJob(Write("t.stl", Lines(new[] { "solid t" }.Concat(Faces.SelectMany(f => new[] { "facet normal 0 0 0", "outer loop" }
                         .Concat(f.Select(i => "vertex " + Corners[i].X + " " + Corners[i].Y + " " + Corners[i].Z)).Concat(new[] { "endloop", "endfacet" }))).Concat(new[] { "endsolid t" }))));
                 case "stl-binary":
-                    string binary = Path.Combine(folder, "b.stl");
+                    string binary = Path.Combine(settings.Folder, "b.stl");
                     using (FileStream stream = File.Create(binary))
                     {
                         MeshWriter.WriteBinaryStl(stream, Faces.SelectMany(f => f.Select(i => Corners[i])));
@@ -88,7 +83,7 @@ namespace Resin.Tests
                     return new WrlJob(Write("t.svg", "<svg xmlns=\"http://www.w3.org/2000/svg\"><g><polygon points=\"0,0 10,0 10,10 0,10\"/></g>"
                         + "<g><path d=\"M 0 0 H 10 V 10 H 0 Z m 3 3 l 0 4 l 4 0 l 0 -4 z\"/></g></svg>"), 0.5f, false, 1, 1, false);
                 case "slc":
-                    string slc = Path.Combine(folder, "t.slc");
+                    string slc = Path.Combine(settings.Folder, "t.slc");
                     using (var writer = new BinaryWriter(File.Create(slc)))
                     {
                         writer.Write(Encoding.ASCII.GetBytes("-SLCVER 2.0 -UNIT MM\r\n\x1a"));
@@ -162,7 +157,7 @@ namespace Resin.Tests
         public void TheBatchImportScalesAndMarksSupportFiles()
         {
             var job = new AsciiStlJob(((AsciiStlJob)Job("stl-text")).FilePath.Replace("t.stl", "t_sup.stl"), "_sup", 2f);
-            File.Copy(Path.Combine(folder, "t.stl"), job.FilePath);
+            File.Copy(Path.Combine(settings.Folder, "t.stl"), job.FilePath);
             job.Read(null);
             Assert.Equal(PartType.Support, job.Models.Single().PartType);
             Assert.Equal(new Vector3(20), job.Models.Single().GetBounds(false, false).Item2);
@@ -181,7 +176,7 @@ namespace Resin.Tests
             model.attached_objects.Add(support);
             CameraState.Models.Add(model);
             CameraState.Changes.Record();
-            string path = Path.Combine(folder, "scene." + Config.ProjectExtension);
+            string path = Path.Combine(settings.Folder, "scene." + Config.ProjectExtension);
             using (var form = new MainForm(null))
             {
                 form.WriteProject(path, true);
@@ -215,7 +210,7 @@ namespace Resin.Tests
             load.Models[0].Selected = true;
             CameraState.Models.Add(load.Models[0]);
             CameraState.Models.Add(new StlMesh("unselected"));
-            string path = Path.Combine(folder, "export." + format);
+            string path = Path.Combine(settings.Folder, "export." + format);
             using (var dialog = new ExportDialog(null) { Format = format, SelectedOnly = true, ZeroHeight = true })
             {
                 Assert.True(dialog.Export(path));
@@ -256,7 +251,7 @@ namespace Resin.Tests
                 run(Job("ply"));
                 Assert.Single(CameraState.Models);
                 Assert.Equal(1, CameraState.Changes.ChangeCount());
-                string path = Path.Combine(folder, "p." + Config.ProjectExtension);
+                string path = Path.Combine(settings.Folder, "p." + Config.ProjectExtension);
                 form.WriteProject(path, true);
                 CameraState.Models.Clear();
                 run(new BinaryStlJob(path));

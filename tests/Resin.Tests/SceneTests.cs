@@ -7,19 +7,14 @@ using OpenTK;
 using valvivo.fgeometry;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
     [Collection("Scene")]
     public class SceneTests : IDisposable
     {
-        public SceneTests()
-        {
-            CameraState.Models.Clear();
-            CameraState.SelectedDots.Clear();
-            CameraState.History.Clear();
-            CameraState.Changes = new ChangeTracker(null);
-        }
+        public SceneTests() => ClearScene();
 
         public void Dispose() => CameraState.Models.Clear();
 

@@ -15,20 +15,14 @@ namespace Resin.Tests
 {
     public class SettingsTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "resin-settings-" + Guid.NewGuid().ToString("N"));
+        private readonly SettingsFolder settings = new SettingsFolder("resin-settings");
 
         public SettingsTests()
         {
-            Config.SettingsFile = Path.Combine(folder, "settings.bin");
-            Config.User = new UserSettings();
             Config.Instance = null;
         }
 
-        public void Dispose()
-        {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-        }
+        public void Dispose() => settings.Dispose();
 
         [Fact]
         public void NewMachineGetsTheDefaultsOfItsType()
@@ -160,7 +154,6 @@ namespace Resin.Tests
             Config.Load();
             Assert.Empty(Config.User.Machines);
 
-            Directory.CreateDirectory(folder);
             File.WriteAllText(Config.SettingsFile, "not settings");
             Config.Load();
             Assert.Empty(Config.User.Machines);

@@ -18,13 +18,12 @@ namespace Resin.Tests
     [Collection("Scene")]
     public class SupportTests : IDisposable
     {
+        readonly SettingsFolder settings = new SettingsFolder("resin-view");
         readonly MainForm form;
 
         public SupportTests()
         {
-            CameraState.Models.Clear();
-            CameraState.SelectedDots.Clear();
-            CameraState.History.Clear();
+            ClearScene();
             // A registered user with this machine, so the window's start-up asks nothing; the full edition keeps the support tab.
             App.Config.Instance = StartUp.RegisteredUserWithMachine();
             App.Config.FullEdition = true;
@@ -43,19 +42,18 @@ namespace Resin.Tests
                 critical_angle = 45f, density_factor_points = 4f, density_factor_maincolumns = 6f, topjoint_thickness_factor = 1f,
                 surface_sampling = FSurfaceSamling.Grid
             };
-            form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
+            form = Window();
             form.Show();
         }
 
         public void Dispose()
         {
-            form.Dispose();
-            CameraState.Models.Clear();
+            CloseWindow(form);
             CameraState.SelectedDots.Clear();
-            App.Config.Instance = null;
             App.Config.FullEdition = false;
             StaticHolder0363.ActiveSupportProfile = null;
             WorkQueue.Model = null;
+            settings.Dispose();
         }
 
         /// <summary>A column (10 x 10 x 20) on the platform with an arm (20 long, 5 thick) sticking out at its top.</summary>

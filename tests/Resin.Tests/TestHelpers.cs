@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,48 @@ namespace Resin.Tests
         internal static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>Empties the scene: no models, no picked dots, no steps to take back and no changes counted.</summary>
+        internal static void ClearScene()
+        {
+            CameraState.Models.Clear();
+            CameraState.SelectedDots.Clear();
+            CameraState.History.Clear();
+            CameraState.Changes = new ChangeTracker(null);
+        }
+
+        /// <summary>The main window at 640 by 480 in the screen's top left corner, not yet shown.</summary>
+        internal static MainForm Window() =>
+            new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
+
+        /// <summary>Lets the window go and empties the scene; no machine is current after it.</summary>
+        internal static void CloseWindow(MainForm form)
+        {
+            // Closing would end the application (HandleFormClosed), and with it the next test's window.
+            form.Dispose();
+            CameraState.Models.Clear();
+            App.Config.Instance = null;
+        }
+    }
+
+    /// <summary>A new folder in the temporary folder for the settings file, with the settings at their defaults; deleted with all it holds when disposed.</summary>
+    internal sealed class SettingsFolder : IDisposable
+    {
+        internal readonly string Folder;
+
+        internal SettingsFolder(string name)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            App.Config.SettingsFile = Path.Combine(Folder, "settings.bin");
+            App.Config.User = new UserSettings();
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(Folder))
+                Directory.Delete(Folder, true);
         }
     }
 
@@ -58,12 +101,11 @@ namespace Resin.Tests
         }
     }
 
-    /// <summary>A registered user with one machine, so the window's start-up asks nothing; the settings file in a new folder.</summary>
+    /// <summary>A registered user with one machine, so the window's start-up asks nothing.</summary>
     internal static class StartUp
     {
         internal static Machine RegisteredUserWithMachine()
         {
-            App.Config.SettingsFile = Path.Combine(Path.GetTempPath(), "resin-view-" + Guid.NewGuid().ToString("N"), "settings.bin");
             var machine = new Machine(MachineType.DLP, "view") { SizeX = 100, SizeY = 60, SizeZ = 80 };
             App.Config.User = new UserSettings { Registered = true };
             App.Config.User.Machines.Add(machine);

@@ -14,14 +14,14 @@ namespace Resin.Tests
     [Collection("Scene")]
     public class ViewTests : IDisposable
     {
+        readonly SettingsFolder settings = new SettingsFolder("resin-view");
         readonly MainForm form;
 
         public ViewTests()
         {
-            CameraState.Models.Clear();
-            CameraState.SelectedDots.Clear();
+            ClearScene();
             App.Config.Instance = StartUp.RegisteredUserWithMachine();
-            form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
+            form = Window();
             // The start-up's load worker reports its end to the context it starts under; this test's
             // own, pumped here, so frames (which wait for it) do not depend on another thread's loop.
             var runner = System.Threading.SynchronizationContext.Current;
@@ -41,10 +41,8 @@ namespace Resin.Tests
 
         public void Dispose()
         {
-            // Closing would end the application (HandleFormClosed), and with it the next test's window.
-            form.Dispose();
-            CameraState.Models.Clear();
-            App.Config.Instance = null;
+            CloseWindow(form);
+            settings.Dispose();
         }
 
         /// <summary>A flat square (two triangles) on the platform, centred on the origin.</summary>
