@@ -11,36 +11,15 @@ using valvivo.fgeometry;
 using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 using Config = valvivo.objects.Config;
 
 namespace Resin.Tests
 {
-    /// <summary>Answers every modal dialog and message box the code under test opens, noting their types.</summary>
-    internal sealed class ModalCloser : IDisposable
-    {
-        readonly Timer timer = new Timer { Interval = 50 };
-        internal readonly List<string> Seen = new List<string>();
-
-        internal ModalCloser(Func<Form, DialogResult> answer = null)
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    Seen.Add(form.GetType().Name);
-                    form.DialogResult = answer?.Invoke(form) ?? DialogResult.OK;
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose() => timer.Dispose();
-    }
-
     [Collection("Scene")]
     public class FileTests : IDisposable
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "resin-files-" + Guid.NewGuid().ToString("N"));
+        readonly SettingsFolder settings = new SettingsFolder("resin-files");
 
         // A tetrahedron with its corners at the origin and 10 along each axis; its faces counter-clockwise from outside.
         static readonly Vector3[] Corners = { Vector3.Zero, new Vector3(10, 0, 0), new Vector3(0, 10, 0), new Vector3(0, 0, 10) };
@@ -48,23 +27,18 @@ namespace Resin.Tests
 
         public FileTests()
         {
-            Directory.CreateDirectory(folder);
-            Config.SettingsFile = Path.Combine(folder, "settings.bin");
-            Config.User = new UserSettings();
-            CameraState.Models.Clear();
-            CameraState.History.Clear();
-            CameraState.Changes = new ChangeTracker(null);
+            ClearScene();
         }
 
         public void Dispose()
         {
             CameraState.Models.Clear();
-            Directory.Delete(folder, true);
+            settings.Dispose();
         }
 
         string Write(string name, string text)
         {
-            string path = Path.Combine(folder, name);
+            string path = Path.Combine(settings.Folder, name);
             File.WriteAllText(path, text.Replace("\n", Environment.NewLine));
             return path;
         }
@@ -82,7 +56,7 @@ namespace Resin.Tests
                     return new AsciiStlJob(Write("t.stl", Lines(new[] { "solid t" }.Concat(Faces.SelectMany(f => new[] { "facet normal 0 0 0", "outer loop" }
                         .Concat(f.Select(i => "vertex " + Corners[i].X + " " + Corners[i].Y + " " + Corners[i].Z)).Concat(new[] { "endloop", "endfacet" }))).Concat(new[] { "endsolid t" }))));
                 case "stl-binary":
-                    string binary = Path.Combine(folder, "b.stl");
+                    string binary = Path.Combine(settings.Folder, "b.stl");
                     using (FileStream stream = File.Create(binary))
                     {
                         MeshWriter.WriteBinaryStl(stream, Faces.SelectMany(f => f.Select(i => Corners[i])));
@@ -109,7 +83,7 @@ namespace Resin.Tests
                     return new WrlJob(Write("t.svg", "<svg xmlns=\"http://www.w3.org/2000/svg\"><g><polygon points=\"0,0 10,0 10,10 0,10\"/></g>"
                         + "<g><path d=\"M 0 0 H 10 V 10 H 0 Z m 3 3 l 0 4 l 4 0 l 0 -4 z\"/></g></svg>"), 0.5f, false, 1, 1, false);
                 case "slc":
-                    string slc = Path.Combine(folder, "t.slc");
+                    string slc = Path.Combine(settings.Folder, "t.slc");
                     using (var writer = new BinaryWriter(File.Create(slc)))
                     {
                         writer.Write(Encoding.ASCII.GetBytes("-SLCVER 2.0 -UNIT MM\r\n\x1a"));
@@ -156,17 +130,17 @@ namespace Resin.Tests
         }
 
         [Theory]
-        [InlineData("svg", 1f)]
-        [InlineData("slc", 1f)]
-        public void LayeredFormatsStackTheirLayersAsSlabs(string format, float height)
+        [InlineData("svg", 92f)]
+        [InlineData("slc", 100f)]
+        public void LayeredFormatsStackTheirLayersAsSlabs(string format, float volume)
         {
             MotionConfig job = Job(format);
             job.Read(null);
             Tuple<Vector3, Vector3> bounds = job.Models.Single().GetBounds(false, false);
             Assert.Equal(new Vector3(0, 0, 0), bounds.Item1);
-            Assert.Equal(new Vector3(10, 10, height), bounds.Item2);
+            Assert.Equal(new Vector3(10, 10, 1f), bounds.Item2);
             // The square slab and the holed one: 100 x 0.5 plus 84 x 0.5 for the SVG, 2 x 50 for the SLC.
-            Assert.Equal(format == "svg" ? 92f : 100f, job.Models.Single().GetVolume(), 1);
+            Assert.Equal(volume, job.Models.Single().GetVolume(), 1);
         }
 
         [Fact]
@@ -183,7 +157,7 @@ namespace Resin.Tests
         public void TheBatchImportScalesAndMarksSupportFiles()
         {
             var job = new AsciiStlJob(((AsciiStlJob)Job("stl-text")).FilePath.Replace("t.stl", "t_sup.stl"), "_sup", 2f);
-            File.Copy(Path.Combine(folder, "t.stl"), job.FilePath);
+            File.Copy(Path.Combine(settings.Folder, "t.stl"), job.FilePath);
             job.Read(null);
             Assert.Equal(PartType.Support, job.Models.Single().PartType);
             Assert.Equal(new Vector3(20), job.Models.Single().GetBounds(false, false).Item2);
@@ -202,7 +176,7 @@ namespace Resin.Tests
             model.attached_objects.Add(support);
             CameraState.Models.Add(model);
             CameraState.Changes.Record();
-            string path = Path.Combine(folder, "scene." + Config.ProjectExtension);
+            string path = Path.Combine(settings.Folder, "scene." + Config.ProjectExtension);
             using (var form = new MainForm(null))
             {
                 form.WriteProject(path, true);
@@ -236,7 +210,7 @@ namespace Resin.Tests
             load.Models[0].Selected = true;
             CameraState.Models.Add(load.Models[0]);
             CameraState.Models.Add(new StlMesh("unselected"));
-            string path = Path.Combine(folder, "export." + format);
+            string path = Path.Combine(settings.Folder, "export." + format);
             using (var dialog = new ExportDialog(null) { Format = format, SelectedOnly = true, ZeroHeight = true })
             {
                 Assert.True(dialog.Export(path));
@@ -257,7 +231,7 @@ namespace Resin.Tests
             using (var closer = new ModalCloser())
             using (var form = new MainForm(null))
             {
-                var worker = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("loadWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "loadWorker");
                 Action<MotionConfig> run = job =>
                 {
                     // The worker reports to the context it starts under; this test's own, pumped here on
@@ -277,7 +251,7 @@ namespace Resin.Tests
                 run(Job("ply"));
                 Assert.Single(CameraState.Models);
                 Assert.Equal(1, CameraState.Changes.ChangeCount());
-                string path = Path.Combine(folder, "p." + Config.ProjectExtension);
+                string path = Path.Combine(settings.Folder, "p." + Config.ProjectExtension);
                 form.WriteProject(path, true);
                 CameraState.Models.Clear();
                 run(new BinaryStlJob(path));
@@ -355,20 +329,6 @@ namespace Resin.Tests
                 Assert.Same(machine, combo.SelectedItem);
                 Assert.True(File.Exists(Config.SettingsFile));
             }
-        }
-    }
-
-    /// <summary>Keeps what is posted to it until Pump runs it on the pumping thread.</summary>
-    internal sealed class PumpedContext : System.Threading.SynchronizationContext
-    {
-        private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posts = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-
-        public override void Post(System.Threading.SendOrPostCallback callback, object state) => posts.Enqueue(() => callback(state));
-
-        public void Pump()
-        {
-            while (posts.TryDequeue(out Action post))
-                post();
         }
     }
 }

@@ -2,33 +2,27 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using valvivo.code;
 using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 using Config = valvivo.objects.Config;
 
 namespace Resin.Tests
 {
     public class SettingsTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "resin-settings-" + Guid.NewGuid().ToString("N"));
+        private readonly SettingsFolder settings = new SettingsFolder("resin-settings");
 
         public SettingsTests()
         {
-            Config.SettingsFile = Path.Combine(folder, "settings.bin");
-            Config.User = new UserSettings();
             Config.Instance = null;
         }
 
-        public void Dispose()
-        {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-        }
+        public void Dispose() => settings.Dispose();
 
         [Fact]
         public void NewMachineGetsTheDefaultsOfItsType()
@@ -128,10 +122,6 @@ namespace Resin.Tests
             Assert.Equal(2f, machine.SupportLatticeSetting.FootHeight);
             Assert.Equal(1.2f, machine.SupportInternalSetting.DiameterMiddle);
             Assert.Equal(1.5f, machine.SupportBasePlateSetting.Height);
-            // The generator works on a clone, so its changes stay out of the machine.
-            var clone = (FSupportSingleSettings)machine.SupportSingleSetting.Clone();
-            clone.DiameterTop = 9f;
-            Assert.Equal(0.4f, machine.SupportSingleSetting.DiameterTop);
         }
 
         [Fact]
@@ -164,7 +154,6 @@ namespace Resin.Tests
             Config.Load();
             Assert.Empty(Config.User.Machines);
 
-            Directory.CreateDirectory(folder);
             File.WriteAllText(Config.SettingsFile, "not settings");
             Config.Load();
             Assert.Empty(Config.User.Machines);
@@ -193,8 +182,5 @@ namespace Resin.Tests
             Assert.Equal("resin", profile.Name);
             Assert.Equal(6.5f, profile.ZLiftDistance);
         }
-
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 }

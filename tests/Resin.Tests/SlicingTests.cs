@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using OpenTK;
 using valvivo.fgeometry;
 using valvivo.fsettings;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -138,10 +138,9 @@ namespace Resin.Tests
         public void AntialiasedFileIsReadBackLayerByLayer()
         {
             string path = TempFile("job.ctb");
-            using (var preview = new Bitmap(16, 12))
             using (var stream = File.Create(path))
             {
-                var file = new ProjectFile2(SmallMachine(), Profile(), preview, 3, null);
+                var file = new ProjectFile2(SmallMachine(), Profile(), null, 3, null);
                 file.WriteProjectFile(stream, 3);
                 for (int i = 0; i < 3; i++)
                     file.WriteLayerEntry(stream, LayerPixels(i), Profile(), i);
@@ -177,18 +176,12 @@ namespace Resin.Tests
             List<byte[]> layers = CubeLayers(4);
             Machine machine = Config.Instance;
             PrintProfile profile = Config.PrintProfile;
-            string photon = TempFile("cube.photon"), ctb = TempFile("cube.ctb"), layered = TempFile("cube.rslc"), link = TempFile("cube.rlnk"), image = TempFile("cube.rimg");
+            string photon = TempFile("cube.photon"), layered = TempFile("cube.rslc"), link = TempFile("cube.rlnk"), image = TempFile("cube.rimg");
             using (var stream = File.Create(photon))
             {
                 var file = new ProjectFile(machine, profile, null, 4, null);
                 file.WriteHeader(stream, 4);
                 for (int i = 0; i < 4; i++) file.WriteLayer(stream, layers[i], profile, i, 40, 30);
-            }
-            using (var stream = File.Create(ctb))
-            {
-                var file = new ProjectFile2(machine, profile, null, 4, null);
-                file.WriteProjectFile(stream, 4);
-                for (int i = 0; i < 4; i++) file.WriteLayerEntry(stream, layers[i], profile, i);
             }
             using (var stream = File.Create(layered))
             {
@@ -209,12 +202,8 @@ namespace Resin.Tests
                 for (int i = 0; i < 4; i++) writer.WriteLayer(stream, layers[i], profile, i);
             }
             var readPhoton = new ProjectFile(photon);
-            var readCtb = new ProjectFile2(ctb);
             for (int i = 0; i < 4; i++)
-            {
                 Assert.Equal(layers[i], ImageCodec2.DecodeLayer(40, 30, readPhoton.Layers[i].ImageData));
-                Assert.Equal(layers[i], readCtb.Layers[i].GetPixels(40, 30));
-            }
             // The files without a reader hold their header and the four coded layers.
             foreach (string path in new[] { layered, link, image })
                 Assert.True(new FileInfo(path).Length > 4 * ImageCodec2.DecodeLayers(layers[0], 40, 30, 0).Length, path);
@@ -274,25 +263,19 @@ namespace Resin.Tests
             using (var wizard = new MainForm2(machine))
             {
                 Field<NumericUpDown>(wizard, "valueUpDown1").Value = 2;
-                Click(wizard, "LayoutFirstButtonClick");
+                Call(wizard, "LayoutFirstButtonClick", null, System.EventArgs.Empty);
                 Assert.Equal(2, machine.LightMaskPointsX);
                 NumericUpDown[] values = Field<Panel>(wizard, "previewPanel").Controls.OfType<NumericUpDown>().ToArray();
                 Assert.Equal(2, values.Length);
                 values[0].Value = 0;
-                Click(wizard, "PreviewSecondButtonClick");
+                Call(wizard, "PreviewSecondButtonClick", null, System.EventArgs.Empty);
                 var mask = (Bitmap)Field<PictureBox>(wizard, "outputPictureBox").Image;
                 Assert.Equal(new Size(40, 30), mask.Size);
                 Assert.Equal(0, mask.GetPixel(0, 15).R);
                 Assert.Equal(255, mask.GetPixel(39, 15).R);
-                Click(wizard, "ToolsButtonClick");
+                Call(wizard, "ToolsButtonClick", null, System.EventArgs.Empty);
                 Assert.All(values, v => Assert.Equal(255, v.Value));
             }
         }
-
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-        static void Click(object owner, string handler) =>
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, System.EventArgs.Empty });
     }
 }

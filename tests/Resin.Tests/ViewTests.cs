@@ -1,29 +1,27 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App;
 using OpenTK;
 using valvivo.fgeometry;
-using valvivo.fsettings;
 using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
     [Collection("Scene")]
     public class ViewTests : IDisposable
     {
+        readonly SettingsFolder settings = new SettingsFolder("resin-view");
         readonly MainForm form;
 
         public ViewTests()
         {
-            CameraState.Models.Clear();
-            CameraState.SelectedDots.Clear();
+            ClearScene();
             App.Config.Instance = StartUp.RegisteredUserWithMachine();
-            form = new MainForm(new string[0]) { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(640, 480) };
+            form = Window();
             // The start-up's load worker reports its end to the context it starts under; this test's
             // own, pumped here, so frames (which wait for it) do not depend on another thread's loop.
             var runner = System.Threading.SynchronizationContext.Current;
@@ -43,10 +41,8 @@ namespace Resin.Tests
 
         public void Dispose()
         {
-            // Closing would end the application (HandleFormClosed), and with it the next test's window.
-            form.Dispose();
-            CameraState.Models.Clear();
-            App.Config.Instance = null;
+            CloseWindow(form);
+            settings.Dispose();
         }
 
         /// <summary>A flat square (two triangles) on the platform, centred on the origin.</summary>
@@ -108,7 +104,7 @@ namespace Resin.Tests
         void Mouse(string what, MouseButtons button, int x, int y)
         {
             Control canvas = form.Controls["glControl"];
-            typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(canvas, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+            Call(canvas, "On" + what, new MouseEventArgs(button, 1, x, y, 0));
         }
 
         [Fact]
@@ -159,7 +155,7 @@ namespace Resin.Tests
             CameraState.CurrentEditMode = EditMode.SupportTree;
             CameraState.SelectedDots.Add(new FDot(Vector3.Zero, Vector3.UnitZ, false, null, 1f, null, null));
             var message = new Message();
-            typeof(MainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { message, Keys.Escape });
+            Call(form, "ProcessCmdKey", message, Keys.Escape);
             Assert.Equal(EditMode.None, CameraState.CurrentEditMode);
             Assert.Empty(CameraState.SelectedDots);
         }
@@ -194,19 +190,6 @@ namespace Resin.Tests
             {
                 Assert.Equal(Color.White.ToArgb(), picture.GetPixel(0, 0).ToArgb());
             }
-        }
-    }
-
-    /// <summary>A registered user with one machine, so the window's start-up asks nothing; the settings file in a new folder.</summary>
-    internal static class StartUp
-    {
-        internal static Machine RegisteredUserWithMachine()
-        {
-            App.Config.SettingsFile = Path.Combine(Path.GetTempPath(), "resin-view-" + Guid.NewGuid().ToString("N"), "settings.bin");
-            var machine = new Machine(MachineType.DLP, "view") { SizeX = 100, SizeY = 60, SizeZ = 80 };
-            App.Config.User = new UserSettings { Registered = true };
-            App.Config.User.Machines.Add(machine);
-            return machine;
         }
     }
 }
