@@ -19,6 +19,7 @@ namespace valvivo.supporter
         readonly ThreadLocal<Dictionary<int, Vector3>> hits = new ThreadLocal<Dictionary<int, Vector3>>(() => new Dictionary<int, Vector3>());
         readonly Vector3[] faceMin, faceMax;
         List<int>[] vertexFaces;
+        FVertexOctree vertexOctree;
 
         public SupportMesh(StlMesh model) : this(model.Geometries) { }
 
@@ -59,8 +60,8 @@ namespace valvivo.supporter
             return sum.LengthSquared > 0 ? sum.Normalized() : -Vector3.UnitZ;
         }
 
-        /// <summary>The face centres, by face index.</summary>
-        public FVertexOctree GetVertexOctree() => new FVertexOctree(Enumerable.Range(0, _faces.Length).Select(i => GetFaceVertices(i).Aggregate((a, b) => a + b) / 3f).ToList());
+        /// <summary>The face centres, by face index (made on first use and kept: the faces do not change).</summary>
+        public FVertexOctree GetVertexOctree() => vertexOctree ?? (vertexOctree = new FVertexOctree(Enumerable.Range(0, _faces.Length).Select(i => GetFaceVertices(i).Aggregate((a, b) => a + b) / 3f).ToList()));
 
         /// <summary>Keeps where each face was hit, for GetFacePoint on this thread.</summary>
         internal void RecordHits(IEnumerable<FFaceOctreeLocal> faceHits)
@@ -75,7 +76,7 @@ namespace valvivo.supporter
         public Vector3 GetFacePoint(int face)
         {
             Vector3 point;
-            return hits.Value.TryGetValue(face, out point) ? point : GetFaceVertices(face).Aggregate((a, b) => a + b) / 3f;
+            return hits.Value.TryGetValue(face, out point) ? point : GetVertexOctree().verList[face];
         }
 
         /// <summary>Whether the mesh comes closer than the radius to the segment from a to b.</summary>
