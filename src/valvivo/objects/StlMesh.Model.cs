@@ -46,7 +46,7 @@ namespace valvivo.objects
 
         /// <summary>The faces of the first mesh as world triangles, by face index.</summary>
         public Dictionary<int, FTriangle> stl_triangles => triangles ?? (triangles = _geometry.Count == 0 ? new Dictionary<int, FTriangle>()
-            : Enumerable.Range(0, _geometry[0]._faces.Length).ToDictionary(i => i, i => Triangle(_geometry[0], i)));
+            : Enumerable.Range(0, _geometry[0]._faces.Length).ToDictionary(i => i, i => _geometry[0].GetTriangle(i)));
 
         public bool IsBusy => busy;
         public bool IsLoaded => loaded;
@@ -194,7 +194,7 @@ namespace valvivo.objects
             while (open.Count > 0)
             {
                 int current = open.Dequeue();
-                result.Add(Triangle(mesh, current));
+                result.Add(mesh.GetTriangle(current));
                 foreach (int next in mesh._faces[current].neighbouring_faces)
                 {
                     if (next >= 0 && seen.Add(next))
@@ -213,14 +213,6 @@ namespace valvivo.objects
 
         /// <summary>The attached object that holds the geometry, or null.</summary>
         public FAttachedObject FGetFAttachedObject(FGeometry geometry) => attached_objects.FirstOrDefault(a => a.Geometries.Contains(geometry));
-
-        static FTriangle Triangle(FGeometry mesh, int face)
-        {
-            Vector3[] corners = mesh.GetVertices(face);
-            var triangle = new FTriangle(corners[0], corners[1], corners[2]);
-            triangle.Recalculate();
-            return triangle;
-        }
 
         /// <summary>Welds the corners (three a triangle, counter-clockwise) into the model's mesh and measures it.</summary>
         void makeVerticesDataAsync(Vector3[] ccw_vertices)
