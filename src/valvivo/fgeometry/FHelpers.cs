@@ -44,6 +44,26 @@ namespace valvivo.fgeometry
             float t = Vector3.Dot(e2, q) / det;
             return t > 0f ? t : -1f;
         }
+
+        /// <summary>
+        /// Whether the segment from a to b passes through one of the faces (three corners each) between
+        /// its ends: 0.01 from each end is left out, so ends lying on a face do not count, and a segment
+        /// of 0.02 or less crosses nothing.
+        /// </summary>
+        public static bool SegmentCrossesFaces(Vector3 a, Vector3 b, IEnumerable<Vector3[]> faces)
+        {
+            float length = (b - a).Length;
+            if (length <= 0.02f)
+                return false;
+            float margin = 0.01f / length;
+            foreach (Vector3[] v in faces)
+            {
+                float t = RayTriangle(a, b - a, v[0], v[1], v[2]);
+                if (t > margin && t < 1f - margin)
+                    return true;
+            }
+            return false;
+        }
     }
 
     /// <summary>Crossings of two faces.</summary>

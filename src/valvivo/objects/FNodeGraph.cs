@@ -131,18 +131,7 @@ namespace valvivo.objects
             Vector3 lo = Vector3.ComponentMin(a, b), hi = Vector3.ComponentMax(a, b);
             if (hi.X < bounds.Item1.X || hi.Y < bounds.Item1.Y || hi.Z < bounds.Item1.Z || lo.X > bounds.Item2.X || lo.Y > bounds.Item2.Y || lo.Z > bounds.Item2.Z)
                 return false;
-            float length = (b - a).Length;
-            if (length <= 0.02f)
-                return false;
-            float margin = 0.01f / length;
-            for (int f = 0; f < geometry._faces.Length; f++)
-            {
-                Vector3[] v = geometry.GetVertices(f);
-                float t = FIntersect.RayTriangle(a, b - a, v[0], v[1], v[2]);
-                if (t > margin && t < 1f - margin)
-                    return true;
-            }
-            return false;
+            return FIntersect.SegmentCrossesFaces(a, b, Enumerable.Range(0, geometry._faces.Length).Select(f => geometry.GetVertices(f)));
         }
     }
 }

@@ -96,21 +96,10 @@ namespace valvivo.supporter
         /// <summary>Whether the segment passes through a face between its ends (0.01 from each end is left out, so ends lying on the surface do not count).</summary>
         public bool Crosses(Vector3 a, Vector3 b)
         {
-            float length = (b - a).Length;
-            if (length <= 0.02f)
-                return false;
-            float margin = 0.01f / length;
             Vector3 lo = Vector3.ComponentMin(a, b), hi = Vector3.ComponentMax(a, b);
-            for (int f = 0; f < _faces.Length; f++)
-            {
-                if (faceMax[f].X < lo.X || faceMax[f].Y < lo.Y || faceMax[f].Z < lo.Z || faceMin[f].X > hi.X || faceMin[f].Y > hi.Y || faceMin[f].Z > hi.Z)
-                    continue;
-                Vector3[] v = GetFaceVertices(f);
-                float t = FIntersect.RayTriangle(a, b - a, v[0], v[1], v[2]);
-                if (t > margin && t < 1f - margin)
-                    return true;
-            }
-            return false;
+            return FIntersect.SegmentCrossesFaces(a, b, Enumerable.Range(0, _faces.Length)
+                .Where(f => !(faceMax[f].X < lo.X || faceMax[f].Y < lo.Y || faceMax[f].Z < lo.Z || faceMin[f].X > hi.X || faceMin[f].Y > hi.Y || faceMin[f].Z > hi.Z))
+                .Select(GetFaceVertices));
         }
 
         static float SegmentTriangleDistance(Vector3 a, Vector3 b, Vector3[] v)
