@@ -245,7 +245,10 @@ namespace valvivo.fgeometry
         }
     }
 
-    /// <summary>A coloured line from point1 to point2, in the parent's space when there is one.</summary>
+    /// <summary>
+    /// A coloured line from point1 to point2, in the parent's space when there is one. The callers
+    /// still pass whether it is dashed and has an arrow, but nothing reads that, so it is not kept.
+    /// </summary>
     [Serializable]
     public partial class FLine
     {
@@ -254,8 +257,6 @@ namespace valvivo.fgeometry
         public Color Color;
         public FGeometry Parent;
         public float Width;
-        public bool Dashed;
-        public bool Arrow;
 
         public FLine(Vector3 point1, Vector3 point2, Color color, FGeometry parent, float width, bool dashed, bool arrow)
         {
@@ -264,8 +265,6 @@ namespace valvivo.fgeometry
             Color = color;
             Parent = parent;
             Width = width;
-            Dashed = dashed;
-            Arrow = arrow;
         }
     }
 

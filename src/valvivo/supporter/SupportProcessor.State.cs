@@ -23,7 +23,6 @@ namespace valvivo.supporter
     {
         readonly Stopwatch clock = new Stopwatch();
         SupportMesh worldMesh;
-        List<FVector3Pair> preview = new List<FVector3Pair>();
 
         public SupportProcessor(StlMesh model)
         {
@@ -77,15 +76,6 @@ namespace valvivo.supporter
         float SupportAreaDensityPercentage => job.PointDistance;
         double ElapsedSeconds => Math.Round(clock.Elapsed.TotalSeconds, 2);
         int EnabledSupportCount => supports.Count(s => s.enabled && !s.deleted);
-
-        /// <summary>The tip lines (surface to column start) of the enabled points, as the run last showed them.</summary>
-        public List<FVector3Pair> Preview => preview;
-
-        /// <summary>Raised with a status text, a value and its maximum as the run goes on.</summary>
-        public event Action<string, int, int> StatusChanged;
-
-        /// <summary>Raised when the preview changes.</summary>
-        public event EventHandler PreviewChanged;
 
         /// <summary>Finds the critical features, places the support points and builds the supports.</summary>
         internal void Run(SupportJob run)
@@ -253,18 +243,14 @@ namespace valvivo.supporter
             }
         }
 
-        /// <summary>Shows the enabled points' tips as the run stands.</summary>
+        /// <summary>Would show the enabled points' tips as the run stands; nothing in the program shows a run's preview, so it does nothing.</summary>
         void RefreshPreview()
         {
-            preview = supports.Where(s => s.enabled && !s.deleted).Select(s => new FVector3Pair(s.pw, s.p1w)).ToList();
-            PreviewChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Drops the preview of the run so far.</summary>
+        /// <summary>Would drop the preview of the run so far; nothing in the program shows a run's preview, so it does nothing.</summary>
         void ClearSLA()
         {
-            preview = new List<FVector3Pair>();
-            PreviewChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Whether the run before this one is still going.</summary>
@@ -275,7 +261,6 @@ namespace valvivo.supporter
         void uiupdate(string text, int value, int maximum, object source)
         {
             job.progress?.Report(maximum == 0 ? 0f : (float)value / maximum);
-            StatusChanged?.Invoke(text, value, maximum);
         }
 
         void Log(string message) => DebugLogger.Log(message);
