@@ -116,7 +116,8 @@ namespace valvivo.fgeometry
 
         /// <summary>
         /// Sets the corners, three a face. With all set the vertices are welded anew and the faces
-        /// rebuilt; otherwise only the faces from start to start + count move their vertices.
+        /// rebuilt, and the neighbours found anew; otherwise only the faces from start to start + count
+        /// move their vertices, which leaves the neighbours (they follow the vertex indices) as they are.
         /// </summary>
         public void SetVertexData(Vector3[] corners, int start, int count, bool all)
         {
@@ -135,6 +136,7 @@ namespace valvivo.fgeometry
                 _vertices = vertices.ToArray();
                 start = 0;
                 count = _faces.Length;
+                ComputeNeighbours();
             }
             else
             {
@@ -144,7 +146,6 @@ namespace valvivo.fgeometry
             }
             for (int i = start; i < start + count; i++)
                 _faces[i].n = FaceNormal(i);
-            ComputeNeighbours();
         }
 
         /// <summary>Replaces the drawn per-corner positions until the next Rebuild.</summary>
