@@ -75,6 +75,17 @@ namespace valvivo.math
         {
             if (FaceIndices.Count <= MaxFaces || depth >= MaxDepth)
                 return;
+            var faces = new Dictionary<int, FFaceOctreeLocal>();
+            foreach (int face in FaceIndices)
+                faces[face] = g.getOFSG(face);
+            addTriangle(faces, depth);
+        }
+
+        /// <summary>The same with each face's box made once, by face index, for every depth.</summary>
+        void addTriangle(Dictionary<int, FFaceOctreeLocal> faces, int depth)
+        {
+            if (FaceIndices.Count <= MaxFaces || depth >= MaxDepth)
+                return;
             Vector3 min = Box.Min, max = Box.Max, c = (min + max) / 2f;
             Children = new FOctTreeLocal[8];
             for (int i = 0; i < 8; i++)
@@ -86,13 +97,13 @@ namespace valvivo.math
             var kept = new List<int>();
             foreach (int face in FaceIndices)
             {
-                FFaceOctreeLocal f = g.getOFSG(face);
+                FFaceOctreeLocal f = faces[face];
                 FOctTreeLocal child = Children.FirstOrDefault(ch => ch.Box.IsInside(f.min) && ch.Box.IsInside(f.max));
                 (child == null ? kept : child.FaceIndices).Add(face);
             }
             FaceIndices = kept;
             foreach (FOctTreeLocal child in Children)
-                child.addTriangle(g, depth + 1);
+                child.addTriangle(faces, depth + 1);
         }
 
         /// <summary>The faces a world-space ray hits ahead of its origin, with the hit written on each.</summary>
@@ -118,7 +129,8 @@ namespace valvivo.math
                 max = Vector3.ComponentMax(max, corner);
             }
             var result = new List<FFaceOctreeLocal>();
-            Visit(n => n.Box.Overlaps(min, max), g, f => new FBoundingBoxOctree(min, max).Overlaps(f.min, f.max), result);
+            var local = new FBoundingBoxOctree(min, max);
+            Visit(n => n.Box.Overlaps(min, max), g, f => local.Overlaps(f.min, f.max), result);
             return result;
         }
 
