@@ -79,8 +79,11 @@ namespace valvivo.objects
         FNode convertToFNodeFromVec(List<FNode> nodes, Vector3 position)
         {
             node_pool = nodes;
-            return nodes.FirstOrDefault(n => (n.cur_pos - position).LengthSquared < 1e-8f);
+            return NodeNear(nodes, position);
         }
+
+        /// <summary>The first of the nodes closer to the position than 1e-4, or null.</summary>
+        static FNode NodeNear(IEnumerable<FNode> nodes, Vector3 position) => nodes.FirstOrDefault(n => (n.cur_pos - position).LengthSquared < 1e-8f);
 
         /// <summary>
         /// The column's strut diameter at height z: the lattice diameter, widened toward the column's
@@ -158,7 +161,7 @@ namespace valvivo.objects
         /// <summary>The shown or pooled node at the position, else a new joint there.</summary>
         FNode NodeAt(Vector3 position, FSPoint column)
         {
-            FNode node = nodes_visualized.Concat(node_pool).FirstOrDefault(n => (n.cur_pos - position).LengthSquared < 1e-8f);
+            FNode node = NodeNear(nodes_visualized.Concat(node_pool), position);
             if (node == null)
             {
                 node = FNode.create(attached_object, FNodeType.Joint, position, 0.025f * convertToRealZAxisAndClipFlatish(column, position.Z), 0.025f, FNodeGeometryType.Diamond, 0.025f);

@@ -18,7 +18,10 @@ namespace valvivo.objects
         internal static float Ground(StlMesh model) => model == null || model.Geometries.Count == 0 ? 0f : model.min_z;
 
         /// <summary>Where the tip starting at the point ends: along the normal where it faces down, else straight down.</summary>
-        internal static Vector3 TipEnd(Vector3 point, Vector3 normal) => point + (normal.Z < 0 ? normal.Normalized() : -Vector3.UnitZ) * TipLength;
+        internal static Vector3 TipEnd(Vector3 point, Vector3 normal) => point + FSPoint.TipDirectionOf(normal).Normalized() * TipLength;
+
+        /// <summary>A foot standing at the position: the given top and bottom diameters, triangular.</summary>
+        internal static FNode Foot(StlMesh owner, Vector3 position, float diameterTop, float diameterBottom) => FNode.create(owner, FNodeType.Foot, position, diameterTop, diameterBottom, FNodeGeometryType.Triangular, diameterTop);
 
         /// <summary>The highest point of the model straight below the point (faces closer than 0.01 left out), or null.</summary>
         internal static Vector3? ModelBelow(StlMesh model, Vector3 point)
@@ -71,7 +74,7 @@ namespace valvivo.objects
             Vector3 end = path[2];
             bool onGround = end.Z <= SupportPlacement.Ground(owner) + 1e-4f;
             FNode foot = withFoot && onGround
-                ? FNode.create(owner, FNodeType.Foot, end + Vector3.UnitZ * Math.Min(settings.FootHeight, path[1].Z - end.Z), settings.DiameterFootTop, settings.DiameterFootBottom, FNodeGeometryType.Triangular, settings.DiameterFootTop)
+                ? SupportPlacement.Foot(owner, end + Vector3.UnitZ * Math.Min(settings.FootHeight, path[1].Z - end.Z), settings.DiameterFootTop, settings.DiameterFootBottom)
                 : FNode.create(owner, FNodeType.FootInternal, end, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
             addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, start, foot, 1f, FNodeLineGeometryType.Cylinder));
         }
@@ -96,7 +99,7 @@ namespace valvivo.objects
             settings = sizes;
             var tips = points.Select((p, i) => SupportPlacement.TipEnd(p, SupportPlacement.NormalAt(i < connected.Count ? connected[i] : null, p))).ToList();
             var tree = Layout(tips, points, owner);
-            FNode foot = FNode.create(owner, FNodeType.Foot, tree.Item1 + Vector3.UnitZ * Math.Min(sizes.FootHeight, tree.Item2.Z - tree.Item1.Z), sizes.DiameterFootTop, sizes.DiameterFootBottom, FNodeGeometryType.Triangular, sizes.DiameterFootTop);
+            FNode foot = SupportPlacement.Foot(owner, tree.Item1 + Vector3.UnitZ * Math.Min(sizes.FootHeight, tree.Item2.Z - tree.Item1.Z), sizes.DiameterFootTop, sizes.DiameterFootBottom);
             FNode junction = FNode.create(owner, FNodeType.Joint, tree.Item2, sizes.DiameterBottom, 0f, FNodeGeometryType.Sphere, sizes.DiameterBottom);
             addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
             for (int i = 0; i < points.Count; i++)
@@ -206,7 +209,7 @@ namespace valvivo.objects
                 Vector3 below = SupportPlacement.TipEnd(point, -Vector3.UnitZ);
                 FNode tip = FNode.create(owner, FNodeType.TopPoint, point, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
                 FNode start = FNode.create(owner, FNodeType.Joint, below, settings.Diameter, 0f, FNodeGeometryType.Sphere, settings.Diameter);
-                FNode foot = FNode.create(owner, FNodeType.Foot, new Vector3(point.X, point.Y, ground + Math.Min(settings.FootHeight, below.Z - ground)), settings.DiameterFootTop, settings.DiameterFootBottom, FNodeGeometryType.Triangular, settings.DiameterFootTop);
+                FNode foot = SupportPlacement.Foot(owner, new Vector3(point.X, point.Y, ground + Math.Min(settings.FootHeight, below.Z - ground)), settings.DiameterFootTop, settings.DiameterFootBottom);
                 addLineToVisualized(new FNodeLine(FNodeLineType.Joint1, tip, start, 1f, FNodeLineGeometryType.Cylinder));
                 addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, start, foot, 1f, FNodeLineGeometryType.Cylinder));
                 starts.Add(start);

@@ -103,7 +103,10 @@ namespace valvivo.supporter
         public float distance_to_support_point => (p1w - pw).Length;
 
         /// <summary>The direction the tip leaves the surface in: along the normal where it faces down, else straight down.</summary>
-        public Vector3 TipDirection => nw.Z < 0 ? nw : -Vector3.UnitZ;
+        public Vector3 TipDirection => TipDirectionOf(nw);
+
+        /// <summary>The direction a tip leaves a surface with the normal in: along the normal where it faces down, else straight down.</summary>
+        public static Vector3 TipDirectionOf(Vector3 normal) => normal.Z < 0 ? normal : -Vector3.UnitZ;
 
         public bool isTip() => status == StatusCode.Point;
 
