@@ -132,24 +132,52 @@ namespace valvivo.objects
         }
     }
 
-    /// <summary>A support inside the model: from a point on a ceiling down to several feet on the floor below.</summary>
-    public class FSupportSingleInternal : FAttachedLineObject
+    /// <summary>
+    /// What the two supports inside the model share: one end point, a junction on its axis and a
+    /// strut from the junction to each of the other points. The single support hangs from its end
+    /// (a top, the others feet); the tree stands on its end (a root foot, the others tops). A tip's
+    /// strut runs from the tip to the junction, a foot's from the junction to the foot.
+    /// </summary>
+    public abstract class FSupportInternalBase : FAttachedLineObject
     {
-        public FSupportSingleInternal(string name, StlMesh owner, Vector3 top, List<Vector3> feet, FSupportInternalSettings settings) : base(name, owner)
+        /// <param name="endIsTop">Whether the end is the top (the others feet) or the root (the others tops).</param>
+        protected FSupportInternalBase(string name, StlMesh owner, List<Vector3> points, Func<List<Vector3>, Tuple<Vector3, Vector3, List<Vector3>>> layout, bool endIsTop, FSupportInternalSettings settings) : base(name, owner)
         {
             this.settings = settings;
-            var shape = CalculatePreview(new[] { top }.Concat(feet).ToList());
-            FNode tip = FNode.create(owner, FNodeType.TopPoint, shape.Item1, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
+            var shape = layout(points);
+            FNode end = Point(owner, shape.Item1, endIsTop, settings);
             FNode junction = FNode.create(owner, FNodeType.Joint, shape.Item2, settings.DiameterMiddle, 0f, FNodeGeometryType.Sphere, settings.DiameterMiddle);
-            addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, tip, junction, 1f, FNodeLineGeometryType.Cylinder));
+            Join(end, endIsTop, junction);
             foreach (Vector3 place in shape.Item3)
             {
-                FNode foot = FNode.create(owner, FNodeType.FootInternal, place, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
-                addLineToVisualized(new FNodeLine(FNodeLineType.INTERNAL, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
+                Join(Point(owner, place, !endIsTop, settings), !endIsTop, junction);
             }
         }
 
         protected override float StrutDiameter => ((FSupportInternalSettings)settings).DiameterMiddle;
+
+        static FNode Point(StlMesh owner, Vector3 place, bool top, FSupportInternalSettings settings)
+        {
+            return top
+                ? FNode.create(owner, FNodeType.TopPoint, place, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop)
+                : FNode.create(owner, FNodeType.FootInternal, place, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
+        }
+
+        void Join(FNode point, bool top, FNode junction)
+        {
+            addLineToVisualized(top
+                ? new FNodeLine(FNodeLineType.OrangeSupport, point, junction, 1f, FNodeLineGeometryType.Cylinder)
+                : new FNodeLine(FNodeLineType.INTERNAL, junction, point, 1f, FNodeLineGeometryType.Cylinder));
+        }
+    }
+
+    /// <summary>A support inside the model: from a point on a ceiling down to several feet on the floor below.</summary>
+    public class FSupportSingleInternal : FSupportInternalBase
+    {
+        public FSupportSingleInternal(string name, StlMesh owner, Vector3 top, List<Vector3> feet, FSupportInternalSettings settings)
+            : base(name, owner, new[] { top }.Concat(feet).ToList(), CalculatePreview, true, settings)
+        {
+        }
 
         /// <summary>The highest point is the top, the others are feet; the legs meet under the top, low enough that each falls at least 45 degrees.</summary>
         public static Tuple<Vector3, Vector3, List<Vector3>> CalculatePreview(List<Vector3> points)
@@ -165,23 +193,12 @@ namespace valvivo.objects
     }
 
     /// <summary>A tree inside the model: from one root on a floor up to several points on the ceiling above.</summary>
-    public class FSupportInternalTree : FAttachedLineObject
+    public class FSupportInternalTree : FSupportInternalBase
     {
-        public FSupportInternalTree(string name, StlMesh owner, Vector3 root, List<Vector3> tops, FSupportInternalSettings settings) : base(name, owner)
+        public FSupportInternalTree(string name, StlMesh owner, Vector3 root, List<Vector3> tops, FSupportInternalSettings settings)
+            : base(name, owner, new[] { root }.Concat(tops).ToList(), CalculatePreview, false, settings)
         {
-            this.settings = settings;
-            var shape = CalculatePreview(new[] { root }.Concat(tops).ToList());
-            FNode foot = FNode.create(owner, FNodeType.FootInternal, shape.Item1, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
-            FNode junction = FNode.create(owner, FNodeType.Joint, shape.Item2, settings.DiameterMiddle, 0f, FNodeGeometryType.Sphere, settings.DiameterMiddle);
-            addLineToVisualized(new FNodeLine(FNodeLineType.INTERNAL, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
-            foreach (Vector3 place in shape.Item3)
-            {
-                FNode tip = FNode.create(owner, FNodeType.TopPoint, place, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
-                addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, tip, junction, 1f, FNodeLineGeometryType.Cylinder));
-            }
         }
-
-        protected override float StrutDiameter => ((FSupportInternalSettings)settings).DiameterMiddle;
 
         /// <summary>The lowest point is the root, the others are tops; the branches meet over the root, high enough that each rises at least 45 degrees.</summary>
         public static Tuple<Vector3, Vector3, List<Vector3>> CalculatePreview(List<Vector3> points)
