@@ -18,7 +18,10 @@ namespace valvivo.objects
         internal static float Ground(StlMesh model) => model == null || model.Geometries.Count == 0 ? 0f : model.min_z;
 
         /// <summary>Where the tip starting at the point ends: along the normal where it faces down, else straight down.</summary>
-        internal static Vector3 TipEnd(Vector3 point, Vector3 normal) => point + (normal.Z < 0 ? normal.Normalized() : -Vector3.UnitZ) * TipLength;
+        internal static Vector3 TipEnd(Vector3 point, Vector3 normal) => point + FSPoint.TipDirectionOf(normal).Normalized() * TipLength;
+
+        /// <summary>A foot standing at the position: the given top and bottom diameters, triangular.</summary>
+        internal static FNode Foot(StlMesh owner, Vector3 position, float diameterTop, float diameterBottom) => FNode.create(owner, FNodeType.Foot, position, diameterTop, diameterBottom, FNodeGeometryType.Triangular, diameterTop);
 
         /// <summary>The highest point of the model straight below the point (faces closer than 0.01 left out), or null.</summary>
         internal static Vector3? ModelBelow(StlMesh model, Vector3 point)
@@ -71,7 +74,7 @@ namespace valvivo.objects
             Vector3 end = path[2];
             bool onGround = end.Z <= SupportPlacement.Ground(owner) + 1e-4f;
             FNode foot = withFoot && onGround
-                ? FNode.create(owner, FNodeType.Foot, end + Vector3.UnitZ * Math.Min(settings.FootHeight, path[1].Z - end.Z), settings.DiameterFootTop, settings.DiameterFootBottom, FNodeGeometryType.Triangular, settings.DiameterFootTop)
+                ? SupportPlacement.Foot(owner, end + Vector3.UnitZ * Math.Min(settings.FootHeight, path[1].Z - end.Z), settings.DiameterFootTop, settings.DiameterFootBottom)
                 : FNode.create(owner, FNodeType.FootInternal, end, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
             addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, start, foot, 1f, FNodeLineGeometryType.Cylinder));
         }
@@ -96,7 +99,7 @@ namespace valvivo.objects
             settings = sizes;
             var tips = points.Select((p, i) => SupportPlacement.TipEnd(p, SupportPlacement.NormalAt(i < connected.Count ? connected[i] : null, p))).ToList();
             var tree = Layout(tips, points, owner);
-            FNode foot = FNode.create(owner, FNodeType.Foot, tree.Item1 + Vector3.UnitZ * Math.Min(sizes.FootHeight, tree.Item2.Z - tree.Item1.Z), sizes.DiameterFootTop, sizes.DiameterFootBottom, FNodeGeometryType.Triangular, sizes.DiameterFootTop);
+            FNode foot = SupportPlacement.Foot(owner, tree.Item1 + Vector3.UnitZ * Math.Min(sizes.FootHeight, tree.Item2.Z - tree.Item1.Z), sizes.DiameterFootTop, sizes.DiameterFootBottom);
             FNode junction = FNode.create(owner, FNodeType.Joint, tree.Item2, sizes.DiameterBottom, 0f, FNodeGeometryType.Sphere, sizes.DiameterBottom);
             addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
             for (int i = 0; i < points.Count; i++)
@@ -129,24 +132,52 @@ namespace valvivo.objects
         }
     }
 
-    /// <summary>A support inside the model: from a point on a ceiling down to several feet on the floor below.</summary>
-    public class FSupportSingleInternal : FAttachedLineObject
+    /// <summary>
+    /// What the two supports inside the model share: one end point, a junction on its axis and a
+    /// strut from the junction to each of the other points. The single support hangs from its end
+    /// (a top, the others feet); the tree stands on its end (a root foot, the others tops). A tip's
+    /// strut runs from the tip to the junction, a foot's from the junction to the foot.
+    /// </summary>
+    public abstract class FSupportInternalBase : FAttachedLineObject
     {
-        public FSupportSingleInternal(string name, StlMesh owner, Vector3 top, List<Vector3> feet, FSupportInternalSettings settings) : base(name, owner)
+        /// <param name="endIsTop">Whether the end is the top (the others feet) or the root (the others tops).</param>
+        protected FSupportInternalBase(string name, StlMesh owner, List<Vector3> points, Func<List<Vector3>, Tuple<Vector3, Vector3, List<Vector3>>> layout, bool endIsTop, FSupportInternalSettings settings) : base(name, owner)
         {
             this.settings = settings;
-            var shape = CalculatePreview(new[] { top }.Concat(feet).ToList());
-            FNode tip = FNode.create(owner, FNodeType.TopPoint, shape.Item1, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
+            var shape = layout(points);
+            FNode end = Point(owner, shape.Item1, endIsTop, settings);
             FNode junction = FNode.create(owner, FNodeType.Joint, shape.Item2, settings.DiameterMiddle, 0f, FNodeGeometryType.Sphere, settings.DiameterMiddle);
-            addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, tip, junction, 1f, FNodeLineGeometryType.Cylinder));
+            Join(end, endIsTop, junction);
             foreach (Vector3 place in shape.Item3)
             {
-                FNode foot = FNode.create(owner, FNodeType.FootInternal, place, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
-                addLineToVisualized(new FNodeLine(FNodeLineType.INTERNAL, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
+                Join(Point(owner, place, !endIsTop, settings), !endIsTop, junction);
             }
         }
 
         protected override float StrutDiameter => ((FSupportInternalSettings)settings).DiameterMiddle;
+
+        static FNode Point(StlMesh owner, Vector3 place, bool top, FSupportInternalSettings settings)
+        {
+            return top
+                ? FNode.create(owner, FNodeType.TopPoint, place, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop)
+                : FNode.create(owner, FNodeType.FootInternal, place, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
+        }
+
+        void Join(FNode point, bool top, FNode junction)
+        {
+            addLineToVisualized(top
+                ? new FNodeLine(FNodeLineType.OrangeSupport, point, junction, 1f, FNodeLineGeometryType.Cylinder)
+                : new FNodeLine(FNodeLineType.INTERNAL, junction, point, 1f, FNodeLineGeometryType.Cylinder));
+        }
+    }
+
+    /// <summary>A support inside the model: from a point on a ceiling down to several feet on the floor below.</summary>
+    public class FSupportSingleInternal : FSupportInternalBase
+    {
+        public FSupportSingleInternal(string name, StlMesh owner, Vector3 top, List<Vector3> feet, FSupportInternalSettings settings)
+            : base(name, owner, new[] { top }.Concat(feet).ToList(), CalculatePreview, true, settings)
+        {
+        }
 
         /// <summary>The highest point is the top, the others are feet; the legs meet under the top, low enough that each falls at least 45 degrees.</summary>
         public static Tuple<Vector3, Vector3, List<Vector3>> CalculatePreview(List<Vector3> points)
@@ -162,23 +193,12 @@ namespace valvivo.objects
     }
 
     /// <summary>A tree inside the model: from one root on a floor up to several points on the ceiling above.</summary>
-    public class FSupportInternalTree : FAttachedLineObject
+    public class FSupportInternalTree : FSupportInternalBase
     {
-        public FSupportInternalTree(string name, StlMesh owner, Vector3 root, List<Vector3> tops, FSupportInternalSettings settings) : base(name, owner)
+        public FSupportInternalTree(string name, StlMesh owner, Vector3 root, List<Vector3> tops, FSupportInternalSettings settings)
+            : base(name, owner, new[] { root }.Concat(tops).ToList(), CalculatePreview, false, settings)
         {
-            this.settings = settings;
-            var shape = CalculatePreview(new[] { root }.Concat(tops).ToList());
-            FNode foot = FNode.create(owner, FNodeType.FootInternal, shape.Item1, settings.DiameterBottom, 0f, FNodeGeometryType.Diamond, settings.DiameterBottom);
-            FNode junction = FNode.create(owner, FNodeType.Joint, shape.Item2, settings.DiameterMiddle, 0f, FNodeGeometryType.Sphere, settings.DiameterMiddle);
-            addLineToVisualized(new FNodeLine(FNodeLineType.INTERNAL, junction, foot, 1f, FNodeLineGeometryType.Cylinder));
-            foreach (Vector3 place in shape.Item3)
-            {
-                FNode tip = FNode.create(owner, FNodeType.TopPoint, place, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
-                addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, tip, junction, 1f, FNodeLineGeometryType.Cylinder));
-            }
         }
-
-        protected override float StrutDiameter => ((FSupportInternalSettings)settings).DiameterMiddle;
 
         /// <summary>The lowest point is the root, the others are tops; the branches meet over the root, high enough that each rises at least 45 degrees.</summary>
         public static Tuple<Vector3, Vector3, List<Vector3>> CalculatePreview(List<Vector3> points)
@@ -206,7 +226,7 @@ namespace valvivo.objects
                 Vector3 below = SupportPlacement.TipEnd(point, -Vector3.UnitZ);
                 FNode tip = FNode.create(owner, FNodeType.TopPoint, point, settings.DiameterTop, 0f, FNodeGeometryType.Diamond, settings.DiameterTop);
                 FNode start = FNode.create(owner, FNodeType.Joint, below, settings.Diameter, 0f, FNodeGeometryType.Sphere, settings.Diameter);
-                FNode foot = FNode.create(owner, FNodeType.Foot, new Vector3(point.X, point.Y, ground + Math.Min(settings.FootHeight, below.Z - ground)), settings.DiameterFootTop, settings.DiameterFootBottom, FNodeGeometryType.Triangular, settings.DiameterFootTop);
+                FNode foot = SupportPlacement.Foot(owner, new Vector3(point.X, point.Y, ground + Math.Min(settings.FootHeight, below.Z - ground)), settings.DiameterFootTop, settings.DiameterFootBottom);
                 addLineToVisualized(new FNodeLine(FNodeLineType.Joint1, tip, start, 1f, FNodeLineGeometryType.Cylinder));
                 addLineToVisualized(new FNodeLine(FNodeLineType.OrangeSupport, start, foot, 1f, FNodeLineGeometryType.Cylinder));
                 starts.Add(start);

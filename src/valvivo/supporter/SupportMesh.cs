@@ -19,6 +19,7 @@ namespace valvivo.supporter
         readonly ThreadLocal<Dictionary<int, Vector3>> hits = new ThreadLocal<Dictionary<int, Vector3>>(() => new Dictionary<int, Vector3>());
         readonly Vector3[] faceMin, faceMax;
         List<int>[] vertexFaces;
+        FVertexOctree vertexOctree;
 
         public SupportMesh(StlMesh model) : this(model.Geometries) { }
 
@@ -59,8 +60,8 @@ namespace valvivo.supporter
             return sum.LengthSquared > 0 ? sum.Normalized() : -Vector3.UnitZ;
         }
 
-        /// <summary>The face centres, by face index.</summary>
-        public FVertexOctree GetVertexOctree() => new FVertexOctree(Enumerable.Range(0, _faces.Length).Select(i => GetFaceVertices(i).Aggregate((a, b) => a + b) / 3f).ToList());
+        /// <summary>The face centres, by face index (made on first use and kept: the faces do not change).</summary>
+        public FVertexOctree GetVertexOctree() => vertexOctree ?? (vertexOctree = new FVertexOctree(Enumerable.Range(0, _faces.Length).Select(i => GetFaceVertices(i).Aggregate((a, b) => a + b) / 3f).ToList()));
 
         /// <summary>Keeps where each face was hit, for GetFacePoint on this thread.</summary>
         internal void RecordHits(IEnumerable<FFaceOctreeLocal> faceHits)
@@ -75,7 +76,7 @@ namespace valvivo.supporter
         public Vector3 GetFacePoint(int face)
         {
             Vector3 point;
-            return hits.Value.TryGetValue(face, out point) ? point : GetFaceVertices(face).Aggregate((a, b) => a + b) / 3f;
+            return hits.Value.TryGetValue(face, out point) ? point : GetVertexOctree().verList[face];
         }
 
         /// <summary>Whether the mesh comes closer than the radius to the segment from a to b.</summary>
@@ -95,21 +96,10 @@ namespace valvivo.supporter
         /// <summary>Whether the segment passes through a face between its ends (0.01 from each end is left out, so ends lying on the surface do not count).</summary>
         public bool Crosses(Vector3 a, Vector3 b)
         {
-            float length = (b - a).Length;
-            if (length <= 0.02f)
-                return false;
-            float margin = 0.01f / length;
             Vector3 lo = Vector3.ComponentMin(a, b), hi = Vector3.ComponentMax(a, b);
-            for (int f = 0; f < _faces.Length; f++)
-            {
-                if (faceMax[f].X < lo.X || faceMax[f].Y < lo.Y || faceMax[f].Z < lo.Z || faceMin[f].X > hi.X || faceMin[f].Y > hi.Y || faceMin[f].Z > hi.Z)
-                    continue;
-                Vector3[] v = GetFaceVertices(f);
-                float t = FIntersect.RayTriangle(a, b - a, v[0], v[1], v[2]);
-                if (t > margin && t < 1f - margin)
-                    return true;
-            }
-            return false;
+            return FIntersect.SegmentCrossesFaces(a, b, Enumerable.Range(0, _faces.Length)
+                .Where(f => !(faceMax[f].X < lo.X || faceMax[f].Y < lo.Y || faceMax[f].Z < lo.Z || faceMin[f].X > hi.X || faceMin[f].Y > hi.Y || faceMin[f].Z > hi.Z))
+                .Select(GetFaceVertices));
         }
 
         static float SegmentTriangleDistance(Vector3 a, Vector3 b, Vector3[] v)
