@@ -9,6 +9,7 @@ using System.Threading;
 using System.Xml.Linq;
 using Ionic.Zip;
 using OpenTK;
+using valvivo.fgeometry;
 using valvivo.objects;
 
 namespace App
@@ -57,11 +58,19 @@ namespace App
             return model;
         }
 
-        protected static void Report(BackgroundWorker worker, long done, long total)
+        /// <summary>The percent last reported, so that a read reports each percent once however often it calls Report.</summary>
+        int reportedPercent = -1;
+
+        protected void Report(BackgroundWorker worker, long done, long total)
         {
             if (worker != null && worker.WorkerReportsProgress && total > 0)
             {
-                worker.ReportProgress((int)Math.Min(100, done * 100 / total));
+                int percent = (int)Math.Min(100, done * 100 / total);
+                if (percent != reportedPercent)
+                {
+                    reportedPercent = percent;
+                    worker.ReportProgress(percent);
+                }
             }
         }
 
@@ -227,11 +236,14 @@ namespace App
                     string element = header[e][1];
                     int count = int.Parse(header[e][2], Invariant);
                     List<string[]> properties = header.Skip(e + 1).TakeWhile(w => w[0] == "property").ToList();
+                    // The x, y or z that each property fills, -1 for none (worked out when there are values to fill).
+                    int[] axes = count > 0 ? properties.Select(p => Array.IndexOf(new[] { "x", "y", "z" }, p[2])).ToArray() : null;
                     for (int n = 0; n < count; n++)
                     {
                         var xyz = new float[3];
-                        foreach (string[] property in properties)
+                        for (int p = 0; p < properties.Count; p++)
                         {
+                            string[] property = properties[p];
                             if (property[1] == "list")
                             {
                                 int length = (int)values.Next(property[2]);
@@ -247,10 +259,9 @@ namespace App
                                 continue;
                             }
                             double value = values.Next(property[1]);
-                            int axis = Array.IndexOf(new[] { "x", "y", "z" }, property[2]);
-                            if (axis >= 0)
+                            if (axes[p] >= 0)
                             {
-                                xyz[axis] = (float)value;
+                                xyz[axes[p]] = (float)value;
                             }
                         }
                         if (element == "vertex")
@@ -419,7 +430,7 @@ namespace App
                 throw new InvalidDataException(FilePath);
             }
             float unit = UnitScale((string)root.Attribute("unit"));
-            Matrix4 turn = Matrix4.CreateRotationX(MathHelper.DegreesToRadians(rotation.X)) * Matrix4.CreateRotationY(MathHelper.DegreesToRadians(rotation.Y)) * Matrix4.CreateRotationZ(MathHelper.DegreesToRadians(rotation.Z));
+            Matrix4 turn = FTransform.Rotation(rotation.X, rotation.Y, rotation.Z);
             List<XElement> objects = root.Elements("object").ToList();
             for (int o = 0; o < objects.Count; o++)
             {

@@ -157,7 +157,7 @@ namespace App
             {
                 case MeshFormat.AsciiStl:
                     lines = new[] { "solid mesh" }.Concat(triangles.SelectMany(t => new[] { "facet normal 0 0 0", "outer loop" }
-                        .Concat(corners.Skip(3 * t).Take(3).Select(v => "vertex " + xyz(v))).Concat(new[] { "endloop", "endfacet" }))).Concat(new[] { "endsolid mesh" });
+                        .Concat(new[] { corners[3 * t], corners[3 * t + 1], corners[3 * t + 2] }.Select(v => "vertex " + xyz(v))).Concat(new[] { "endloop", "endfacet" }))).Concat(new[] { "endsolid mesh" });
                     break;
                 case MeshFormat.Obj:
                     lines = corners.Select(v => "v " + xyz(v)).Concat(triangles.Select(t => string.Format("f {0} {1} {2}", 3 * t + 1, 3 * t + 2, 3 * t + 3)));
