@@ -119,16 +119,11 @@ namespace App
             AddRow(custom, thresholdLabel, threshold);
             AddRow(custom, sharpnessLabel, sharpness);
 
-            okButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            okButton = new Button();
             okButton.Click += PopulateControls;
-            cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            buttons.Controls.Add(cancelButton);
-            buttons.Controls.Add(okButton);
+            cancelButton = new Button();
             Controls.Add(settingsTabs);
-            Controls.Add(buttons);
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
+            DialogButtons.Add(this, okButton, cancelButton);
             ClientSize = new Size(560, 640);
             StartPosition = FormStartPosition.CenterParent;
         }
