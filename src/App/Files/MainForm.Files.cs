@@ -143,7 +143,10 @@ namespace App
             }
         }
 
-        /// <summary>Fills the machine box with the user's machines and selects the machine, and the profile when one is given.</summary>
+        /// <summary>
+        /// Fills the machine box with the user's machines and selects the machine. The profile box is
+        /// left alone: both callers fill it themselves right after, so the profile id goes unused.
+        /// </summary>
         void PopulateMachineComboBox(ToolStripComboBox combo, Guid machineId, Guid? profileId)
         {
             populating = true;
@@ -151,7 +154,7 @@ namespace App
             combo.Items.Clear();
             combo.Items.AddRange(Config.User.Machines.ToArray());
             populating = false;
-            SelectComboItem(combo, machineId, profileId);
+            SelectMachineItem(combo, machineId);
         }
 
         /// <summary>Fills the profile box with the chosen machine's profiles and selects the profile.</summary>
@@ -171,16 +174,27 @@ namespace App
         /// <summary>Selects the machine of the id, then the profile of the id (or the machine's first).</summary>
         void SelectComboItem(ToolStripComboBox combo, Guid? machineId, Guid? profileId)
         {
-            Machine machine = combo.Items.Cast<Machine>().FirstOrDefault(m => m.Id == machineId);
+            Machine machine = SelectMachineItem(combo, machineId);
             if (machine == null)
             {
                 return;
+            }
+            PopulatePrintProfileComboBox(profileComboBox, profileId ?? machine.PrintProfiles.First().Id);
+        }
+
+        /// <summary>Selects the machine of the id and makes it the current one; null when the box holds none of that id.</summary>
+        Machine SelectMachineItem(ToolStripComboBox combo, Guid? machineId)
+        {
+            Machine machine = combo.Items.Cast<Machine>().FirstOrDefault(m => m.Id == machineId);
+            if (machine == null)
+            {
+                return null;
             }
             populating = true;
             combo.SelectedItem = machine;
             populating = false;
             selectedmachine = machine;
-            PopulatePrintProfileComboBox(profileComboBox, profileId ?? machine.PrintProfiles.First().Id);
+            return machine;
         }
 
         void SelectProfileItem(ToolStripComboBox combo, Guid? profileId)
