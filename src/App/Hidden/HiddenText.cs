@@ -41,9 +41,17 @@ namespace App {
     /// The program ships no resource texts: a key that no resource holds reads as the key itself.
     /// </summary>
     internal sealed class TextResourceManager : ResourceManager {
-        internal TextResourceManager(string baseName) : base(baseName, typeof(TextResourceManager).Assembly) { }
+        /// <summary>Whether the assembly holds the base name's resources; without them every lookup reads as its key.</summary>
+        private readonly bool holdsResources;
+
+        internal TextResourceManager(string baseName) : base(baseName, typeof(TextResourceManager).Assembly) {
+            holdsResources = System.Array.IndexOf(typeof(TextResourceManager).Assembly.GetManifestResourceNames(), baseName + ".resources") >= 0;
+        }
 
         public override string GetString(string name, CultureInfo culture) {
+            // The base would throw MissingManifestResourceException for each lookup (a null name still goes to it and throws as before).
+            if (!holdsResources && name != null)
+                return name;
             try {
                 return base.GetString(name, culture) ?? name;
             } catch (MissingManifestResourceException) {

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Resources;
 using System.Windows.Forms;
 using valvivo.flanguage;
 
@@ -7,47 +8,54 @@ namespace App
 {
     /// <summary>
     /// Applies the localized texts to a form's controls: each text comes from FLang's resources
-    /// under the control's name, and stays as it is where no resource holds one.
+    /// (or the resources given) under the control's name, and stays as it is where no resource holds one.
     /// </summary>
     internal static partial class ResourceApplier
     {
-        private static string Localize(string key, string text)
+        private static string Localize(ResourceManager resources, string key, string text)
         {
             if (string.IsNullOrEmpty(key))
                 return text;
-            string value = FLang.ResourceManager.GetString(key, FLang.Culture);
+            string value = resources.GetString(key, FLang.Culture);
             return value == null || value == key ? text : value;
         }
 
-        internal static void Apply(Control control, ToolTip toolTip)
+        internal static void Apply(Control control, ToolTip toolTip) => Apply(control, toolTip, FLang.ResourceManager);
+
+        /// <summary>The texts of the control and all it holds from the resources; without a tool tip, the descriptions are left out.</summary>
+        internal static void Apply(Control root, ResourceManager resources) => Apply(root, null, resources);
+
+        private static void Apply(Control control, ToolTip toolTip, ResourceManager resources)
         {
-            control.Text = Localize(control.Name, control.Text);
+            control.Text = Localize(resources, control.Name, control.Text);
             // A control's description (the resource "<name>Desc") is its tool tip.
-            string tip = Localize(control.Name + "Desc", null);
+            string tip = Localize(resources, control.Name + "Desc", null);
             if (tip != null && toolTip != null)
                 toolTip.SetToolTip(control, tip);
             if (control is ToolStrip strip)
-                LocalizeStrip(strip);
+                LocalizeStrip(strip, resources);
             foreach (Control child in control.Controls)
-                Apply(child, toolTip);
+                Apply(child, toolTip, resources);
         }
 
         internal static void ApplyTo(Control control, ToolTip toolTip) => Apply(control, toolTip);
 
         internal static void LocalizeForm(Form form, ToolTip toolTip) => Apply(form, toolTip);
 
-        internal static void LocalizeStrip(ToolStrip strip)
+        internal static void LocalizeStrip(ToolStrip strip) => LocalizeStrip(strip, FLang.ResourceManager);
+
+        private static void LocalizeStrip(ToolStrip strip, ResourceManager resources)
         {
             foreach (ToolStripItem item in strip.Items)
-                LocalizeItem(item);
+                LocalizeItem(item, resources);
         }
 
-        private static void LocalizeItem(ToolStripItem item)
+        private static void LocalizeItem(ToolStripItem item, ResourceManager resources)
         {
-            item.Text = Localize(item.Name, item.Text);
+            item.Text = Localize(resources, item.Name, item.Text);
             if (item is ToolStripDropDownItem dropDown)
                 foreach (ToolStripItem child in dropDown.DropDownItems)
-                    LocalizeItem(child);
+                    LocalizeItem(child, resources);
         }
 
         /// <summary>Localizes a dialog and gives it the icon of the program's main window.</summary>

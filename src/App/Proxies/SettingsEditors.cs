@@ -155,17 +155,9 @@ namespace App
         internal static void Invoke(UserSettings settings, string colors) => settings.CustomColors = colors;
     }
 
-    /// <summary>Texts of the forms from the resources.</summary>
+    /// <summary>A text from the resources.</summary>
     internal static partial class ResourceApplier
     {
-        internal static void Apply(Form form, ToolTip toolTip) => Apply(form, FLang.ResourceManager);
-
-        internal static void Apply(Control root, ResourceManager resources)
-        {
-            root.Text = resources.GetString(root.Text, FLang.Culture);
-            foreach (Control control in root.Controls)
-                Apply(control, resources);
-        }
         internal static string Format(string key) => FLang.ResourceManager.GetString(key, FLang.Culture);
     }
 
