@@ -76,11 +76,12 @@ namespace TriangleNet
             List<List<Vertex>> loops = Loops(input);
             // A loop's parent is the smallest loop around it; its region is its inside less its children.
             var parent = new int[loops.Count];
+            double[] sizes = loops.Select(l => Math.Abs(Area(l))).ToArray();
             for (int i = 0; i < loops.Count; i++)
             {
                 parent[i] = -1;
                 for (int j = 0; j < loops.Count; j++)
-                    if (j != i && Contains(loops[j], loops[i][0]) && (parent[i] < 0 || Math.Abs(Area(loops[j])) < Math.Abs(Area(loops[parent[i]]))))
+                    if (j != i && Contains(loops[j], loops[i][0]) && (parent[i] < 0 || sizes[j] < sizes[parent[i]]))
                         parent[i] = j;
             }
             for (int i = 0; i < loops.Count; i++)
