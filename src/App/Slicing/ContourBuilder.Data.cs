@@ -9,9 +9,10 @@ namespace App
     /// <summary>The CPU slicer of one geometry: its faces cut by planes a layer height apart along one axis.</summary>
     public sealed partial class ContourBuilder
     {
-        // The mesh in world coordinates, and for each layer the faces whose lowest point lies in it.
+        // The mesh in world coordinates, each face's lowest and highest point, and for each layer the faces whose lowest point lies in it.
         internal Vector3d[] vertices;
         internal FFace[] meshFaces;
+        private double[] faceMinHeight;
         internal double[] faceMaxHeight;
         internal List<int>[] layerFaces;
         internal FGeometry faceNormals;
@@ -53,15 +54,7 @@ namespace App
             minimumHeight = vertices.Length == 0 ? 0 : vertices.Min(v => v[axis]);
             double top = vertices.Length == 0 ? 0 : vertices.Max(v => v[axis]);
             layerCount = Math.Max(0, (int)Math.Floor((top - minimumHeight - this.firstLayerOffset) / layerHeight) + 1);
-            layerFaces = new List<int>[layerCount];
-            layerLines = new List<FLineVertex>[layerCount];
-            contours = new List<LineChain>[layerCount];
-            for (int i = 0; i < layerCount; i++)
-            {
-                layerFaces[i] = new List<int>();
-                layerLines[i] = new List<FLineVertex>();
-                contours[i] = new List<LineChain>();
-            }
+            faceMinHeight = new double[meshFaces.Length];
             faceMaxHeight = new double[meshFaces.Length];
             for (int face = 0; face < meshFaces.Length; face++)
             {
@@ -72,9 +65,27 @@ namespace App
                     low = Math.Min(low, h);
                     high = Math.Max(high, h);
                 }
+                faceMinHeight[face] = low;
                 faceMaxHeight[face] = high;
-                // A face joins the first layer whose plane is at or above its lowest point.
-                int first = (int)Math.Ceiling((low - minimumHeight - this.firstLayerOffset) / layerHeight);
+            }
+            SortFaces();
+        }
+
+        /// <summary>Makes layerCount empty layers and puts each face in the first layer whose plane is at or above its lowest point.</summary>
+        private void SortFaces()
+        {
+            layerFaces = new List<int>[layerCount];
+            layerLines = new List<FLineVertex>[layerCount];
+            contours = new List<LineChain>[layerCount];
+            for (int i = 0; i < layerCount; i++)
+            {
+                layerFaces[i] = new List<int>();
+                layerLines[i] = new List<FLineVertex>();
+                contours[i] = new List<LineChain>();
+            }
+            for (int face = 0; face < meshFaces.Length; face++)
+            {
+                int first = (int)Math.Ceiling((faceMinHeight[face] - minimumHeight - firstLayerOffset) / layerHeight);
                 if (layerCount > 0)
                     layerFaces[Math.Max(0, Math.Min(layerCount - 1, first))].Add(face);
             }
@@ -252,22 +263,7 @@ namespace App
             minimumHeight = start;
             firstLayerOffset = layerHeight / 2;
             layerCount = count;
-            layerFaces = new List<int>[count];
-            layerLines = new List<FLineVertex>[count];
-            contours = new List<LineChain>[count];
-            for (int i = 0; i < count; i++)
-            {
-                layerFaces[i] = new List<int>();
-                layerLines[i] = new List<FLineVertex>();
-                contours[i] = new List<LineChain>();
-            }
-            for (int face = 0; face < meshFaces.Length; face++)
-            {
-                double low = Enumerable.Range(0, 3).Min(c => vertices[meshFaces[face].vertices[c]][axis]);
-                int first = (int)Math.Ceiling((low - minimumHeight - firstLayerOffset) / layerHeight);
-                if (count > 0)
-                    layerFaces[Math.Max(0, Math.Min(count - 1, first))].Add(face);
-            }
+            SortFaces();
         }
     }
 }
