@@ -23,7 +23,7 @@ namespace App
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20 };
         private readonly Button cancel = new Button { Dock = DockStyle.Bottom, Height = 28 };
         private GLControl canvas;
-        private int width, height, layer;
+        private int layer;
         private bool flipX, flipY;
         private List<List<Vector2d>>[] cpuLayers;
         private int framebuffer, colorBuffer, stencilBuffer;
@@ -52,14 +52,8 @@ namespace App
 
         internal Label GetCaptionLabel() => caption;
 
-        /// <summary>Sets the layer size; the offscreen buffer is made again for it.</summary>
-        internal void Resize(int width, int height, bool keep)
-        {
-            this.width = width;
-            this.height = height;
-            cpuLayers = null;
-            RunOnCanvas(ReleaseBuffers);
-        }
+        /// <summary>A new layer size: the slicing data is let go, so the offscreen buffer is made again for it.</summary>
+        internal void Resize(int width, int height, bool keep) => FinishSlicing();
 
         /// <summary>Takes the machine's mirroring of the layer images.</summary>
         internal void Prepare(bool flipX, bool flipY)
@@ -221,14 +215,12 @@ namespace App
 
         internal void SetProgress(int percent)
         {
-            Action show = () => progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, percent));
-            if (IsHandleCreated && InvokeRequired) BeginInvoke(show); else show();
+            RunOnDialog(() => progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, percent)));
         }
 
         internal void ShowLayer(int layer, string text)
         {
-            Action show = () => caption.Text = text + " " + layer;
-            if (IsHandleCreated && InvokeRequired) BeginInvoke(show); else show();
+            RunOnDialog(() => caption.Text = text + " " + layer);
         }
 
         /// <summary>The layers are done: the slicing data of this run is let go.</summary>
@@ -242,8 +234,13 @@ namespace App
         internal void Reset()
         {
             layer = 0;
-            Action close = () => { if (Visible) Close(); };
-            if (IsHandleCreated && InvokeRequired) BeginInvoke(close); else close();
+            RunOnDialog(() => { if (Visible) Close(); });
+        }
+
+        /// <summary>Runs the action on the dialog's thread: posted there once its handle exists, else at once.</summary>
+        private void RunOnDialog(Action action)
+        {
+            if (IsHandleCreated && InvokeRequired) BeginInvoke(action); else action();
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
