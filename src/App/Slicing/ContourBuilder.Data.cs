@@ -94,9 +94,6 @@ namespace App
         /// <summary>The plane the chains are projected on for their normal test: 0 XY, 1 XZ, 2 YZ.</summary>
         internal int ProjectionPlane => 2 - axis;
 
-        /// <summary>The height of layer i's plane.</summary>
-        public double LayerHeightAt(int layer) => minimumHeight + firstLayerOffset + layer * layerHeight;
-
         /// <summary>Any segment left may start a chain.</summary>
         private static bool IsChainStart(KeyValuePair<int, VertexGroup> entry) => entry.Value != null;
 

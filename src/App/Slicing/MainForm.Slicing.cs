@@ -51,13 +51,9 @@ namespace App
                 exportButton.Visible = true;
                 cancelExportButton.Visible = false;
                 progressBar.Visible = false;
-                LastExportResult = result;
                 CurrentExport.Register(null);
             });
         }
-
-        /// <summary>What the last export wrote: its folder or archive, or "" when it was stopped.</summary>
-        internal string LastExportResult { get; private set; }
 
         private void OnWindowThread(Action action)
         {

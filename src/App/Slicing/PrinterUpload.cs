@@ -8,9 +8,6 @@ namespace App
     /// <summary>Sends a finished export to the machine's HTTP upload address with FileUploader.</summary>
     internal static class PrinterUpload
     {
-        /// <summary>The outcome of the last upload ("" when it succeeded), null before any has ended.</summary>
-        internal static string LastResult;
-
         /// <summary>
         /// Uploads the file the export at exportPath wrote beside its folder (its archive or its printer
         /// file, the newest of those named after it). Checks the machine's upload settings first; with
@@ -26,13 +23,11 @@ namespace App
             var uploader = new FileUploader(machine.HttpUploadFilenameField, machine.HttpUploadNameField);
             string problem = uploader.CheckSubmission(machine.HttpUploadUrl, path, null, (success, result, error) =>
             {
-                LastResult = success ? "" : error ?? "";
                 DebugLogger.Log(success ? path : error);
                 done.Set();
             });
             if (problem != string.Empty)
             {
-                LastResult = problem;
                 DebugLogger.Log(problem);
                 return false;
             }

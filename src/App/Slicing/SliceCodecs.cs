@@ -105,39 +105,34 @@ namespace App
         public float ExposureTime;
         public float LightOffDelay;
         public int DataAddress;
-        public int DataLength;
         public byte[] Data;
-        public int Index;
 
         /// <summary>Reads the table entry at the stream's position and the image it points to, leaving the stream after the entry.</summary>
         public Layer(Stream stream, int decodeMode, int width, int height, int index)
         {
-            Index = index;
             var reader = new BinaryReader(stream);
             PositionZ = reader.ReadSingle();
             ExposureTime = reader.ReadSingle();
             LightOffDelay = reader.ReadSingle();
             DataAddress = reader.ReadInt32();
-            DataLength = reader.ReadInt32();
+            int dataLength = reader.ReadInt32();
             reader.ReadBytes(16);
             long next = stream.Position;
-            if (DataAddress < 0 || DataLength < 0 || (long)DataAddress + DataLength > stream.Length)
+            if (DataAddress < 0 || dataLength < 0 || (long)DataAddress + dataLength > stream.Length)
                 throw new InvalidDataException();
             stream.Position = DataAddress;
-            Data = reader.ReadBytes(DataLength);
+            Data = reader.ReadBytes(dataLength);
             stream.Position = next;
         }
 
         /// <summary>Codes the layer's grey pixels, with its height and exposure from the profile.</summary>
         public Layer(byte[] pixels, PrintProfile profile, int index, int decodeMode, byte threshold)
         {
-            Index = index;
             PositionZ = (index + 1) * profile.ZResolution;
             bool bottom = index < profile.BottomSlicesAmount;
             ExposureTime = (bottom ? profile.ExposureTimeBottom : profile.ExposureTime) / 1000f;
             LightOffDelay = bottom ? profile.BottomLightOffDelay : profile.OffTimeBetweenLayers / 1000f;
             Data = ImageCodec2.DecodeLayers(pixels, pixels.Length, 1, index);
-            DataLength = Data.Length;
         }
 
         /// <summary>The layer's grey pixels, width by height.</summary>

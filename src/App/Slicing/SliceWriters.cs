@@ -128,12 +128,10 @@ namespace App
     /// <summary>The light-mask picture of the machine, stored as grey bytes so the printer can dim its bright spots.</summary>
     public sealed class MaskWriter
     {
-        private readonly PrintProfile profile;
         private readonly Bitmap mask;
 
         public MaskWriter(PrintProfile profile, Bitmap mask)
         {
-            this.profile = profile;
             this.mask = mask;
         }
 
