@@ -345,13 +345,17 @@ namespace App
 /// <summary>Masks and clamping for the layer rasters.</summary>
 internal static partial class BitmapFactory
 {
-    /// <summary>One byte a pixel: 1 where the picture is bright (or, inverted, where it is dark).</summary>
+    /// <summary>
+    /// One byte a pixel: 1 where the picture is bright (or, inverted, where it is dark). The pixels are
+    /// read at once with ToBytes, so the bitmap is an opaque 32-bit ARGB one, as the export's cleared
+    /// canvas is (Mono's GetPixel and LockBits round translucent pixels differently).
+    /// </summary>
     internal static byte[] ToMask(System.Drawing.Bitmap bitmap, bool inverted)
     {
+        byte[] bgra = ToBytes(bitmap);
         var mask = new byte[bitmap.Width * bitmap.Height];
-        for (int y = 0; y < bitmap.Height; y++)
-            for (int x = 0; x < bitmap.Width; x++)
-                mask[x + bitmap.Width * y] = (byte)((bitmap.GetPixel(x, y).GetBrightness() > 0.5f) != inverted ? 1 : 0);
+        for (int i = 0; i < mask.Length; i++)
+            mask[i] = (byte)((System.Drawing.Color.FromArgb(bgra[4 * i + 3], bgra[4 * i + 2], bgra[4 * i + 1], bgra[4 * i]).GetBrightness() > 0.5f) != inverted ? 1 : 0);
         return mask;
     }
 
