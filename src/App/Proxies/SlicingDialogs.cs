@@ -87,7 +87,7 @@ namespace App
         internal static int GetLayerCount(MainForm form)
         {
             float layer = Config.PrintProfile?.ZResolution ?? 0;
-            float top = BoundsCalculator.Models.Count == 0 ? 0 : BoundsCalculator.Models.Max(m => m.GetBounds(false, false).Item2.Z);
+            float top = BoundsCalculator.MaxZ;
             return layer > 0 ? (int)Math.Ceiling(top / layer) : 0;
         }
     }
