@@ -183,6 +183,9 @@ namespace valvivo.fsettings
         /// <summary>The XY correction of the other layers, in whole pixels of the machine.</summary>
         public int LastLayerOf(Machine machine) => FirstLayerOf(machine);
 
+        /// <summary>The print time of layerCount layers in whole seconds: each layer's exposure and light-off time.</summary>
+        public int PrintTimeSeconds(int layerCount) => (int)(layerCount * (ExposureTime + OffTimeBetweenLayers) / 1000f);
+
         public string ApplyTokens(string text) => App.SettingsXml.ApplyTokens(this, text);
 
         public string SaveTo(string path) => App.SettingsXml.Save(App.SettingsXml.ToXml(this), path);

@@ -13,8 +13,9 @@ namespace App
         {
             FileVersion = 1;
             HeaderVersion = 1;
-            PixelWidthMm = machine.PixelsX > 0 ? machine.SizeX / machine.PixelsX : 0;
-            PixelHeightMm = machine.PixelsY > 0 ? machine.SizeY / machine.PixelsY : 0;
+            var pixel = machine.GetPixelSize();
+            PixelWidthMm = pixel.X;
+            PixelHeightMm = pixel.Y;
             LayerHeightMm = profile.ZResolution;
             BottomLayerCount = profile.BottomSlicesAmount;
             ImageWidth = machine.PixelsX;
@@ -30,12 +31,13 @@ namespace App
             BottomLiftSpeed = profile.ZLiftSpeedBottom;
             BottomLiftHeight = profile.BottomLiftDistance;
             BottomRetractSpeed = profile.ZRetractSpeed;
-            PrintTimeSeconds = (int)(layerCount * (profile.ExposureTime + profile.OffTimeBetweenLayers) / 1000f);
+            PrintTimeSeconds = profile.PrintTimeSeconds(layerCount);
 
             largePreviewData = ImageCodec2.EncodePreview(preview, out largePreviewWidth, out largePreviewHeight);
             largePreviewSize = largePreviewData.Length;
-            using (Bitmap small = preview == null ? null : new Bitmap(preview, System.Math.Max(1, preview.Width / 4), System.Math.Max(1, preview.Height / 4)))
-                smallPreviewData = ImageCodec2.EncodePreview(small, out smallPreviewWidth, out smallPreviewHeight);
+            smallPreviewWidth = preview == null ? 1 : System.Math.Max(1, preview.Width / 4);
+            smallPreviewHeight = preview == null ? 1 : System.Math.Max(1, preview.Height / 4);
+            smallPreviewData = ImageCodec2.EncodePreview(preview, smallPreviewWidth, smallPreviewHeight);
             smallPreviewSize = smallPreviewData.Length;
             trailingText = (machine.Name ?? "").ToCharArray();
 
@@ -60,8 +62,9 @@ namespace App
         public ProjectFile2(Machine machine, PrintProfile profile, Bitmap preview, int layerCount, Bitmap mask) : this()
         {
             Version = 1;
-            PixelWidthMm = machine.PixelsX > 0 ? machine.SizeX / machine.PixelsX : 0;
-            PixelHeightMm = machine.PixelsY > 0 ? machine.SizeY / machine.PixelsY : 0;
+            var pixel = machine.GetPixelSize();
+            PixelWidthMm = pixel.X;
+            PixelHeightMm = pixel.Y;
             LayerHeightMm = profile.ZResolution;
             ResolutionX = machine.PixelsX;
             ResolutionY = machine.PixelsY;
@@ -80,13 +83,14 @@ namespace App
             BottomLiftDistance = profile.BottomLiftDistance;
             BottomLiftSpeed = profile.ZLiftSpeedBottom;
             BottomRetractSpeed = profile.ZRetractSpeed;
-            PrintTimeSeconds = (int)(layerCount * (profile.ExposureTime + profile.OffTimeBetweenLayers) / 1000f);
+            PrintTimeSeconds = profile.PrintTimeSeconds(layerCount);
             MachineName = (machine.Name ?? "").ToCharArray();
 
             PrimaryPreviewData = ImageCodec2.EncodePreview(preview, out PrimaryPreviewWidth, out PrimaryPreviewHeight);
             PrimaryPreviewDataLength = PrimaryPreviewData.Length;
-            using (Bitmap small = preview == null ? null : new Bitmap(preview, System.Math.Max(1, preview.Width / 4), System.Math.Max(1, preview.Height / 4)))
-                SecondaryPreviewData = ImageCodec2.EncodePreview(small, out SecondaryPreviewWidth, out SecondaryPreviewHeight);
+            SecondaryPreviewWidth = preview == null ? 1 : System.Math.Max(1, preview.Width / 4);
+            SecondaryPreviewHeight = preview == null ? 1 : System.Math.Max(1, preview.Height / 4);
+            SecondaryPreviewData = ImageCodec2.EncodePreview(preview, SecondaryPreviewWidth, SecondaryPreviewHeight);
             SecondaryPreviewDataLength = SecondaryPreviewData.Length;
 
             int padding = ConstantTable.GetInt32(169916);

@@ -63,6 +63,12 @@ namespace App
         {
             width = image?.Width ?? 1;
             height = image?.Height ?? 1;
+            return EncodePreview(image, width, height);
+        }
+
+        /// <summary>A preview picture drawn at width by height, as raw 32-bit rows; with none the rows stay empty.</summary>
+        internal static byte[] EncodePreview(Bitmap image, int width, int height)
+        {
             using (var copy = new Bitmap(width, height, PixelFormat.Format32bppArgb))
             {
                 if (image != null)

@@ -113,10 +113,13 @@ namespace App
         internal long Write(BinaryWriter output)
         {
             long at = output.BaseStream.Position;
-            Bitmap scaled = image != null && width > 0 && image.Width > 0
-                ? new Bitmap(image, width, Math.Max(1, image.Height * width / image.Width)) : image;
-            byte[] data = ImageCodec2.EncodePreview(scaled, out int w, out int h);
-            if (scaled != image) scaled.Dispose();
+            int w = image?.Width ?? 1, h = image?.Height ?? 1;
+            if (image != null && width > 0 && image.Width > 0)
+            {
+                w = width;
+                h = Math.Max(1, image.Height * width / image.Width);
+            }
+            byte[] data = ImageCodec2.EncodePreview(image, w, h);
             output.Write(w);
             output.Write(h);
             output.Write(data.Length);
