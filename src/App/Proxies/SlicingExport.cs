@@ -345,14 +345,10 @@ namespace App
 /// <summary>Masks and clamping for the layer rasters.</summary>
 internal static partial class BitmapFactory
 {
-    /// <summary>
-    /// One byte a pixel: 1 where the picture is bright (or, inverted, where it is dark). The pixels are
-    /// read at once with ToBytes, so the bitmap is an opaque 32-bit ARGB one, as the export's cleared
-    /// canvas is (Mono's GetPixel and LockBits round translucent pixels differently).
-    /// </summary>
+    /// <summary>One byte a pixel of a 32-bit ARGB bitmap: 1 where the picture is bright (or, inverted, where it is dark).</summary>
     internal static byte[] ToMask(System.Drawing.Bitmap bitmap, bool inverted)
     {
-        byte[] bgra = ToBytes(bitmap);
+        byte[] bgra = ToArgbBytes(bitmap);
         var mask = new byte[bitmap.Width * bitmap.Height];
         for (int i = 0; i < mask.Length; i++)
             mask[i] = (byte)((System.Drawing.Color.FromArgb(bgra[4 * i + 3], bgra[4 * i + 2], bgra[4 * i + 1], bgra[4 * i]).GetBrightness() > 0.5f) != inverted ? 1 : 0);

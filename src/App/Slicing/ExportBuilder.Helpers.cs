@@ -40,9 +40,11 @@ namespace App
             if (mask == null)
                 return overlay;
             using (var scaled = new Bitmap(mask, width, height))
-                for (int y = 0; y < height; y++)
-                    for (int x = 0; x < width; x++)
-                        overlay[x + width * y] = scaled.GetPixel(x, y).R;
+            {
+                byte[] bgra = BitmapFactory.ToArgbBytes(scaled);
+                for (int i = 0; i < overlay.Length; i++)
+                    overlay[i] = bgra[4 * i + 2];
+            }
             mask.Dispose();
             return overlay;
         }

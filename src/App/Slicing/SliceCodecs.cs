@@ -174,4 +174,23 @@ internal static partial class BitmapFactory
         bitmap.UnlockBits(data);
         return pixels;
     }
+
+    /// <summary>
+    /// A 32-bit ARGB bitmap's pixels as GetPixel gives them, B, G, R, A bytes a pixel, read at once with
+    /// ToBytes; only translucent pixels are read with GetPixel, since Mono's LockBits rounds them otherwise.
+    /// </summary>
+    internal static byte[] ToArgbBytes(Bitmap bitmap)
+    {
+        byte[] bgra = ToBytes(bitmap);
+        for (int i = 0; i < bgra.Length; i += 4)
+            if (bgra[i + 3] != 255)
+            {
+                Color c = bitmap.GetPixel(i / 4 % bitmap.Width, i / 4 / bitmap.Width);
+                bgra[i] = c.B;
+                bgra[i + 1] = c.G;
+                bgra[i + 2] = c.R;
+                bgra[i + 3] = c.A;
+            }
+        return bgra;
+    }
 }

@@ -143,12 +143,10 @@ namespace App
             long at = output.BaseStream.Position;
             int w = mask?.Width ?? 0, h = mask?.Height ?? 0;
             var grey = new byte[w * h];
-            for (int y = 0; y < h; y++)
-                for (int x = 0; x < w; x++)
-                {
-                    Color c = mask.GetPixel(x, y);
-                    grey[x + w * y] = (byte)((c.R + c.G + c.B) / 3);
-                }
+            // The mask is the machine's picture copied by new Bitmap(image), so it is 32-bit ARGB.
+            byte[] bgra = mask == null ? new byte[0] : BitmapFactory.ToArgbBytes(mask);
+            for (int i = 0; i < grey.Length; i++)
+                grey[i] = (byte)((bgra[4 * i + 2] + bgra[4 * i + 1] + bgra[4 * i]) / 3);
             output.Write(w);
             output.Write(h);
             byte[] data = ImageCodec2.DecodeLayers(grey, w, h, 0);
