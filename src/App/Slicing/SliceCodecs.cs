@@ -63,6 +63,12 @@ namespace App
         {
             width = image?.Width ?? 1;
             height = image?.Height ?? 1;
+            return EncodePreview(image, width, height);
+        }
+
+        /// <summary>A preview picture drawn at width by height, as raw 32-bit rows; with none the rows stay empty.</summary>
+        internal static byte[] EncodePreview(Bitmap image, int width, int height)
+        {
             using (var copy = new Bitmap(width, height, PixelFormat.Format32bppArgb))
             {
                 if (image != null)
@@ -105,39 +111,34 @@ namespace App
         public float ExposureTime;
         public float LightOffDelay;
         public int DataAddress;
-        public int DataLength;
         public byte[] Data;
-        public int Index;
 
         /// <summary>Reads the table entry at the stream's position and the image it points to, leaving the stream after the entry.</summary>
         public Layer(Stream stream, int decodeMode, int width, int height, int index)
         {
-            Index = index;
             var reader = new BinaryReader(stream);
             PositionZ = reader.ReadSingle();
             ExposureTime = reader.ReadSingle();
             LightOffDelay = reader.ReadSingle();
             DataAddress = reader.ReadInt32();
-            DataLength = reader.ReadInt32();
+            int dataLength = reader.ReadInt32();
             reader.ReadBytes(16);
             long next = stream.Position;
-            if (DataAddress < 0 || DataLength < 0 || (long)DataAddress + DataLength > stream.Length)
+            if (DataAddress < 0 || dataLength < 0 || (long)DataAddress + dataLength > stream.Length)
                 throw new InvalidDataException();
             stream.Position = DataAddress;
-            Data = reader.ReadBytes(DataLength);
+            Data = reader.ReadBytes(dataLength);
             stream.Position = next;
         }
 
         /// <summary>Codes the layer's grey pixels, with its height and exposure from the profile.</summary>
         public Layer(byte[] pixels, PrintProfile profile, int index, int decodeMode, byte threshold)
         {
-            Index = index;
             PositionZ = (index + 1) * profile.ZResolution;
             bool bottom = index < profile.BottomSlicesAmount;
             ExposureTime = (bottom ? profile.ExposureTimeBottom : profile.ExposureTime) / 1000f;
             LightOffDelay = bottom ? profile.BottomLightOffDelay : profile.OffTimeBetweenLayers / 1000f;
             Data = ImageCodec2.DecodeLayers(pixels, pixels.Length, 1, index);
-            DataLength = Data.Length;
         }
 
         /// <summary>The layer's grey pixels, width by height.</summary>
@@ -172,5 +173,24 @@ internal static partial class BitmapFactory
             Marshal.Copy(data.Scan0 + y * data.Stride, pixels, y * rowBytes, rowBytes);
         bitmap.UnlockBits(data);
         return pixels;
+    }
+
+    /// <summary>
+    /// A 32-bit ARGB bitmap's pixels as GetPixel gives them, B, G, R, A bytes a pixel, read at once with
+    /// ToBytes; only translucent pixels are read with GetPixel, since Mono's LockBits rounds them otherwise.
+    /// </summary>
+    internal static byte[] ToArgbBytes(Bitmap bitmap)
+    {
+        byte[] bgra = ToBytes(bitmap);
+        for (int i = 0; i < bgra.Length; i += 4)
+            if (bgra[i + 3] != 255)
+            {
+                Color c = bitmap.GetPixel(i / 4 % bitmap.Width, i / 4 / bitmap.Width);
+                bgra[i] = c.B;
+                bgra[i + 1] = c.G;
+                bgra[i + 2] = c.R;
+                bgra[i + 3] = c.A;
+            }
+        return bgra;
     }
 }

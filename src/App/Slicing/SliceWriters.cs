@@ -113,10 +113,13 @@ namespace App
         internal long Write(BinaryWriter output)
         {
             long at = output.BaseStream.Position;
-            Bitmap scaled = image != null && width > 0 && image.Width > 0
-                ? new Bitmap(image, width, Math.Max(1, image.Height * width / image.Width)) : image;
-            byte[] data = ImageCodec2.EncodePreview(scaled, out int w, out int h);
-            if (scaled != image) scaled.Dispose();
+            int w = image?.Width ?? 1, h = image?.Height ?? 1;
+            if (image != null && width > 0 && image.Width > 0)
+            {
+                w = width;
+                h = Math.Max(1, image.Height * width / image.Width);
+            }
+            byte[] data = ImageCodec2.EncodePreview(image, w, h);
             output.Write(w);
             output.Write(h);
             output.Write(data.Length);
@@ -128,12 +131,10 @@ namespace App
     /// <summary>The light-mask picture of the machine, stored as grey bytes so the printer can dim its bright spots.</summary>
     public sealed class MaskWriter
     {
-        private readonly PrintProfile profile;
         private readonly Bitmap mask;
 
         public MaskWriter(PrintProfile profile, Bitmap mask)
         {
-            this.profile = profile;
             this.mask = mask;
         }
 
@@ -142,12 +143,10 @@ namespace App
             long at = output.BaseStream.Position;
             int w = mask?.Width ?? 0, h = mask?.Height ?? 0;
             var grey = new byte[w * h];
-            for (int y = 0; y < h; y++)
-                for (int x = 0; x < w; x++)
-                {
-                    Color c = mask.GetPixel(x, y);
-                    grey[x + w * y] = (byte)((c.R + c.G + c.B) / 3);
-                }
+            // The mask is the machine's picture copied by new Bitmap(image), so it is 32-bit ARGB.
+            byte[] bgra = mask == null ? new byte[0] : BitmapFactory.ToArgbBytes(mask);
+            for (int i = 0; i < grey.Length; i++)
+                grey[i] = (byte)((bgra[4 * i + 2] + bgra[4 * i + 1] + bgra[4 * i]) / 3);
             output.Write(w);
             output.Write(h);
             byte[] data = ImageCodec2.DecodeLayers(grey, w, h, 0);
