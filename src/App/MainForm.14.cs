@@ -250,10 +250,11 @@ namespace App
                             UpdateCamera(secondTarget, cameraTarget, ConstantTable.GetInt(15408) != 0);
                             Redraw(ConstantTable.GetInt(15412) != 0);
                             Redraw(ConstantTable.GetInt(15416) != 0);
-                            // The builder gets resolution Y before X, and secondCapture before
-                            // firstCapture. Swapping either pair changes what the builder
-                            // receives, since the types line up.
-                            InstanceHolder0798.Register(new ExportBuilder(exportPath, BadgeAnchor.GetLayerCount(this), StaticHolder0302.GetSettings(SingletonHolder0212.GetProfile()), InstanceHolder0177.GetResolutionY(StaticHolder21.GetMachine()), InstanceHolder0759.GetResolutionX(StaticHolder21.GetMachine()), ProfileValueReader.Get(SingletonHolder0212.GetProfile()), YewSentinel.Get(SingletonHolder0212.GetProfile()), ServiceHolder128.HasExposureSettings(StaticHolder21.GetMachine()), MenuItem.Get(SingletonHolder0212.GetProfile()), exportDialog.GetExportSettings(), job, this, ConstantTable.GetInt(15420) != 0, secondCapture, firstCapture));
+                            // The builder gets the slice width (resolution X) before its height
+                            // (resolution Y), and secondCapture before firstCapture. Swapping
+                            // either pair changes what the builder receives, since the types line
+                            // up.
+                            InstanceHolder0798.Register(new ExportBuilder(exportPath, BadgeAnchor.GetLayerCount(this), StaticHolder0302.GetSettings(SingletonHolder0212.GetProfile()), InstanceHolder0759.GetResolutionX(StaticHolder21.GetMachine()), InstanceHolder0177.GetResolutionY(StaticHolder21.GetMachine()), ProfileValueReader.Get(SingletonHolder0212.GetProfile()), YewSentinel.Get(SingletonHolder0212.GetProfile()), ServiceHolder128.HasExposureSettings(StaticHolder21.GetMachine()), MenuItem.Get(SingletonHolder0212.GetProfile()), exportDialog.GetExportSettings(), job, this, ConstantTable.GetInt(15420) != 0, secondCapture, firstCapture));
                             // The UI switches to the running state, with the export button
                             // disabled and swapped for the cancel button, and the progress bar
                             // shown and set.

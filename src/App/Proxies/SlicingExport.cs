@@ -62,10 +62,16 @@ namespace App
     internal sealed class InstanceHolder1011 { internal static void Invoke(Thread t) => t.Start(); }
     internal sealed class LogTarget { internal static Thread Invoke() => Thread.CurrentThread; }
     internal sealed class OutputSource { internal static Thread Call() => Thread.CurrentThread; }
+    /// <summary>The culture of that name; a name that names none (a hidden string's placeholder) gives the invariant culture.</summary>
     internal sealed class SingletonHolder1054
     {
-        internal static CultureInfo Invoke(string name) => new CultureInfo(name);
-        internal static CultureInfo Call(string name) => new CultureInfo(name);
+        internal static CultureInfo Invoke(string name)
+        {
+            try { return new CultureInfo(name); }
+            catch (CultureNotFoundException) { return CultureInfo.InvariantCulture; }
+        }
+
+        internal static CultureInfo Call(string name) => Invoke(name);
     }
     internal sealed class CurrencyConverter
     {

@@ -46,6 +46,9 @@ namespace App
             Controls.Add(cancel);
             Controls.Add(caption);
             Controls.Add(progress);
+            // With its handle made here, on the window's thread, what the export thread sends the dialog
+            // (its progress, the close at the end) is posted to that thread even before the dialog shows.
+            CreateHandle();
         }
 
         internal ProgressBar GetProgressIndicator() => progress;

@@ -111,7 +111,7 @@ namespace App
             }
         }
 
-        /// <summary>Saves the layer as an 8-bit grey picture.</summary>
+        /// <summary>Saves the layer as an 8-bit grey picture and lists it among the export's files.</summary>
         private void SaveLayerImage(string path, byte[] pixels, int width, int height)
         {
             using (Bitmap bitmap = BitmapFactory.FromRaw(pixels, width, height, PixelFormat.Format8bppIndexed))
@@ -122,9 +122,10 @@ namespace App
                 bitmap.Palette = palette;
                 bitmap.Save(path, ImageFormat.Png);
             }
+            FilePaths.Add(path);
         }
 
-        /// <summary>Saves the layer as a picture of the machine's colour depth (24 or 32 bits, else 8-bit grey).</summary>
+        /// <summary>Saves the layer as a picture of the machine's colour depth (24 or 32 bits, else 8-bit grey) and lists it among the export's files.</summary>
         private void SaveLayerBitmap(string path, byte[] pixels, int width, int height, int layer)
         {
             SliceFormat format = StaticHolder21.Invoke().SliceFormatId;
@@ -140,6 +141,7 @@ namespace App
                     raw[i * bytes + c] = c == 3 ? (byte)255 : pixels[i];
             using (Bitmap bitmap = BitmapFactory.FromRaw(raw, width, height, bytes == 3 ? PixelFormat.Format24bppRgb : PixelFormat.Format32bppArgb))
                 bitmap.Save(path, ImageFormat.Png);
+            FilePaths.Add(path);
         }
 
         internal sealed partial class FilterDelegates
