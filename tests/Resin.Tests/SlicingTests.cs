@@ -256,6 +256,98 @@ namespace Resin.Tests
             }
         }
 
+        [Theory]
+        [InlineData(SliceFormat.CTB)]
+        [InlineData(SliceFormat.Png8)]
+        [InlineData(SliceFormat.Svg)]
+        [InlineData(SliceFormat.Slc)]
+        [InlineData(SliceFormat.GCode_SLA)]
+        public void TheExportButtonWritesTheMachinesFormatThenZipsAndUploadsIt(SliceFormat format)
+        {
+            using (var settings = new SettingsFolder("resin-export"))
+            using (var printer = new PrinterStandIn.UploadReceiver(18761))
+            {
+                // The export goes on only for a machine whose name matches the hidden pattern: its placeholder does.
+                Machine machine = StartUp.RegisteredUserWithMachine();
+                machine.Name = ResourceKeys.GetString(3434);
+                machine.PixelsX = 40; machine.PixelsY = 30; machine.SizeX = 40; machine.SizeY = 30;
+                machine.SliceFormatId = format;
+                machine.Zip = machine.SectionHttpUpload = true;
+                machine.HttpUploadUrl = printer.Address;
+                machine.HttpUploadFilenameField = "file";
+                machine.ZipExtension = ".zip";
+                machine.GcodeFilename = "job.gcode";
+                machine.PrintProfiles.First().ZResolution = 0.5f;
+                MainForm form = Window();
+                try
+                {
+                    form.Show();
+                    var model = new valvivo.objects.StlMesh("cube");
+                    model.Geometries.Add(Cube(0, 0, 10));
+                    CameraState.Models.Add(model);
+                    // The folder picker starts in the last export's folder.
+                    typeof(MainForm).GetField("lastExportPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, Directory.CreateDirectory(Path.Combine(settings.Folder, "out")).FullName);
+                    // The folder picker and the job's dialog are accepted; the slicing dialog closes itself when the export ends.
+                    using (new ModalCloser(f => f is ContourTable ? DialogResult.None : PressAccept(f)))
+                        Field<ToolStripButton>(form, "exportButton").PerformClick();
+                    string[] files = Directory.GetFiles(settings.Folder);
+                    Assert.Equal(20, LayersWritten(format, files));
+                    // The machine zips its export and uploads the archive.
+                    string archive = files.Single(f => f.EndsWith(".zip"));
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => { lock (printer.Parts) return printer.Parts.Count > 0; }, 10000));
+                    Assert.Equal(File.ReadAllBytes(archive), printer.Parts.Single(p => p.Field == "file").Data);
+                }
+                finally
+                {
+                    // The slicing dialog outlives the window in the program; here it goes with it.
+                    ContourTable.GetDialog().Dispose();
+                    CloseWindow(form);
+                }
+            }
+        }
+
+        /// <summary>The layers in the files the export wrote in the format; each of the antialiased file's must light the cube's 10 x 10 pixels, 10 wide.</summary>
+        static int LayersWritten(SliceFormat format, string[] files)
+        {
+            string Only(string end) => files.Single(f => f.EndsWith(end));
+            switch (format)
+            {
+                case SliceFormat.CTB:
+                    var read = new ProjectFile2(Only(ResourceKeys.GetString(89493)));
+                    foreach (Layer layer in read.Layers)
+                    {
+                        int[] lit = layer.GetPixels(40, 30).Select((p, i) => p != 0 ? i : -1).Where(i => i >= 0).ToArray();
+                        Assert.InRange(lit.Length, 100, 121);
+                        Assert.InRange(lit.Max(i => i % 40) - lit.Min(i => i % 40), 9, 10);
+                    }
+                    return read.Layers.Count;
+                case SliceFormat.Png8:
+                    return files.Count(f => f.EndsWith(ResourceKeys.GetString(148177)));
+                case SliceFormat.Svg:
+                    return files.Count(f => f.EndsWith(ResourceKeys.GetString(2421)));
+                case SliceFormat.Slc:
+                    string slc = Only(ResourceKeys.GetString(148170));
+                    using (var reader = new BinaryReader(File.OpenRead(slc)))
+                    {
+                        reader.BaseStream.Position = System.Array.IndexOf(File.ReadAllBytes(slc), (byte)0x1a) + 1 + 256 + 1 + 16;
+                        int count = 0;
+                        for (uint outlines; reader.ReadSingle() >= 0 && (outlines = reader.ReadUInt32()) != uint.MaxValue; count++)
+                            for (uint o = 0; o < outlines; o++)
+                                reader.BaseStream.Seek(4 + 8 * reader.ReadUInt32(), SeekOrigin.Current);
+                        return count;
+                    }
+                default:
+                    return File.ReadLines(Only("job.gcode")).Count(l => l.StartsWith("G1 Z"));
+            }
+        }
+
+        /// <summary>Presses the dialog's accept button (the folder picker's takes its start folder).</summary>
+        static DialogResult PressAccept(Form dialog)
+        {
+            dialog.AcceptButton?.PerformClick();
+            return DialogResult.OK;
+        }
+
         [Fact]
         public void ExposureWizardPreviewsTheGridOfValuesEntered()
         {
