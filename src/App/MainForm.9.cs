@@ -54,8 +54,10 @@ namespace App
 						if ((int)InstanceHolder11610.Invoke(saveDialog) == ConstantTable.Value(12452))
 							keepFileName = ConstantTable.Value(12456) != 0;
 					}
-					else if ((int)answer == ConstantTable.Value(12460))
+					// Once the project is saved, the new scene goes on as it does without saving.
+					if (keepFileName || (int)answer == ConstantTable.Value(12460))
 					{
+						keepFileName = false;
 						LoadObjects();
 						ResetView();
 						CameraState.Changes.Clear();
@@ -140,6 +142,7 @@ namespace App
 				SupportModule99.Invoke(saveDialog, InstanceHolder134.Call());
 				ErrorFormatter.Invoke(saveDialog, InstanceHolder03310.Invoke(SharedHolder47.Call()));
 				DialogResult result = InstanceHolder11610.Invoke(saveDialog);
+				RavenNode.Invoke(saveDialog, "");
 			} catch(Exception ex) {
 				ErrorReporter.ReportGetError(ex, this);
 				throw;
@@ -162,8 +165,10 @@ namespace App
 					if ((int)InstanceHolder11610.Invoke(saveDialog) == ConstantTable.Value(12520))
 						closeAfterSave = ConstantTable.Value(12524) != 0;
 				}
-				else if ((int)answer == ConstantTable.Value(12528))
+				// Once the project is saved, the open goes on as it does without saving.
+				if (closeAfterSave || (int)answer == ConstantTable.Value(12528))
 				{
+					closeAfterSave = false;
 					OpenSelectedFiles(ConstantTable.Value(12532) != 0);
 				}
 			} catch(Exception ex) {

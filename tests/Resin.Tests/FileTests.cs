@@ -296,6 +296,64 @@ namespace Resin.Tests
             }
         }
 
+        /// <summary>Answers a message box Yes, and a file dialog by typing the path and pressing its Save or Open button.</summary>
+        static Func<Form, DialogResult> SaveOrOpen(string path) => form =>
+        {
+            if (form.GetType().Name != "DialogForm")
+                return DialogResult.Yes;
+            // Mono's file dialog: the last plain combo box is the file name's.
+            form.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+            ((Button)form.AcceptButton).PerformClick();
+            return DialogResult.OK;
+        };
+
+        void AddTwoModels()
+        {
+            foreach (string format in new[] { "gts", "ply" })
+            {
+                MotionConfig load = Job(format);
+                load.Read(null);
+                CameraState.History.Execute(new AddMeshAction(load.Models[0]), false);
+            }
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void NewSceneAndOpenAnsweredYesSaveTheProjectThenGoOnAsNo(int item)
+        {
+            string path = Path.Combine(settings.Folder, "saved." + Config.ProjectExtension);
+            using (new ModalCloser(SaveOrOpen(path)))
+            using (var form = new MainForm(null))
+            {
+                AddTwoModels();
+                ((ToolStripMenuItem)form.MainMenuStrip.Items["fileMenu"]).DropDownItems[item].PerformClick();
+                var saved = new BinaryStlJob(path);
+                saved.Read(null);
+                Assert.Equal(2, saved.Models.Count);
+                // The new scene clears the scene; the open clears it for the file picked (which it then refuses to load).
+                Assert.Empty(CameraState.Models);
+            }
+        }
+
+        [Fact]
+        public void ClosingAfterExportAsStlLeavesTheExportedFile()
+        {
+            string path = Path.Combine(settings.Folder, "export." + ResourceKeys.GetString(2365));
+            using (new ModalCloser(SaveOrOpen(path)))
+            using (var form = new MainForm(null))
+            {
+                AddTwoModels();
+                ((ToolStripMenuItem)form.MainMenuStrip.Items["fileMenu"]).DropDownItems[6].PerformClick();
+                var exported = new AsciiStlJob(path);
+                exported.Read(null);
+                Assert.Equal(8, exported.Models.Single().stl_triangles.Count);
+                byte[] bytes = File.ReadAllBytes(path);
+                Call(form, "HandleFormClosing", form, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(bytes, File.ReadAllBytes(path));
+            }
+        }
+
         [Fact]
         public void TheSetupDialogsMachineAndTheSettingsSurviveARestart()
         {
