@@ -1,3 +1,6 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using App;
 using Xunit;
@@ -26,6 +29,20 @@ namespace Resin.Tests
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
                 // Closing would end the whole program (HandleFormClosed): the using disposes the window instead.
+            }
+        }
+
+        [Fact]
+        public void ALoadedModelIsMadeInTheUsersPartColour()
+        {
+            using (var settings = new SettingsFolder("resin-colour"))
+            {
+                App.Config.User.DefaultPartColor = Color.Orange;
+                string path = Path.Combine(settings.Folder, "t.stl");
+                File.WriteAllText(path, "solid t\nfacet normal 0 0 1\nouter loop\nvertex 0 0 0\nvertex 1 0 0\nvertex 0 1 0\nendloop\nendfacet\nendsolid t\n");
+                var job = new AsciiStlJob(path);
+                job.Read(null);
+                Assert.Equal(Color.Orange, job.Models.Single().Mesh.Color);
             }
         }
     }

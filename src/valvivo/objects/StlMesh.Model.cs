@@ -214,7 +214,7 @@ namespace valvivo.objects
         /// <summary>The attached object that holds the geometry, or null.</summary>
         public FAttachedObject FGetFAttachedObject(FGeometry geometry) => attached_objects.FirstOrDefault(a => a.Geometries.Contains(geometry));
 
-        /// <summary>Welds the corners (three a triangle, counter-clockwise) into the model's mesh and measures it.</summary>
+        /// <summary>Welds the corners (three a triangle, counter-clockwise) into the model's mesh, in the user's part colour, and measures it.</summary>
         void makeVerticesDataAsync(Vector3[] ccw_vertices)
         {
             Vector3[] corners = (Vector3[])ccw_vertices.Clone();
@@ -229,7 +229,7 @@ namespace valvivo.objects
             }
             if (_geometry.Count == 0)
             {
-                _geometry.Add(new FMesh());
+                _geometry.Add(new FMesh(Config.User.DefaultPartColor, Matrix4.Identity));
             }
             ((FMesh)_geometry[0]).setVertices(corners, 0, 0, true);
             UpdateMeshStatistics(corners);
