@@ -26,7 +26,8 @@ namespace App
         private ToolStripMenuItem objectActionItem1, objectActionItem2, objectActionItem3;
         private SplitContainer objectPropertiesHost, selectionInfo;
 
-        private ToolStripButton BackViewButton, FrontViewButton, PerspectiveButton, RightViewButton, SideViewButton;
+        private ToolStripButton BackViewButton, FrontViewButton, PerspectiveButton, RightViewButton, SideViewButton,
+            TopViewButton, BottomViewButton, GridButton;
         private ToolStripMenuItem BackViewMenuItem, FrontViewMenuItem, PerspectiveMenuItem, RightViewMenuItem,
             SideViewMenuItem, ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem, FlatShadingMenuItem;
         private ToolStripDropDownButton ViewModeDropDown;
@@ -149,6 +150,10 @@ namespace App
             RightViewButton.Click += OnRightViewClick;
             SideViewButton = new ToolStripButton { Name = nameof(SideViewButton) };
             SideViewButton.Click += OnSideViewClick;
+            TopViewButton = new ToolStripButton { Name = nameof(TopViewButton), Text = valvivo.flanguage.FLang.TopView };
+            TopViewButton.Click += OnTopViewClick;
+            BottomViewButton = new ToolStripButton { Name = nameof(BottomViewButton), Text = valvivo.flanguage.FLang.BottomView };
+            BottomViewButton.Click += OnBottomViewClick;
             BackViewMenuItem = new ToolStripMenuItem { Name = nameof(BackViewMenuItem) };
             BackViewMenuItem.Click += OnBackViewMenuClick;
             FrontViewMenuItem = new ToolStripMenuItem { Name = nameof(FrontViewMenuItem) };
@@ -176,7 +181,7 @@ namespace App
             FlatMenuItem = new ToolStripMenuItem { Name = nameof(FlatMenuItem) };
             FlatMenuItem.Click += OnFlatModeClick;
             ViewModeDropDown = new ToolStripDropDownButton { Name = nameof(ViewModeDropDown) };
-            // The top, bottom and left views and the grid have handlers but no item of their own here.
+            // The top, bottom and left views and the grid, with tool strip buttons for the top and bottom views and the grid.
             TopViewMenuItem = new ToolStripMenuItem { Name = nameof(TopViewMenuItem), Text = valvivo.flanguage.FLang.TopView };
             TopViewMenuItem.Click += OnTopMenuClick;
             BottomViewMenuItem = new ToolStripMenuItem { Name = nameof(BottomViewMenuItem), Text = valvivo.flanguage.FLang.BottomView };
@@ -185,6 +190,8 @@ namespace App
             LeftViewMenuItem.Click += OnSideViewItemClick;
             GridMenuItem = new ToolStripMenuItem { Name = nameof(GridMenuItem), Checked = true, Image = new GridTileRenderer(Pictures.Side).Result };
             GridMenuItem.Click += OnGridMenuClick;
+            GridButton = new ToolStripButton { Name = nameof(GridButton), Checked = true, Image = GridMenuItem.Image };
+            GridButton.Click += OnGridToggleClick;
             ViewModeDropDown.DropDownItems.AddRange(new ToolStripItem[] { ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem });
             machineComboBox = new ToolStripComboBox { Name = nameof(machineComboBox) };
             machineComboBox.SelectedIndexChanged += OnMachineSelected;
@@ -200,7 +207,14 @@ namespace App
                 new ToolStripMenuItem(valvivo.flanguage.FLang.Save, null, HandleSaveRequest),
                 new ToolStripMenuItem(valvivo.flanguage.FLang.SaveAs, null, HandleExportRequest),
                 new ToolStripMenuItem(valvivo.flanguage.FLang.ExportAsStl, null, HandleResetRequest),
-                new ToolStripMenuItem(valvivo.flanguage.FLang.Export, null, HandleRunRequest)
+                new ToolStripMenuItem(valvivo.flanguage.FLang.Export, null, HandleRunRequest),
+                new ToolStripSeparator(),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.MachineProperties, null, (s, e) => ShowEditor(new MachineSettingsPage(Config.Instance))),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.MaterialAndPrintProfile, null, (s, e) => ShowEditor(new PrintSettingsForm(Config.PrintProfile, Config.Instance))),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.Options, null, (s, e) => ShowEditor(new PreferencesForm(this))),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.OtherSettings, null, (s, e) => ShowSettingsDialog()),
+                new ToolStripSeparator(),
+                new ToolStripMenuItem(valvivo.flanguage.FLang.Information, null, (s, e) => ShowAboutDialog())
             });
             newButton = new ToolStripButton(valvivo.flanguage.FLang.NewFile, null, HandleCancelRequestAlt) { Name = nameof(newButton) };
             openButton = new ToolStripButton(valvivo.flanguage.FLang.OpenFile, null, HandleClearRequestAlt) { Name = nameof(openButton) };
@@ -453,14 +467,14 @@ namespace App
             settingControl42 = new ToolStripMenuItem { Name = nameof(settingControl42) };
             settingControl43 = new ToolStripMenuItem { Name = nameof(settingControl43) };
 
-            var viewMenu = new ToolStripMenuItem { Name = "viewMenu" };
+            var viewMenu = new ToolStripMenuItem { Name = "viewMenu", Text = valvivo.flanguage.FLang.View };
             viewMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
                 FrontViewMenuItem, BackViewMenuItem, SideViewMenuItem, RightViewMenuItem, PerspectiveMenuItem,
                 TopViewMenuItem, BottomViewMenuItem, LeftViewMenuItem, GridMenuItem, new ToolStripSeparator(),
                 ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem, FlatShadingMenuItem
             });
-            var toolsMenu = new ToolStripMenuItem { Name = "toolsMenu" };
+            var toolsMenu = new ToolStripMenuItem { Name = "toolsMenu", Text = valvivo.flanguage.FLang.MeshTools };
             toolsMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
                 uiElement01, uiElement02, uiElement03, uiElement04, uiElement05, uiElement06, uiElement07,
@@ -473,9 +487,10 @@ namespace App
                 uiElement50, uiElement51, uiElement52, uiElement53, uiElement54, uiElement55, uiElement56,
                 uiElement57, uiElement58, uiElement59, uiElement60, uiElement61, uiElement62, uiElement63,
                 uiElement64, uiElement65, uiElement66, uiElement67, uiElement68, uiElement69, uiElement70,
-                uiElement73, uiElement74, uiElement75, uiElement76, uiElement77
+                uiElement73, uiElement74, uiElement75, uiElement76, uiElement77,
+                new ToolStripMenuItem(valvivo.flanguage.FLang.MoveToHeightAbovePlatform, null, (s, e) => SliceModel())
             });
-            var supportMenu = new ToolStripMenuItem { Name = "supportMenu" };
+            var supportMenu = new ToolStripMenuItem { Name = "supportMenu", Text = valvivo.flanguage.FLang.Supports };
             supportMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
                 settingControl01, settingControl02, settingControl03, settingControl04, settingControl05,
@@ -494,7 +509,8 @@ namespace App
             mainToolStrip.Items.AddRange(new ToolStripItem[]
             {
                 newButton, openButton, saveButton, exportMeshButton, new ToolStripSeparator(),
-                FrontViewButton, BackViewButton, SideViewButton, RightViewButton, PerspectiveButton, ViewModeDropDown,
+                FrontViewButton, BackViewButton, SideViewButton, RightViewButton, PerspectiveButton, TopViewButton,
+                BottomViewButton, GridButton, ViewModeDropDown,
                 new ToolStripSeparator(), machineComboBox, profileComboBox, exportButton, cancelExportButton,
                 new ToolStripSeparator(),
                 toolItem01, toolItem02, toolItem03, toolItem04, toolItem22, toolItem23, toolItem24,
@@ -627,6 +643,18 @@ namespace App
         {
             ResumeLayout(false);
             PerformLayout();
+        }
+
+        /// <summary>Shows a settings editor over the window; when it is left with OK, what it saved is written to the user's settings file.</summary>
+        private void ShowEditor(Form editor)
+        {
+            using (editor)
+            {
+                if (editor.ShowDialog(this) == DialogResult.OK)
+                {
+                    Config.Save();
+                }
+            }
         }
 
         /// <summary>A tab page named by the key that the code finds it with.</summary>

@@ -3,7 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App;
+using OpenTK;
+using valvivo.fgeometry;
+using valvivo.flanguage;
+using valvivo.fsettings;
+using valvivo.objects;
 using Xunit;
+using static Resin.Tests.TestHelpers;
 
 namespace Resin.Tests
 {
@@ -25,6 +31,8 @@ namespace Resin.Tests
                 }
                 form.Show();
                 Assert.NotNull(form.MainMenuStrip);
+                // File, View, Tools and Support each show a caption.
+                Assert.Equal(4, form.MainMenuStrip.Items.Cast<ToolStripItem>().Count(menu => !string.IsNullOrEmpty(menu.Text)));
                 Assert.True(form.Controls["mainToolStrip"].Height > 0);
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
@@ -43,6 +51,110 @@ namespace Resin.Tests
                 var job = new AsciiStlJob(path);
                 job.Read(null);
                 Assert.Equal(Color.Orange, job.Models.Single().Mesh.Color);
+            }
+        }
+
+        [Fact]
+        public void TheTopAndBottomButtonsTurnTheViewAndTheGridButtonHidesAndShowsTheGrid()
+        {
+            using (new SettingsFolder("resin-buttons"))
+            {
+                App.Config.Instance = StartUp.RegisteredUserWithMachine();
+                MainForm form = Window();
+                var strip = (ToolStrip)form.Controls["mainToolStrip"];
+                var top = (ToolStripButton)strip.Items["TopViewButton"];
+                var grid = (ToolStripButton)strip.Items["GridButton"];
+                try
+                {
+                    // The view distance is twice the largest build size.
+                    top.PerformClick();
+                    Assert.Equal(new Vector3(0, 0, 200), CameraState.Eye);
+                    Assert.True(top.Checked);
+                    strip.Items["BottomViewButton"].PerformClick();
+                    Assert.Equal(new Vector3(0, 0, -200), CameraState.Eye);
+                    Assert.False(top.Checked);
+                    grid.PerformClick();
+                    Assert.False(BoundsCalculator.ShowGrid || grid.Checked);
+                    grid.PerformClick();
+                    Assert.True(BoundsCalculator.ShowGrid && grid.Checked);
+                }
+                finally
+                {
+                    CloseWindow(form);
+                }
+            }
+        }
+
+        /// <summary>A box model standing on the platform, in the scene.</summary>
+        static StlMesh Box(float x)
+        {
+            var model = new StlMesh("box");
+            model.Geometries.Add(new FBox(Color.Gray, new Vector3(x, 0, 0), new Vector3(x, 0, 4), 4, 4, false, false));
+            CameraState.Models.Add(model);
+            return model;
+        }
+
+        [Fact]
+        public void TheFileMenusEntriesOpenTheirScreensAndWhatTheEditorsSaveIsWritten()
+        {
+            // Each screen is left with its OK button; the machine page with a new name.
+            using (new SettingsFolder("resin-entries"))
+            using (var closer = new ModalCloser(dialog =>
+            {
+                if (dialog is MachineSettingsPage)
+                    Field<TextBox>(dialog, "profileNameBox").Text = "edited";
+                ((Button)dialog.AcceptButton).PerformClick();
+                return DialogResult.OK;
+            }))
+            {
+                ClearScene();
+                Machine machine = StartUp.RegisteredUserWithMachine();
+                App.Config.Instance = machine;
+                App.Config.PrintProfile = machine.PrintProfiles[0];
+                Box(0);
+                MainForm form = Window();
+                var file = (ToolStripMenuItem)form.MainMenuStrip.Items["fileMenu"];
+                try
+                {
+                    foreach (string entry in new[] { FLang.MachineProperties, FLang.MaterialAndPrintProfile, FLang.Options, FLang.OtherSettings, FLang.Information })
+                        file.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == entry).PerformClick();
+                    Assert.Equal(new[] { "MachineSettingsPage", "PrintSettingsForm", "PreferencesForm", "SettingsDialog", "AboutDialog" }, closer.Seen.Distinct());
+                    App.Config.Load();
+                    Assert.Equal("edited", App.Config.User.Machines.Single().Name);
+                }
+                finally
+                {
+                    CloseWindow(form);
+                }
+            }
+        }
+
+        [Fact]
+        public void MoveToHeightLiftsTheSelectedPartsInOneStep()
+        {
+            using (new ModalCloser(dialog =>
+            {
+                dialog.Controls.OfType<NumericUpDown>().Single().Value = 5;
+                return DialogResult.OK;
+            }))
+            {
+                ClearScene();
+                StlMesh lifted = Box(0), other = Box(10);
+                lifted.Selected = true;
+                MainForm form = Window();
+                try
+                {
+                    var tools = (ToolStripMenuItem)form.MainMenuStrip.Items["toolsMenu"];
+                    tools.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == FLang.MoveToHeightAbovePlatform).PerformClick();
+                    Assert.Equal(5f, lifted.min_z, 4);
+                    Assert.Equal(0f, other.min_z, 4);
+                    Assert.True(CameraState.History.Undo());
+                    Assert.Equal(0f, lifted.min_z, 4);
+                }
+                finally
+                {
+                    CloseWindow(form);
+                }
             }
         }
     }

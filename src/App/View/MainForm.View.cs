@@ -231,7 +231,7 @@ namespace App
         /// <summary>Unchecks every view button and menu item, so only the next view's stay checked.</summary>
         internal void ClearViewChecks()
         {
-            foreach (ToolStripButton button in new[] { BackViewButton, FrontViewButton, PerspectiveButton, RightViewButton, SideViewButton })
+            foreach (ToolStripButton button in new[] { BackViewButton, FrontViewButton, PerspectiveButton, RightViewButton, SideViewButton, TopViewButton, BottomViewButton })
             {
                 button.Checked = false;
             }
@@ -254,24 +254,28 @@ namespace App
         internal void ToggleGrid()
         {
             BoundsCalculator.ShowGrid = !BoundsCalculator.ShowGrid;
-            GridMenuItem.Checked = BoundsCalculator.ShowGrid;
+            GridMenuItem.Checked = GridButton.Checked = BoundsCalculator.ShowGrid;
             RefreshView();
         }
 
         /// <summary>Looks down on the platform from above, at the machine's view distance.</summary>
-        private void SetTopView() => SetAxisView(TopViewMenuItem, new Vector3(0f, 0f, StaticHolder21.GetModel().GetViewDistance()));
+        private void SetTopView() => SetAxisView(TopViewMenuItem, new Vector3(0f, 0f, StaticHolder21.GetModel().GetViewDistance()), TopViewButton);
 
         /// <summary>Looks up at the platform from below.</summary>
-        private void SetBottomView() => SetAxisView(BottomViewMenuItem, new Vector3(0f, 0f, -StaticHolder21.GetModel().GetViewDistance()));
+        private void SetBottomView() => SetAxisView(BottomViewMenuItem, new Vector3(0f, 0f, -StaticHolder21.GetModel().GetViewDistance()), BottomViewButton);
 
         /// <summary>Looks from the left, on the X axis at minus the view distance.</summary>
         private void SetLeftView() => SetAxisView(LeftViewMenuItem, new Vector3(-StaticHolder21.GetModel().GetViewDistance(), 0f, 0f));
 
-        /// <summary>The steps of the other fixed views: one check, the camera at the position aimed at the origin, a repaint.</summary>
-        void SetAxisView(ToolStripMenuItem item, Vector3 position)
+        /// <summary>The steps of the other fixed views: the check of the item (and of its button, where it has one), the camera at the position aimed at the origin, a repaint.</summary>
+        void SetAxisView(ToolStripMenuItem item, Vector3 position, ToolStripButton button = null)
         {
             ClearViewChecks();
             item.Checked = true;
+            if (button != null)
+            {
+                button.Checked = true;
+            }
             BoundsCalculator.ProjectionKind = RenderMode.RenderModeKind.Perspective;
             BoundsCalculator.Target = Vector3.Zero;
             CameraState.Eye = position;
