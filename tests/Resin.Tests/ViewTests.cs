@@ -149,13 +149,46 @@ namespace Resin.Tests
             Assert.True((InView(after) - Vector3.Zero).Length < 1e-2f);
         }
 
+        bool Key(Keys key) => (bool)Call(form, "ProcessCmdKey", new Message(), key);
+
+        [Fact]
+        public void ArrowKeysNudgeTheSelectedModel()
+        {
+            StlMesh plate = Plate(10, Color.Gray);
+            StlMesh other = Plate(5, Color.Red);
+            plate.Selected = true;
+            foreach (var step in new[] { Tuple.Create(Keys.Left, -Vector3.UnitX), Tuple.Create(Keys.Right, Vector3.UnitX), Tuple.Create(Keys.Up, Vector3.UnitY), Tuple.Create(Keys.Down, -Vector3.UnitY) })
+            {
+                Vector3 before = plate.GetBounds(false, false).Item1;
+                Key(step.Item1);
+                Assert.Equal(before + step.Item2, plate.GetBounds(false, false).Item1);
+            }
+            Assert.Equal(new Vector3(-5, -5, 0), other.GetBounds(false, false).Item1);
+        }
+
+        [Theory]
+        [InlineData("None", null)]
+        [InlineData("SupportTree", "FSupportTree")]
+        [InlineData("SupportSingleInternal", "FSupportSingleInternal")]
+        [InlineData("SupportInternalTree", "FSupportInternalTree")]
+        public void EnterBuildsTheToolsSupportFromThePickedDots(string mode, string built)
+        {
+            StlMesh plate = Plate(10, Color.Gray);
+            plate.Move(new Vector3(0, 0, 10));
+            foreach (float x in new[] { -3f, 0f, 3f })
+                CameraState.SelectedDots.Add(new FDot(new Vector3(x, x / 3, 10 - x), -Vector3.UnitZ, true, null, 1f, plate, plate.Geometries[0]));
+            CameraState.CurrentEditMode = (EditMode)Enum.Parse(typeof(EditMode), mode);
+            Key(Keys.Enter);
+            // Without a tool nothing is built and no dialog asks for more dots.
+            Assert.Equal(built, plate.attached_objects.SingleOrDefault()?.GetType().Name);
+        }
+
         [Fact]
         public void EscapeLeavesTheSupportTool()
         {
             CameraState.CurrentEditMode = EditMode.SupportTree;
             CameraState.SelectedDots.Add(new FDot(Vector3.Zero, Vector3.UnitZ, false, null, 1f, null, null));
-            var message = new Message();
-            Call(form, "ProcessCmdKey", message, Keys.Escape);
+            Key(Keys.Escape);
             Assert.Equal(EditMode.None, CameraState.CurrentEditMode);
             Assert.Empty(CameraState.SelectedDots);
         }

@@ -13,7 +13,8 @@ namespace App
         SupportInternalTree,
         DrainageHole,
         DrainageHoleInternal,
-        SurfaceNormal
+        SurfaceNormal,
+        SupportVolume
     }
 
     /// <summary>The fixed directions the camera looks from.</summary>
