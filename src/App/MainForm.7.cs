@@ -331,16 +331,16 @@ namespace App
                 }
                 else if (CameraState.CurrentEditMode == EditMode.None || CameraState.CurrentEditMode == EditMode.Select)
                 {
-                    // Spinning starts only when nothing is being dragged and the cursor has moved
-                    // more than 5 pixels on both axes. For example, dx 20 and dy 30 give ZoomSpeed
-                    // 20 and RotationSpeed 3.
+                    // The drag's selection box starts only when nothing is being dragged and the
+                    // cursor has moved more than 5 pixels on both axes. For example, dx 20 and dy 30
+                    // give ZoomSpeed 20 and RotationSpeed 3, the extents DrawScene draws it by.
                     if (Selectables.Count(s => s.IsDragging) == 0)
                     {
                         if (Math.Abs(e.X - MousePosition.X) > 5f)
                         {
                             if (Math.Abs(e.Y - MousePosition.Y) > 5f)
                             {
-                                isSpinning = true;
+                                isDragSelecting = true;
                                 ZoomSpeed = e.X - MousePosition.X;
                                 RotationSpeed = 0.1f * (e.Y - MousePosition.Y);
                             }

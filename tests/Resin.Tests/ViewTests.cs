@@ -133,9 +133,14 @@ namespace Resin.Tests
             Assert.IsType<ObjectInfoView>(properties.Panel2.Controls[0]);
         }
 
-        [Fact]
-        public void RightDragTurnsTheViewAroundTheTarget()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("PerspectiveMenuItem")]
+        public void RightDragTurnsTheViewAroundTheTarget(string view)
         {
+            // The perspective view's eye lies on the Z axis (its placement is hidden), yet it is the free view, not the bottom one.
+            if (view != null)
+                ViewItem(view).PerformClick();
             Control canvas = form.Controls["glControl"];
             Vector3 before = CameraState.Eye;
             Mouse("MouseDown", MouseButtons.Right, canvas.Width / 2, canvas.Height / 2);
@@ -147,6 +152,31 @@ namespace Resin.Tests
             // The up vector stays across the line of sight, and the view matrix follows the eye.
             Assert.True(Math.Abs(Vector3.Dot(CameraState.Up.Normalized(), (after - CameraState.Target).Normalized())) < 1e-3f);
             Assert.True((InView(after) - Vector3.Zero).Length < 1e-2f);
+        }
+
+        [Fact]
+        public void MiddleDragMovesEyeAndTargetTogether()
+        {
+            Control canvas = form.Controls["glControl"];
+            Vector3 sight = CameraState.Target - CameraState.Eye;
+            Mouse("MouseDown", MouseButtons.Middle, canvas.Width / 2, canvas.Height / 2);
+            Mouse("MouseMove", MouseButtons.Middle, canvas.Width / 2 + 100, canvas.Height / 2);
+            Mouse("MouseUp", MouseButtons.Middle, canvas.Width / 2 + 100, canvas.Height / 2);
+            // The grabbed point stays under the cursor: the scene follows it to the right, so the target moves left.
+            Assert.True(InView(Vector3.Zero).X > 10f);
+            Assert.True((CameraState.Target - CameraState.Eye - sight).Length < 1e-3f);
+        }
+
+        [Fact]
+        public void LeftDragHoldsTheSelectionBoxUntilTheButtonIsUp()
+        {
+            Control canvas = form.Controls["glControl"];
+            Mouse("MouseDown", MouseButtons.Left, 100, 100);
+            Mouse("MouseMove", MouseButtons.Left, 160, 140);
+            Assert.True(Field<bool>(form, "isDragSelecting"));
+            Assert.Equal(60, Field<double>(form, "ZoomSpeed"));
+            Mouse("MouseUp", MouseButtons.Left, 160, 140);
+            Assert.False(Field<bool>(form, "isDragSelecting"));
         }
 
         bool Key(Keys key) => (bool)Call(form, "ProcessCmdKey", new Message(), key);

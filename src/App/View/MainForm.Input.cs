@@ -28,12 +28,13 @@ namespace App
             glControl.Cursor = cursor;
         }
 
-        /// <summary>The button is up: the drag ends and the hover previews run again.</summary>
+        /// <summary>The button is up: the drag ends (with it the selection box) and the hover previews run again.</summary>
         private void HandleCanvasMouseUp(object sender, MouseEventArgs e)
         {
             ShiftHeld = false;
-            isSpinning = false;
+            isDragSelecting = false;
             SetCursor(Cursors.Default);
+            glControl.Invalidate();
         }
 
         private void UpdatePickRay(Point point, Matrix4? projection, Matrix4? view) => ComputePickRay(point, projection, view);

@@ -23,7 +23,7 @@ namespace App
         Matrix4 ViewMatrix = Matrix4.Identity, ProjectionMatrix = Matrix4.Identity;
         Vector2 PanStart, ZoomStart, SelectionPoint;
         double RotationSpeed, ZoomSpeed;
-        bool IsSelecting, isDragSelecting, isSpinning, isInitialized;
+        bool IsSelecting, isDragSelecting, isInitialized;
         float referenceLength;
         readonly List<ViewportBase> Selectables = new List<ViewportBase>();
         long ms_counter, currentTime;
@@ -84,6 +84,8 @@ namespace App
         /// Makes the view and projection matrices from the camera and loads them for the view's
         /// size. A camera on its target steps back along the front diagonal; a sight across the
         /// platform keeps Z up, a sight along Z keeps its up vector unless it is Z itself (then Y).
+        /// The perspective view is the free one, turned by a drag, though its hidden placement
+        /// puts its eye on the Z axis.
         /// </summary>
         internal void ApplyCamera()
         {
@@ -105,7 +107,7 @@ namespace App
             {
                 CameraState.Up = Vector3.UnitY;
             }
-            CameraState.ViewDirection = DirectionOf(back);
+            CameraState.ViewDirection = PerspectiveMenuItem.Checked ? ViewDirection.Free : DirectionOf(back);
             UpdateViewMatrix();
             UpdateProjection(viewDistance ?? ViewDistance());
         }
