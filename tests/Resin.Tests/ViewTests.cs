@@ -133,9 +133,14 @@ namespace Resin.Tests
             Assert.IsType<ObjectInfoView>(properties.Panel2.Controls[0]);
         }
 
-        [Fact]
-        public void RightDragTurnsTheViewAroundTheTarget()
+        [Theory]
+        [InlineData(null)]
+        [InlineData("PerspectiveMenuItem")]
+        public void RightDragTurnsTheViewAroundTheTarget(string view)
         {
+            // The perspective view's eye lies on the Z axis (its placement is hidden), yet it is the free view, not the bottom one.
+            if (view != null)
+                ViewItem(view).PerformClick();
             Control canvas = form.Controls["glControl"];
             Vector3 before = CameraState.Eye;
             Mouse("MouseDown", MouseButtons.Right, canvas.Width / 2, canvas.Height / 2);
@@ -150,12 +155,70 @@ namespace Resin.Tests
         }
 
         [Fact]
+        public void MiddleDragMovesEyeAndTargetTogether()
+        {
+            Control canvas = form.Controls["glControl"];
+            Vector3 sight = CameraState.Target - CameraState.Eye;
+            Mouse("MouseDown", MouseButtons.Middle, canvas.Width / 2, canvas.Height / 2);
+            Mouse("MouseMove", MouseButtons.Middle, canvas.Width / 2 + 100, canvas.Height / 2);
+            Mouse("MouseUp", MouseButtons.Middle, canvas.Width / 2 + 100, canvas.Height / 2);
+            // The grabbed point stays under the cursor: the scene follows it to the right, so the target moves left.
+            Assert.True(InView(Vector3.Zero).X > 10f);
+            Assert.True((CameraState.Target - CameraState.Eye - sight).Length < 1e-3f);
+        }
+
+        [Fact]
+        public void LeftDragHoldsTheSelectionBoxUntilTheButtonIsUp()
+        {
+            Control canvas = form.Controls["glControl"];
+            Mouse("MouseDown", MouseButtons.Left, 100, 100);
+            Mouse("MouseMove", MouseButtons.Left, 160, 140);
+            Assert.True(Field<bool>(form, "isDragSelecting"));
+            Assert.Equal(60, Field<double>(form, "ZoomSpeed"));
+            Mouse("MouseUp", MouseButtons.Left, 160, 140);
+            Assert.False(Field<bool>(form, "isDragSelecting"));
+        }
+
+        bool Key(Keys key) => (bool)Call(form, "ProcessCmdKey", new Message(), key);
+
+        [Fact]
+        public void ArrowKeysNudgeTheSelectedModel()
+        {
+            StlMesh plate = Plate(10, Color.Gray);
+            StlMesh other = Plate(5, Color.Red);
+            plate.Selected = true;
+            foreach (var step in new[] { Tuple.Create(Keys.Left, -Vector3.UnitX), Tuple.Create(Keys.Right, Vector3.UnitX), Tuple.Create(Keys.Up, Vector3.UnitY), Tuple.Create(Keys.Down, -Vector3.UnitY) })
+            {
+                Vector3 before = plate.GetBounds(false, false).Item1;
+                Key(step.Item1);
+                Assert.Equal(before + step.Item2, plate.GetBounds(false, false).Item1);
+            }
+            Assert.Equal(new Vector3(-5, -5, 0), other.GetBounds(false, false).Item1);
+        }
+
+        [Theory]
+        [InlineData("None", null)]
+        [InlineData("SupportTree", "FSupportTree")]
+        [InlineData("SupportSingleInternal", "FSupportSingleInternal")]
+        [InlineData("SupportInternalTree", "FSupportInternalTree")]
+        public void EnterBuildsTheToolsSupportFromThePickedDots(string mode, string built)
+        {
+            StlMesh plate = Plate(10, Color.Gray);
+            plate.Move(new Vector3(0, 0, 10));
+            foreach (float x in new[] { -3f, 0f, 3f })
+                CameraState.SelectedDots.Add(new FDot(new Vector3(x, x / 3, 10 - x), -Vector3.UnitZ, true, null, 1f, plate, plate.Geometries[0]));
+            CameraState.CurrentEditMode = (EditMode)Enum.Parse(typeof(EditMode), mode);
+            Key(Keys.Enter);
+            // Without a tool nothing is built and no dialog asks for more dots.
+            Assert.Equal(built, plate.attached_objects.SingleOrDefault()?.GetType().Name);
+        }
+
+        [Fact]
         public void EscapeLeavesTheSupportTool()
         {
             CameraState.CurrentEditMode = EditMode.SupportTree;
             CameraState.SelectedDots.Add(new FDot(Vector3.Zero, Vector3.UnitZ, false, null, 1f, null, null));
-            var message = new Message();
-            Call(form, "ProcessCmdKey", message, Keys.Escape);
+            Key(Keys.Escape);
             Assert.Equal(EditMode.None, CameraState.CurrentEditMode);
             Assert.Empty(CameraState.SelectedDots);
         }
