@@ -13,8 +13,7 @@ namespace App
         SupportInternalTree,
         DrainageHole,
         DrainageHoleInternal,
-        SurfaceNormal,
-        SupportVolume
+        SurfaceNormal
     }
 
     /// <summary>The fixed directions the camera looks from.</summary>
