@@ -336,18 +336,35 @@ namespace Resin.Tests
             }
         }
 
-        [Fact]
-        public void ClosingAfterExportAsStlLeavesTheExportedFile()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ClosingAfterAnExportLeavesTheExportedFile(bool supports)
         {
             string path = Path.Combine(settings.Folder, "export." + ResourceKeys.GetString(2365));
             using (new ModalCloser(SaveOrOpen(path)))
             using (var form = new MainForm(null))
             {
                 AddTwoModels();
-                ((ToolStripMenuItem)form.MainMenuStrip.Items["fileMenu"]).DropDownItems[6].PerformClick();
-                var exported = new AsciiStlJob(path);
-                exported.Read(null);
-                Assert.Equal(8, exported.Models.Single().stl_triangles.Count);
+                if (supports)
+                {
+                    // The tool strip's export of the active model's supports.
+                    StlMesh model = CameraState.Models[0];
+                    var support = new FSupportSingle("s", model, new Vector3(2, 2, 5), -Vector3.UnitZ, true, new FSupportSingleSettings
+                    {
+                        DiameterTop = 0.4f, DiameterMiddle = 1f, DiameterBottom = 1f, FootHeight = 0.5f, DiameterFootTop = 1.5f, DiameterFootBottom = 3f
+                    });
+                    model.attached_objects.Add(support);
+                    ((ToolStrip)form.Controls["mainToolStrip"]).Items["toolItem29"].PerformClick();
+                    Assert.Equal(support.Geometries.Sum(g => g._faces.Length), BitConverter.ToInt32(File.ReadAllBytes(path), 80));
+                }
+                else
+                {
+                    ((ToolStripMenuItem)form.MainMenuStrip.Items["fileMenu"]).DropDownItems[6].PerformClick();
+                    var exported = new AsciiStlJob(path);
+                    exported.Read(null);
+                    Assert.Equal(8, exported.Models.Single().stl_triangles.Count);
+                }
                 byte[] bytes = File.ReadAllBytes(path);
                 Call(form, "HandleFormClosing", form, new System.ComponentModel.CancelEventArgs());
                 Assert.Equal(bytes, File.ReadAllBytes(path));

@@ -69,6 +69,8 @@ namespace App
             if (model == null || saveDialog.ShowDialog(this) != DialogResult.OK)
                 return;
             SupportFiles.Write(saveDialog.FileName, model.attached_objects.Where(a => a.Type == FAttachedObject.FAType.Support).SelectMany(a => a.Geometries));
+            // The close writes the project to the dialog's name: the exported file keeps the supports.
+            saveDialog.FileName = "";
         }
 
         /// <summary>Reads supports from an STL file the user names into the scene, as a support part.</summary>
