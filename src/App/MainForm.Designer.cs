@@ -140,45 +140,45 @@ namespace App
             SuspendLayout();
 
             // View and shading items: the tool strip buttons and their View menu twins.
-            BackViewButton = new ToolStripButton { Name = nameof(BackViewButton) };
+            BackViewButton = new ToolStripButton { Name = nameof(BackViewButton), Text = valvivo.flanguage.FLang.Back };
             BackViewButton.Click += OnBackViewClick;
-            FrontViewButton = new ToolStripButton { Name = nameof(FrontViewButton) };
+            FrontViewButton = new ToolStripButton { Name = nameof(FrontViewButton), Text = valvivo.flanguage.FLang.FrontView };
             FrontViewButton.Click += OnCameraStepClick;
-            PerspectiveButton = new ToolStripButton { Name = nameof(PerspectiveButton) };
+            PerspectiveButton = new ToolStripButton { Name = nameof(PerspectiveButton), Text = valvivo.flanguage.FLang.PerspectiveView };
             PerspectiveButton.Click += OnPerspectiveViewClick;
-            RightViewButton = new ToolStripButton { Name = nameof(RightViewButton) };
+            RightViewButton = new ToolStripButton { Name = nameof(RightViewButton), Text = valvivo.flanguage.FLang.Right };
             RightViewButton.Click += OnRightViewClick;
-            SideViewButton = new ToolStripButton { Name = nameof(SideViewButton) };
+            SideViewButton = new ToolStripButton { Name = nameof(SideViewButton), Text = nameof(SideViewButton) };
             SideViewButton.Click += OnSideViewClick;
             TopViewButton = new ToolStripButton { Name = nameof(TopViewButton), Text = valvivo.flanguage.FLang.TopView };
             TopViewButton.Click += OnTopViewClick;
             BottomViewButton = new ToolStripButton { Name = nameof(BottomViewButton), Text = valvivo.flanguage.FLang.BottomView };
             BottomViewButton.Click += OnBottomViewClick;
-            BackViewMenuItem = new ToolStripMenuItem { Name = nameof(BackViewMenuItem) };
+            BackViewMenuItem = new ToolStripMenuItem { Name = nameof(BackViewMenuItem), Text = valvivo.flanguage.FLang.Back };
             BackViewMenuItem.Click += OnBackViewMenuClick;
-            FrontViewMenuItem = new ToolStripMenuItem { Name = nameof(FrontViewMenuItem) };
+            FrontViewMenuItem = new ToolStripMenuItem { Name = nameof(FrontViewMenuItem), Text = valvivo.flanguage.FLang.FrontView };
             FrontViewMenuItem.Click += OnCameraStepAltClick;
-            PerspectiveMenuItem = new ToolStripMenuItem { Name = nameof(PerspectiveMenuItem) };
+            PerspectiveMenuItem = new ToolStripMenuItem { Name = nameof(PerspectiveMenuItem), Text = valvivo.flanguage.FLang.PerspectiveView };
             PerspectiveMenuItem.Click += OnPerspectiveMenuClick;
-            RightViewMenuItem = new ToolStripMenuItem { Name = nameof(RightViewMenuItem) };
+            RightViewMenuItem = new ToolStripMenuItem { Name = nameof(RightViewMenuItem), Text = valvivo.flanguage.FLang.Right };
             RightViewMenuItem.Click += OnRightViewMenuClick;
-            SideViewMenuItem = new ToolStripMenuItem { Name = nameof(SideViewMenuItem) };
+            SideViewMenuItem = new ToolStripMenuItem { Name = nameof(SideViewMenuItem), Text = nameof(SideViewMenuItem) };
             SideViewMenuItem.Click += OnSideViewMenuClick;
-            ShowGridMenuItem = new ToolStripMenuItem { Name = nameof(ShowGridMenuItem) };
+            ShowGridMenuItem = new ToolStripMenuItem { Name = nameof(ShowGridMenuItem), Text = valvivo.flanguage.FLang.ShadedMesh };
             ShowGridMenuItem.Click += OnShadedMenuClick;
-            WireframeOverlayMenuItem = new ToolStripMenuItem { Name = nameof(WireframeOverlayMenuItem) };
+            WireframeOverlayMenuItem = new ToolStripMenuItem { Name = nameof(WireframeOverlayMenuItem), Text = valvivo.flanguage.FLang.Wireframe };
             WireframeOverlayMenuItem.Click += OnWireframeMenuClick;
-            SmoothShadingMenuItem = new ToolStripMenuItem { Name = nameof(SmoothShadingMenuItem) };
+            SmoothShadingMenuItem = new ToolStripMenuItem { Name = nameof(SmoothShadingMenuItem), Text = nameof(SmoothShadingMenuItem) };
             SmoothShadingMenuItem.Click += OnSmoothMenuClick;
-            FlatShadingMenuItem = new ToolStripMenuItem { Name = nameof(FlatShadingMenuItem) };
+            FlatShadingMenuItem = new ToolStripMenuItem { Name = nameof(FlatShadingMenuItem), Text = nameof(FlatShadingMenuItem) };
             FlatShadingMenuItem.Click += OnFlatMenuClick;
-            ShadedMenuItem = new ToolStripMenuItem { Name = nameof(ShadedMenuItem) };
+            ShadedMenuItem = new ToolStripMenuItem { Name = nameof(ShadedMenuItem), Text = valvivo.flanguage.FLang.ShadedMesh };
             ShadedMenuItem.Click += OnShadedModeClick;
-            WireframeMenuItem = new ToolStripMenuItem { Name = nameof(WireframeMenuItem) };
+            WireframeMenuItem = new ToolStripMenuItem { Name = nameof(WireframeMenuItem), Text = valvivo.flanguage.FLang.Wireframe };
             WireframeMenuItem.Click += OnWireframeModeClick;
-            SmoothMenuItem = new ToolStripMenuItem { Name = nameof(SmoothMenuItem) };
+            SmoothMenuItem = new ToolStripMenuItem { Name = nameof(SmoothMenuItem), Text = nameof(SmoothMenuItem) };
             SmoothMenuItem.Click += OnSmoothModeClick;
-            FlatMenuItem = new ToolStripMenuItem { Name = nameof(FlatMenuItem) };
+            FlatMenuItem = new ToolStripMenuItem { Name = nameof(FlatMenuItem), Text = nameof(FlatMenuItem) };
             FlatMenuItem.Click += OnFlatModeClick;
             ViewModeDropDown = new ToolStripDropDownButton { Name = nameof(ViewModeDropDown) };
             // The top, bottom and left views and the grid, with tool strip buttons for the top and bottom views and the grid.
@@ -188,9 +188,9 @@ namespace App
             BottomViewMenuItem.Click += OnBottomMenuClick;
             LeftViewMenuItem = new ToolStripMenuItem { Name = nameof(LeftViewMenuItem), Text = valvivo.flanguage.FLang.LeftView };
             LeftViewMenuItem.Click += OnSideViewItemClick;
-            GridMenuItem = new ToolStripMenuItem { Name = nameof(GridMenuItem), Checked = true, Image = new GridTileRenderer(Pictures.Side).Result };
+            GridMenuItem = new ToolStripMenuItem { Name = nameof(GridMenuItem), Text = nameof(GridMenuItem), Checked = true, Image = new GridTileRenderer(Pictures.Side).Result };
             GridMenuItem.Click += OnGridMenuClick;
-            GridButton = new ToolStripButton { Name = nameof(GridButton), Checked = true, Image = GridMenuItem.Image };
+            GridButton = new ToolStripButton { Name = nameof(GridButton), Text = nameof(GridButton), Checked = true, Image = GridMenuItem.Image };
             GridButton.Click += OnGridToggleClick;
             ViewModeDropDown.DropDownItems.AddRange(new ToolStripItem[] { ShadedMenuItem, WireframeMenuItem, SmoothMenuItem, FlatMenuItem });
             machineComboBox = new ToolStripComboBox { Name = nameof(machineComboBox) };
@@ -220,9 +220,9 @@ namespace App
             openButton = new ToolStripButton(valvivo.flanguage.FLang.OpenFile, null, HandleClearRequestAlt) { Name = nameof(openButton) };
             saveButton = new ToolStripButton(valvivo.flanguage.FLang.Save, null, HandleSaveRequestAlt) { Name = nameof(saveButton) };
             exportMeshButton = new ToolStripButton(valvivo.flanguage.FLang.Export, null, HandleRunRequestAlt) { Name = nameof(exportMeshButton) };
-            exportButton = new ToolStripButton { Name = nameof(exportButton) };
+            exportButton = new ToolStripButton { Name = nameof(exportButton), Text = valvivo.flanguage.FLang.Slice };
             // Shown in the export button's place while an export runs.
-            cancelExportButton = new ToolStripButton { Name = nameof(cancelExportButton), Visible = false };
+            cancelExportButton = new ToolStripButton { Name = nameof(cancelExportButton), Text = valvivo.flanguage.FLang.CancelSlicing, Visible = false };
             exportButton.Click += OnExportClick;
             cancelExportButton.Click += OnExportClick;
 
@@ -236,29 +236,29 @@ namespace App
             toolItem25 = new ToolStripButton { Name = nameof(toolItem25) };
             toolItem26 = new ToolStripButton { Name = nameof(toolItem26) };
             toolItem27 = new ToolStripButton { Name = nameof(toolItem27) };
-            toolItem28 = new ToolStripButton { Name = nameof(toolItem28) };
+            toolItem28 = new ToolStripButton { Name = nameof(toolItem28), Text = valvivo.flanguage.FLang.GenerateSupports };
             toolItem28.Click += OnApplySupportSettingsButton;
-            toolItem29 = new ToolStripButton { Name = nameof(toolItem29) };
+            toolItem29 = new ToolStripButton { Name = nameof(toolItem29), Text = valvivo.flanguage.FLang.ExportStlSeperateSupportFiles };
             toolItem29.Click += OnExportSupportFile;
-            toolItem30 = new ToolStripButton { Name = nameof(toolItem30) };
+            toolItem30 = new ToolStripButton { Name = nameof(toolItem30), Text = nameof(toolItem30) };
             toolItem30.Click += OnResetSupportViewButton;
-            toolItem31 = new ToolStripButton { Name = nameof(toolItem31) };
+            toolItem31 = new ToolStripButton { Name = nameof(toolItem31), Text = valvivo.flanguage.FLang.Refresh };
             toolItem31.Click += OnRefreshSupportTreeButton;
-            toolItem32 = new ToolStripButton { Name = nameof(toolItem32) };
+            toolItem32 = new ToolStripButton { Name = nameof(toolItem32), Text = valvivo.flanguage.FLang.SelectAll };
             toolItem32.Click += OnSelectAllDotsButton;
-            toolItem33 = new ToolStripButton { Name = nameof(toolItem33) };
+            toolItem33 = new ToolStripButton { Name = nameof(toolItem33), Text = valvivo.flanguage.FLang.DeSelectAll };
             toolItem33.Click += OnClearSelectionButton;
-            toolItem34 = new ToolStripButton { Name = nameof(toolItem34) };
+            toolItem34 = new ToolStripButton { Name = nameof(toolItem34), Text = valvivo.flanguage.FLang.Undo };
             toolItem34.Click += OnUndoLastSupportButton;
-            toolItem35 = new ToolStripButton { Name = nameof(toolItem35) };
+            toolItem35 = new ToolStripButton { Name = nameof(toolItem35), Text = valvivo.flanguage.FLang.Redo };
             toolItem35.Click += OnRedoLastSupportButton;
-            toolItem36 = new ToolStripButton { Name = nameof(toolItem36) };
+            toolItem36 = new ToolStripButton { Name = nameof(toolItem36), Text = nameof(toolItem36) };
             toolItem36.Click += OnShowSupportPreviewButton;
-            toolItem37 = new ToolStripButton { Name = nameof(toolItem37) };
+            toolItem37 = new ToolStripButton { Name = nameof(toolItem37), Text = nameof(toolItem37) };
             toolItem37.Click += OnHideSupportPreviewButton;
-            toolItem38 = new ToolStripButton { Name = nameof(toolItem38) };
+            toolItem38 = new ToolStripButton { Name = nameof(toolItem38), Text = nameof(toolItem38) };
             toolItem38.Click += OnSaveSupportProjectButton;
-            toolItem39 = new ToolStripButton { Name = nameof(toolItem39) };
+            toolItem39 = new ToolStripButton { Name = nameof(toolItem39), Text = nameof(toolItem39) };
             toolItem39.Click += OnLoadSupportProject;
             toolItem40 = new ToolStripButton { Name = nameof(toolItem40) };
             toolItem41 = new ToolStripButton { Name = nameof(toolItem41) };
@@ -413,25 +413,25 @@ namespace App
             uiElement75 = new ToolStripMenuItem { Name = nameof(uiElement75) };
             uiElement76 = new ToolStripMenuItem { Name = nameof(uiElement76) };
             uiElement77 = new ToolStripMenuItem { Name = nameof(uiElement77) };
-            settingControl01 = new ToolStripMenuItem { Name = nameof(settingControl01) };
+            settingControl01 = new ToolStripMenuItem { Name = nameof(settingControl01), Text = valvivo.flanguage.FLang.GenerateSupports };
             settingControl01.Click += OnApplySupportSettingsMenu;
-            settingControl02 = new ToolStripMenuItem { Name = nameof(settingControl02) };
+            settingControl02 = new ToolStripMenuItem { Name = nameof(settingControl02), Text = nameof(settingControl02) };
             settingControl02.Click += OnResetSupportViewMenu;
-            settingControl03 = new ToolStripMenuItem { Name = nameof(settingControl03) };
+            settingControl03 = new ToolStripMenuItem { Name = nameof(settingControl03), Text = valvivo.flanguage.FLang.Refresh };
             settingControl03.Click += OnRefreshSupportTreeMenu;
-            settingControl04 = new ToolStripMenuItem { Name = nameof(settingControl04) };
+            settingControl04 = new ToolStripMenuItem { Name = nameof(settingControl04), Text = valvivo.flanguage.FLang.SelectAll };
             settingControl04.Click += OnSelectAllDotsMenu;
-            settingControl05 = new ToolStripMenuItem { Name = nameof(settingControl05) };
+            settingControl05 = new ToolStripMenuItem { Name = nameof(settingControl05), Text = valvivo.flanguage.FLang.DeSelectAll };
             settingControl05.Click += OnClearSelectionMenu;
-            settingControl06 = new ToolStripMenuItem { Name = nameof(settingControl06) };
+            settingControl06 = new ToolStripMenuItem { Name = nameof(settingControl06), Text = valvivo.flanguage.FLang.Undo };
             settingControl06.Click += OnUndoLastSupportMenu;
-            settingControl07 = new ToolStripMenuItem { Name = nameof(settingControl07) };
+            settingControl07 = new ToolStripMenuItem { Name = nameof(settingControl07), Text = valvivo.flanguage.FLang.Redo };
             settingControl07.Click += OnRedoLastSupportMenu;
-            settingControl08 = new ToolStripMenuItem { Name = nameof(settingControl08) };
+            settingControl08 = new ToolStripMenuItem { Name = nameof(settingControl08), Text = nameof(settingControl08) };
             settingControl08.Click += OnShowSupportPreviewMenu;
-            settingControl09 = new ToolStripMenuItem { Name = nameof(settingControl09) };
+            settingControl09 = new ToolStripMenuItem { Name = nameof(settingControl09), Text = nameof(settingControl09) };
             settingControl09.Click += OnHideSupportPreviewMenu;
-            settingControl10 = new ToolStripMenuItem { Name = nameof(settingControl10) };
+            settingControl10 = new ToolStripMenuItem { Name = nameof(settingControl10), Text = nameof(settingControl10) };
             settingControl10.Click += OnSaveSupportProjectMenu;
             settingControl11 = new ToolStripMenuItem { Name = nameof(settingControl11) };
             settingControl12 = new ToolStripMenuItem { Name = nameof(settingControl12) };
@@ -475,37 +475,22 @@ namespace App
                 ShowGridMenuItem, WireframeOverlayMenuItem, SmoothShadingMenuItem, FlatShadingMenuItem
             });
             var toolsMenu = new ToolStripMenuItem { Name = "toolsMenu", Text = valvivo.flanguage.FLang.MeshTools };
+            // The uiElement and settingControl entries that nothing gives an action are made (the edition
+            // code shows and hides them) but stand in no menu.
             toolsMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
-                uiElement01, uiElement02, uiElement03, uiElement04, uiElement05, uiElement06, uiElement07,
-                uiElement08, uiElement09, uiElement10, uiElement11, uiElement12, uiElement13, uiElement14,
-                uiElement15, uiElement16, uiElement17, uiElement18, uiElement19, uiElement20, uiElement21,
-                uiElement22, uiElement23, uiElement24, uiElement25, uiElement26, uiElement27, uiElement28,
-                uiElement29, uiElement30, uiElement31, uiElement32, uiElement33, uiElement34, uiElement35,
-                uiElement36, uiElement37, uiElement38, uiElement39, uiElement40, uiElement41, uiElement42,
-                uiElement43, uiElement44, uiElement45, uiElement46, uiElement47, uiElement48, uiElement49,
-                uiElement50, uiElement51, uiElement52, uiElement53, uiElement54, uiElement55, uiElement56,
-                uiElement57, uiElement58, uiElement59, uiElement60, uiElement61, uiElement62, uiElement63,
-                uiElement64, uiElement65, uiElement66, uiElement67, uiElement68, uiElement69, uiElement70,
-                uiElement73, uiElement74, uiElement75, uiElement76, uiElement77,
                 new ToolStripMenuItem(valvivo.flanguage.FLang.MoveToHeightAbovePlatform, null, (s, e) => SliceModel())
             });
             var supportMenu = new ToolStripMenuItem { Name = "supportMenu", Text = valvivo.flanguage.FLang.Supports };
             supportMenu.DropDownItems.AddRange(new ToolStripItem[]
             {
                 settingControl01, settingControl02, settingControl03, settingControl04, settingControl05,
-                settingControl06, settingControl07, settingControl08, settingControl09, settingControl10,
-                settingControl11, settingControl12, settingControl13, settingControl14, settingControl15,
-                settingControl16, settingControl17, settingControl18, settingControl19, settingControl20,
-                settingControl21, settingControl22, settingControl23, settingControl24, settingControl25,
-                settingControl26, settingControl27, settingControl28, settingControl29, settingControl30,
-                settingControl31, settingControl32, settingControl33, settingControl34, settingControl35,
-                settingControl36, settingControl37, settingControl38, settingControl39, settingControl40,
-                settingControl41, settingControl42, settingControl43
+                settingControl06, settingControl07, settingControl08, settingControl09, settingControl10
             });
             mainMenu.Items.AddRange(new ToolStripItem[] { fileMenu, viewMenu, toolsMenu, supportMenu });
             MainMenuStrip = mainMenu;
 
+            // The toolItem buttons that nothing gives an action get their pictures (MainForm.16) but stand in no strip.
             mainToolStrip.Items.AddRange(new ToolStripItem[]
             {
                 newButton, openButton, saveButton, exportMeshButton, new ToolStripSeparator(),
@@ -513,21 +498,8 @@ namespace App
                 BottomViewButton, GridButton, ViewModeDropDown,
                 new ToolStripSeparator(), machineComboBox, profileComboBox, exportButton, cancelExportButton,
                 new ToolStripSeparator(),
-                toolItem01, toolItem02, toolItem03, toolItem04, toolItem22, toolItem23, toolItem24,
-                toolItem25, toolItem26, toolItem27, toolItem28, toolItem29, toolItem30, toolItem31,
-                toolItem32, toolItem33, toolItem34, toolItem35, toolItem36, toolItem37, toolItem38,
-                toolItem39, toolItem40, toolItem41, toolItem42, toolItem43, toolItem44, toolItem45,
-                toolItem46, toolItem47, toolItem48, toolItem49, toolItem50, toolItem51, toolItem52,
-                toolItem53, toolItem54, toolItem55, toolItem56, toolItem57, toolItem58, toolItem59,
-                toolItem60, toolItem61, toolItem62, toolItem63, toolItem64, toolItem65, toolItem66,
-                toolItem67, toolItem68, toolItem69, toolItem70, toolItem71, toolItem72, toolItem73,
-                toolItem74, toolItem75, toolItem76, toolItem77, toolItem78, toolItem79, toolItem80,
-                toolItem81, toolItem82, toolItem83, toolItem84, toolItem85, toolItem86, toolItem87,
-                toolItem88, toolItem89, toolItem90, toolItem91, toolItem92, toolItem93, toolItem94,
-                toolItem95, toolItem96, toolItem97, toolItem98, toolItem99, toolItem100, toolItem101,
-                toolItem102, toolItem103, toolItem104, toolItem105, toolItem106, toolItem107, toolItem108,
-                toolItem109, toolItem110, toolItem111, toolItem112, toolItem113, toolItem114, toolItem115,
-                toolItem116, toolItem117
+                toolItem28, toolItem29, toolItem30, toolItem31, toolItem32, toolItem33, toolItem34, toolItem35,
+                toolItem36, toolItem37, toolItem38, toolItem39
             });
 
             // Hidden until a load or an export shows it.

@@ -33,6 +33,11 @@ namespace Resin.Tests
                 Assert.NotNull(form.MainMenuStrip);
                 // File, View, Tools and Support each show a caption.
                 Assert.Equal(4, form.MainMenuStrip.Items.Cast<ToolStripItem>().Count(menu => !string.IsNullOrEmpty(menu.Text)));
+                // No entry of the menus and of the view-mode drop-down, and no button of the tool strip, is blank.
+                var strip = (ToolStrip)form.Controls["mainToolStrip"];
+                var entries = form.MainMenuStrip.Items.Cast<ToolStripDropDownItem>().Concat(strip.Items.OfType<ToolStripDropDownButton>())
+                    .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>()).Cast<ToolStripItem>().Concat(strip.Items.OfType<ToolStripButton>());
+                Assert.All(entries, entry => Assert.False(string.IsNullOrEmpty(entry.Text), entry.Name));
                 Assert.True(form.Controls["mainToolStrip"].Height > 0);
                 Assert.True(form.Controls["statusBar"].Height > 0);
                 Assert.True(form.Controls["glControl"].Width > 0);
