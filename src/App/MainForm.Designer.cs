@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -617,7 +618,10 @@ namespace App
             PerformLayout();
         }
 
-        /// <summary>Shows a settings editor over the window; when it is left with OK, what it saved is written to the user's settings file.</summary>
+        /// <summary>
+        /// Shows a settings editor over the window; when it is left with OK, what it saved is written to the
+        /// user's settings file and the machine and profile boxes are filled again, as at the start, with the same selection.
+        /// </summary>
         private void ShowEditor(Form editor)
         {
             using (editor)
@@ -625,6 +629,9 @@ namespace App
                 if (editor.ShowDialog(this) == DialogResult.OK)
                 {
                     Config.Save();
+                    Guid selectedPrintProfileId = selectedprintprofile.Id;
+                    PopulateMachineComboBox(machineComboBox, selectedmachine.Id, null);
+                    PopulatePrintProfileComboBox(profileComboBox, selectedPrintProfileId);
                 }
             }
         }

@@ -102,12 +102,19 @@ namespace Resin.Tests
         [Fact]
         public void TheFileMenusEntriesOpenTheirScreensAndWhatTheEditorsSaveIsWritten()
         {
-            // Each screen is left with its OK button; the machine page with a new name.
+            // Each screen is left with its OK button; the machine page and the profile editor with a new name, the preferences with a box ticked and a number.
             using (new SettingsFolder("resin-entries"))
             using (var closer = new ModalCloser(dialog =>
             {
                 if (dialog is MachineSettingsPage)
                     Field<TextBox>(dialog, "profileNameBox").Text = "edited";
+                if (dialog is PrintSettingsForm)
+                    Field<TextBox>(dialog, "nameBox").Text = "resin2";
+                if (dialog is PreferencesForm)
+                {
+                    Field<CheckBox>(dialog, "checkBox9").Checked = true;
+                    Field<NumericUpDown>(dialog, "numericUpDown2").Value = 2.5m;
+                }
                 ((Button)dialog.AcceptButton).PerformClick();
                 return DialogResult.OK;
             }))
@@ -124,8 +131,12 @@ namespace Resin.Tests
                     foreach (string entry in new[] { FLang.MachineProperties, FLang.MaterialAndPrintProfile, FLang.Options, FLang.OtherSettings, FLang.Information })
                         file.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == entry).PerformClick();
                     Assert.Equal(new[] { "MachineSettingsPage", "PrintSettingsForm", "PreferencesForm", "SettingsDialog", "AboutDialog" }, closer.Seen.Distinct());
+                    // The tool strip's boxes show the new names at once.
+                    var strip = (ToolStrip)form.Controls["mainToolStrip"];
+                    Assert.Equal(new[] { "edited", "resin2" }, new[] { strip.Items["machineComboBox"].Text, strip.Items["profileComboBox"].Text });
                     App.Config.Load();
                     Assert.Equal("edited", App.Config.User.Machines.Single().Name);
+                    Assert.Equal(new object[] { "resin2", true, 2.5f }, new object[] { App.Config.User.Machines.Single().PrintProfiles[0].Name, App.Config.User.UsbPort, App.Config.User.NetworkTimeout });
                 }
                 finally
                 {
