@@ -39,21 +39,33 @@ namespace PrinterStandIn
             {
                 HttpListenerContext context;
                 try { context = listener.GetContext(); } catch (Exception) { return; }
-                byte[] body;
-                using (var memory = new MemoryStream())
+                try
                 {
-                    context.Request.InputStream.CopyTo(memory);
-                    body = memory.ToArray();
+                    Answer(context);
                 }
-                if (RefuseWithStatus == 0)
+                catch (Exception)
                 {
-                    lock (Parts) Parts.AddRange(ReadParts(context.Request.ContentType, body));
+                    // The client (or the test, closing the listener) hung up before the answer: the next one is served.
                 }
-                context.Response.StatusCode = RefuseWithStatus == 0 ? 200 : RefuseWithStatus;
-                byte[] answer = Encoding.ASCII.GetBytes(RefuseWithStatus == 0 ? "OK" : "Refused");
-                context.Response.OutputStream.Write(answer, 0, answer.Length);
-                context.Response.Close();
             }
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            byte[] body;
+            using (var memory = new MemoryStream())
+            {
+                context.Request.InputStream.CopyTo(memory);
+                body = memory.ToArray();
+            }
+            if (RefuseWithStatus == 0)
+            {
+                lock (Parts) Parts.AddRange(ReadParts(context.Request.ContentType, body));
+            }
+            context.Response.StatusCode = RefuseWithStatus == 0 ? 200 : RefuseWithStatus;
+            byte[] answer = Encoding.ASCII.GetBytes(RefuseWithStatus == 0 ? "OK" : "Refused");
+            context.Response.OutputStream.Write(answer, 0, answer.Length);
+            context.Response.Close();
         }
 
         private static IEnumerable<(string, string, byte[])> ReadParts(string contentType, byte[] body)

@@ -71,6 +71,24 @@ namespace Resin.Tests
             Assert.Equal(0, pixels[30 + 40 * 10]);
             Assert.All(above, p => Assert.Equal(0, p));
         }
+
+        [Fact]
+        public void TheExportThreadsLayersAreDrawnOnACanvasOfTheDialogsThread()
+        {
+            CubeScene(false);
+            using (ContourTable table = ContourTable.Invoke())
+            {
+                // As in an export: the layer size and the layers come from the export's thread while the dialog's thread runs its loop.
+                byte[] pixels = null;
+                var export = new System.Threading.Thread(() => { table.Resize(40, 30, false); table.SetLayer(3); pixels = table.RenderLayer(40, 30); });
+                export.Start();
+                while (export.IsAlive)
+                    Application.DoEvents();
+                Assert.True(table.UsesGpu);
+                Assert.False(Field<GLControl>(table, "canvas").InvokeRequired);
+                Assert.NotEqual(0, pixels[10 + 40 * 10]);
+            }
+        }
         /// <summary>A cube of the given side standing on the platform at (x, y).</summary>
         static FBox Cube(float x, float y, float side) =>
             new FBox(Color.Gray, new Vector3(x, y, 0), new Vector3(x, y, side), side, side, false, false);
@@ -290,6 +308,8 @@ namespace Resin.Tests
                     // The folder picker and the job's dialog are accepted; the slicing dialog closes itself when the export ends.
                     using (new ModalCloser(f => f is ContourTable ? DialogResult.None : PressAccept(f)))
                         Field<ToolStripButton>(form, "exportButton").PerformClick();
+                    // The export's end (Complete) is posted to the window's thread after the dialog's close; the program's loop runs it, here the test does.
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return CurrentExport.Get() == null; }, 10000));
                     string[] files = Directory.GetFiles(settings.Folder);
                     Assert.Equal(20, LayersWritten(format, files));
                     // The machine zips its export and uploads the archive.

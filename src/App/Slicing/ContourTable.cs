@@ -118,8 +118,15 @@ namespace App
             if (canvas == null)
             {
                 if (!UsesGpu) return;
-                canvas = new GLControl { Dock = DockStyle.Bottom, Height = 1 };
-                Controls.Add(canvas);
+                // The canvas and its window are made on the dialog's thread, as its other controls are, not
+                // on the export's while the dialog shows; its context is let go there for the caller's thread.
+                Invoke(new Action(() =>
+                {
+                    canvas = new GLControl { Dock = DockStyle.Bottom, Height = 1 };
+                    Controls.Add(canvas);
+                    canvas.MakeCurrent();
+                    OpenTK.Graphics.GraphicsContext.CurrentContext?.MakeCurrent(null);
+                }));
             }
             try
             {
