@@ -73,20 +73,28 @@ namespace Resin.Tests
         }
 
         [Fact]
-        public void TheExportThreadsLayersAreDrawnOnACanvasOfTheDialogsThread()
+        public void EachExportDrawsOnACanvasOfTheDialogsThreadAndGivesTheWindowBack()
         {
             CubeScene(false);
+            using (var window = new Form())
             using (ContourTable table = ContourTable.Invoke())
             {
-                // As in an export: the layer size and the layers come from the export's thread while the dialog's thread runs its loop.
-                byte[] pixels = null;
-                var export = new System.Threading.Thread(() => { table.Resize(40, 30, false); table.SetLayer(3); pixels = table.RenderLayer(40, 30); });
-                export.Start();
-                while (export.IsAlive)
-                    Application.DoEvents();
-                Assert.True(table.UsesGpu);
-                Assert.False(Field<GLControl>(table, "canvas").InvokeRequired);
-                Assert.NotEqual(0, pixels[10 + 40 * 10]);
+                window.Show();
+                // Two runs as an export makes them: the dialog's window made on this thread, the layers drawn on the
+                // export's thread while the dialog shows, the dialog closed by the export's end (Mono lets its window go).
+                for (int run = 0; run < 2; run++)
+                {
+                    table.MakeWindow();
+                    byte[] pixels = null;
+                    var export = new System.Threading.Thread(() => { table.Resize(40, 30, false); table.SetLayer(3); pixels = table.RenderLayer(40, 30); table.Reset(); });
+                    export.Start();
+                    table.ShowDialog(window);
+                    export.Join();
+                    Assert.True(window.Enabled);
+                    Assert.True(table.UsesGpu);
+                    Assert.False(Field<GLControl>(table, "canvas").InvokeRequired);
+                    Assert.NotEqual(0, pixels[10 + 40 * 10]);
+                }
             }
         }
         /// <summary>A cube of the given side standing on the platform at (x, y).</summary>
@@ -310,6 +318,7 @@ namespace Resin.Tests
                         Field<ToolStripButton>(form, "exportButton").PerformClick();
                     // The export's end (Complete) is posted to the window's thread after the dialog's close; the program's loop runs it, here the test does.
                     Assert.True(System.Threading.SpinWait.SpinUntil(() => { Application.DoEvents(); return CurrentExport.Get() == null; }, 10000));
+                    Assert.True(form.Enabled);
                     string[] files = Directory.GetFiles(settings.Folder);
                     Assert.Equal(20, LayersWritten(format, files));
                     // The machine zips its export and uploads the archive.
@@ -319,8 +328,7 @@ namespace Resin.Tests
                 }
                 finally
                 {
-                    // The slicing dialog outlives the window in the program; here it goes with it.
-                    ContourTable.GetDialog().Dispose();
+                    // The slicing dialog outlives the window, as in the program: the next case's export shows it again.
                     CloseWindow(form);
                 }
             }

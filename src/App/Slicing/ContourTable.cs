@@ -51,6 +51,13 @@ namespace App
             CreateHandle();
         }
 
+        /// <summary>Makes the dialog's window again on the calling thread: Mono lets it go when the dialog closes.</summary>
+        internal void MakeWindow()
+        {
+            if (!IsHandleCreated)
+                CreateHandle();
+        }
+
         internal ProgressBar GetProgressIndicator() => progress;
 
         internal Label GetCaptionLabel() => caption;
@@ -115,15 +122,19 @@ namespace App
         /// <summary>Runs GL work on the calling thread with the canvas's context, which is let go again afterwards.</summary>
         private void RunOnCanvas(Action action)
         {
-            if (canvas == null)
+            if (canvas == null || !canvas.IsHandleCreated)
             {
                 if (!UsesGpu) return;
-                // The canvas and its window are made on the dialog's thread, as its other controls are, not
-                // on the export's while the dialog shows; its context is let go there for the caller's thread.
+                // The canvas and its window (again after the dialog closed) are made on the dialog's thread, as its
+                // other controls are, not on the export's while the dialog shows; its context is let go there for
+                // the caller's thread.
                 Invoke(new Action(() =>
                 {
-                    canvas = new GLControl { Dock = DockStyle.Bottom, Height = 1 };
-                    Controls.Add(canvas);
+                    if (canvas == null)
+                    {
+                        canvas = new GLControl { Dock = DockStyle.Bottom, Height = 1 };
+                        Controls.Add(canvas);
+                    }
                     canvas.MakeCurrent();
                     OpenTK.Graphics.GraphicsContext.CurrentContext?.MakeCurrent(null);
                 }));
@@ -251,17 +262,6 @@ namespace App
         private void RunOnDialog(Action action)
         {
             if (IsHandleCreated && InvokeRequired) BeginInvoke(action); else action();
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // The dialog is kept for the next run; closing only hides it.
-            if (e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
-            base.OnFormClosing(e);
         }
     }
 }

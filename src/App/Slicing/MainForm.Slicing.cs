@@ -79,8 +79,8 @@ namespace App
         internal SettingsProvider001(MainForm form)
         {
             this.form = form;
-            // The slicing dialog belongs to the window's thread, so it is made here, before the worker starts.
-            ContourTable.Invoke();
+            // The slicing dialog and its window belong to the window's thread, so they are made here, before the worker starts.
+            ContourTable.Invoke().MakeWindow();
         }
 
         internal void Run() => CurrentExport.Get()?.StartExport();
