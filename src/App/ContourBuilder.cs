@@ -31,16 +31,16 @@ start = OpenTK.Vector3d.Zero;
 end = OpenTK.Vector3d.Zero;
 startNeighbour = -1;
 endNeighbour = -1;
-// The comparisons are strict, so a vertex lying exactly on the plane gives no crossing and the
+// A vertex lying exactly on the plane counts as above it, so a cut face always gives two crossings and the
 // divisor is never zero. For example, v0 at 0, v1 at 2 and height 0.5 interpolate a quarter of the
 // way along.
-if (v0[axis] > height && v1[axis] < height || v1[axis] > height && v0[axis] < height) {
+if (v0[axis] >= height && v1[axis] < height || v1[axis] >= height && v0[axis] < height) {
 start = v0 + (v1 - v0) * (height - v0[axis]) / (v1[axis] - v0[axis]);
 hasStart = true;
 // Each neighbour index matches its edge: edge v0–v1 uses neighbour 0.
 startNeighbour = meshFaces[face].neighbouring_faces[0];
 }
-if (v1[axis] > height && v2[axis] < height || v2[axis] > height && v1[axis] < height) {
+if (v1[axis] >= height && v2[axis] < height || v2[axis] >= height && v1[axis] < height) {
 crossing = v1 + (v2 - v1) * (height - v1[axis]) / (v2[axis] - v1[axis]);
 if (hasStart) {
 hasEnd = true;
@@ -53,7 +53,7 @@ start = crossing;
 startNeighbour = meshFaces[face].neighbouring_faces[1];
 }
 }
-if (v2[axis] > height && v0[axis] < height || v0[axis] > height && v2[axis] < height) {
+if (v2[axis] >= height && v0[axis] < height || v0[axis] >= height && v2[axis] < height) {
 end = v2 + (v0 - v2) * (height - v2[axis]) / (v0[axis] - v2[axis]);
 hasEnd = true;
 endNeighbour = meshFaces[face].neighbouring_faces[2];

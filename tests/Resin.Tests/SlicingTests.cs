@@ -115,6 +115,18 @@ namespace Resin.Tests
                 Assert.Equal(-5000, square.Min(p => p.Y));
                 Assert.Equal(5000, square.Max(p => p.Y));
             }
+
+            // A double pyramid whose four middle corners lie on the cut plane (0.5) is cut there, not left out.
+            Vector3 low = Vector3.Zero, high = Vector3.UnitZ;
+            Vector3[] middle = { new Vector3(5, 0, 0.5f), new Vector3(0, 5, 0.5f), new Vector3(-5, 0, 0.5f), new Vector3(0, -5, 0.5f) };
+            var corners = new List<Vector3>();
+            for (int i = 0; i < 4; i++)
+                corners.AddRange(new[] { low, middle[(i + 1) % 4], middle[i], high, middle[i], middle[(i + 1) % 4] });
+            var diamond = new FMesh(Color.Gray, Matrix4.Identity);
+            diamond.setVertices(corners.ToArray(), 0, 0, true);
+            List<LongPoint> cut = Assert.Single(Assert.Single(ContourBuilder.AssignLevels(ModeKind.Standard, new List<ContourBuilder> { new ContourBuilder(diamond, 1) }, false)));
+            Assert.Equal(-5000, cut.Min(p => p.X));
+            Assert.Equal(5000, cut.Max(p => p.Y));
         }
     
         static Machine SmallMachine() => new Machine { Name = "test printer", PixelsX = 40, PixelsY = 30, SizeX = 40, SizeY = 30 };
