@@ -333,6 +333,10 @@ namespace App
                            shiftedY = py + height / ConstantTable.GetInt(163628);
                            shiftedX = px + width / ConstantTable.GetInt(163632);
                            flippedY = height - shiftedY - ConstantTable.GetInt(163636);
+                           if (shiftedX < 0 || shiftedX >= width || flippedY < 0 || flippedY >= height)
+                           {
+                              continue;
+                           }
                            index = shiftedX + width * flippedY;
                            heightLevels[index] = level;
                            heightValues[index] = InstanceHolder1245.Call(bounds).Z;
