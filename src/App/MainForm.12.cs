@@ -216,9 +216,10 @@ namespace App
                 SingletonHolder1183.Invoke(settingControl43, ConstantTable.GetInt(14424) != 0);
                 WorkQueue.Start();
 
-                // This busy-waits until both checks on the same object report false. If either
-                // never clears, this method never returns and the UI thread stays blocked.
-                while (Sentinel088.Invoke(SingletonHolder115.Run()) || HasErrorsReader.Invoke(SingletonHolder115.Run()))
+                // This busy-waits until the pending check on the object reports false. Errors do
+                // not clear on their own, so they do not hold the wait open. If the check never
+                // clears, this method never returns and the UI thread stays blocked.
+                while (Sentinel088.Invoke(SingletonHolder115.Run()))
                 {
                     DebugLogger.Write(CharLookup.Get(3109));
                     BirchRegistry.Run(ConstantTable.GetInt(14428));

@@ -36,11 +36,6 @@ namespace App
         internal static bool Invoke(StlMesh model) => model.IsBusy;
     }
 
-    internal sealed class HasErrorsReader
-    {
-        internal static bool Invoke(StlMesh model) => model.HasErrors;
-    }
-
     internal sealed class InstanceHolder066
     {
         internal static int Invoke(List<FGeometry> geometries) => geometries.Count;
