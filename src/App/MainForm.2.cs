@@ -179,7 +179,7 @@ namespace App {
 				}
 				Vector3 startCenter = cylinder.TransformPoint(cylinder.Vertices[0]);
 				Vector3 endCenter = cylinder.TransformPoint(cylinder.Vertices[ringSize + 0]);
-				Vector3 referencePoint = (position + target) * 0.01f;
+				Vector3 referencePoint = (position + target) * 0.5f;
 				Vector3 startDirection = (startCenter - referencePoint).Normalized();
 				Vector3 endDirection = (endCenter - referencePoint).Normalized();
 				if(CollectionChecks.IsClockwise(startContour)) {

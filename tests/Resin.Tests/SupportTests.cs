@@ -205,6 +205,9 @@ namespace Resin.Tests
 
             // The wall keeps a ring around the hole and a tube runs in; a ray down the hole's axis now first meets the far wall.
             Assert.Equal(20f, firstHit(), 3);
+            // The faces that close the hole's mouth in the wall look out of the box, as the wall does.
+            Assert.All(Enumerable.Range(0, model.Mesh._faces.Length).Select(model.Mesh.GetVertices).Where(v => v.All(p => p.X < 1.5f)), v =>
+                Assert.True(Vector3.Cross(v[1] - v[0], v[2] - v[0]).Normalized().X < 0.5f));
             Assert.True(CameraState.History.Undo());
             Assert.Equal(0f, firstHit(), 3);
         }
