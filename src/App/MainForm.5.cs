@@ -488,6 +488,8 @@ namespace App
                                         }
                                         else if (SingletonHolder115.Call().ContainsPickId(pick.PickedId))
                                         {
+                                            if (SingletonHolder115.Call().Octree == null)
+                                                SingletonHolder115.Call().BuildOctree();
                                             supportHits = SingletonHolder115.Call().Octree.Intersect(PickRay, SingletonHolder0954.Invoke(SingletonHolder115.Call()).First());
                                             if (supportHits != null)
                                             {
