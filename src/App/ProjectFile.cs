@@ -203,6 +203,7 @@ namespace App
                     ms_slice1_slices.Palette = ccp;    //Overwrite the existing palette with this new one
 
                     ms_slice1_slices.Save(Path.Combine(path, BaseFolder, ResourceKeys.Get(152061) + i_slice.ToString() + ResourceKeys.Get(1735)));
+                    ms_slice1_slices.Dispose();
                 }
             }
 
