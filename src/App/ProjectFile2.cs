@@ -104,7 +104,7 @@ namespace App {
             this.FilePath = filePath;
             this.ProjectName = InstanceHolder023.GetName(filePath);
             Layers = new List<Layer>();
-            FileStream fileStream = new FileStream(filePath, (FileMode)ConstantTable.GetInt32(169992));
+            FileStream fileStream = new FileStream(filePath, (FileMode)ConstantTable.GetInt32(169992), FileAccess.Read);
             try
             {
                 BinaryReader br = new BinaryReader(fileStream);
@@ -302,7 +302,7 @@ namespace App {
             bw.Write(this.CreatedTicks);
             bw.Write(this.ModifiedTicks);
             bw.Write(this.ExtraOffset);
-            bw.Write(this.MachineName);
+            bw.Write(this.MachineName ?? new char[0]);
             byte[] layerTable = Base64Decoder.Allocate(ConstantTable.GetInt32(169920) * SliceCount);
             fileStream.Write(layerTable, ConstantTable.GetInt32(169924), layerTable.Length);
         }
