@@ -147,10 +147,9 @@ namespace App
                 worker.Owner = this;
                 CurrencyConverter.Invoke(OutputSource.Call(), SingletonHolder1054.Call(ResourceKeys.GetString(32511)));
                 StaticHolder131.Invoke(OutputSource.Call(), SingletonHolder1054.Call(StaticHolder1304.Invoke(SharedHolder47.Call())));
-                // Both operands are int, so the quotient is truncated before it becomes a float: 7
-                // / 2 gives 3, not 3.5. A steps value of zero throws DivideByZeroException, which
-                // is reported and rethrown below.
-                angleStep = ConstantTable.GetInt(111896) / steps;
+                // The quotient is computed in floating point, so it is not truncated: 7 / 2 gives
+                // 3.5. A steps value of zero gives an infinite step, so each angle loop runs once.
+                angleStep = ConstantTable.GetInt(111896) / (float)steps;
                 worker.Scale = ConstantTable.GetDouble(111900);
                 worker.Geometry = SingletonHolder0954.Invoke(mesh).First();
                 // There is one weight per face. The weights stay zero unless the mode is
