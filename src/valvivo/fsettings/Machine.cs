@@ -265,9 +265,9 @@ namespace valvivo.fsettings
                 StaticHolder0203.Invoke(this, Binder.Invoke(Maple.Invoke(this), ResourceKeys.GetString(88506), InstanceHolder1212.Invoke()));
                 StaticHolder0203.Invoke(this, Binder.Invoke(Maple.Invoke(this), ResourceKeys.GetString(88563), InstanceHolder1212.Invoke()));
                 InstanceHolder0772.Invoke(this, ResourceKeys.GetString(89722));
-                // HolderPair017 was already set earlier in this branch. This second call, from a
-                // different table entry, runs after it.
-                HolderPair017.Invoke(this, ConstantTable.GetInt32(94312) != 0);
+                // SharedHolder019 is set here, from its own table entry, as in the zero-type
+                // branch.
+                SharedHolder019.Invoke(this, ConstantTable.GetInt32(94312) != 0);
                 // The StaticHolder2 run follows the same pattern, reading this through SiblingRef
                 // for every step after the first.
                 StaticHolder2.Invoke(this, InstanceHolder1074.Invoke(ResourceKeys.GetString(88597), InstanceHolder1212.Invoke()));
