@@ -98,6 +98,13 @@ namespace Resin.Tests
             Assert.Equal(0f, lattice.GetBounds(false, false).Item1.Z, 3);
             // No strut crosses the model, so the split step leaves them all in the support colour.
             Assert.All(lattice.lines_visualized, l => Assert.Equal(App.Config.User.SupportBodyColor, l.state));
+
+            // A point just above the platform stands on a foot of the foot height.
+            var low = new FSPoint(new Vector3(40, 5, 1.2f), -Vector3.UnitZ, StatusCode.Surface, Guid.Empty, false, 0) { tip_length = 0.2f };
+            low.Refresh();
+            var single = new FSupportLatticeSplit("low", model, new FSupportLatticeSplitSettings { Diameter = 1f, FootHeight = 0.5f });
+            single.BuildSupportLattice(new List<FSPoint> { low }, new List<FVector3Pair>(), new LatticeObstacleTester(new SupportMesh(model), 6f));
+            Assert.Equal(0.5f, single.nodes_visualized.Single(n => n.node_geometry_type == FNodeGeometryType.Triangular).cur_pos.Z, 3);
         }
 
         [Fact]

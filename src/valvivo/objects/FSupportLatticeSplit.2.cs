@@ -54,7 +54,7 @@ namespace valvivo.objects
                     Vector3 v10 = items[j];
                     if (v10.Z <= v2)
                     {
-                        items[j] = new OpenTK.Vector3(items[j].X, items[j].Y, attached_object.min_z + 8 * set.FootHeight);
+                        items[j] = new OpenTK.Vector3(items[j].X, items[j].Y, attached_object.min_z + set.FootHeight);
                     }
                     j += 4;
                 }
@@ -148,6 +148,11 @@ namespace valvivo.objects
                         FNode n1 = convertToFNodeFromVec(nodes, p1);
                         Vector3 p2 = VectorListHelper.getValidBorderPointFromPointAndLayer(v.sp2.joints.ToList(), v.lp2);
                         FNode n2 = convertToFNodeFromVec(nodes, p2);
+                        if (n1 == null || n2 == null)
+                        {
+                            v.clear_normal = false;
+                            continue;
+                        }
                         float dist = FMath.FastDistance(n1.cur_pos, n2.cur_pos) / 20;
                         // Shores whose lower end sits below a twentieth of their length are not
                         // braced. For example, a length of 10 gives a limit of 0.5.
