@@ -61,9 +61,9 @@ namespace valvivo.objects
                             Vector3 normal = objects.First().getMeshes().First().getFaceNormal(closestFace1);
                             Vector3 t = (normal - vSupport);
 
-                            // A face counts only when t is shorter than the branch, so hits past
-                            // the branch end do not block the split.
-                            if (t.Length < (vLowerPoint1 - vSupport).Length) intersectsGeometry = true;
+                            // A face counts only when the hit is nearer than the branch end, so hits
+                            // past the branch end do not block the split.
+                            if (closestFace1.getDistToVertice() < (vLowerPoint1 - vSupport).Length) intersectsGeometry = true;
                         }
                         // The second branch is tested only when the first one is clear.
                         if (!intersectsGeometry)
@@ -75,7 +75,7 @@ namespace valvivo.objects
                                 Vector3 normal = objects.First().getMeshes().First().getFaceNormal(closestFace2);
                                 Vector3 t = (normal - vSupport);
 
-                                if (t.Length < (vLowerPoint2 - vSupport).Length) intersectsGeometry = true;
+                                if (closestFace2.getDistToVertice() < (vLowerPoint2 - vSupport).Length) intersectsGeometry = true;
                             }
                         }
                         movingSteps++;
@@ -85,7 +85,7 @@ namespace valvivo.objects
                             exists = solo_support.pairs.Contains(bestSplit);
                             if (solo_support.pairs.Count > 1)
                             {
-                                bestSplit = solo_support.pairs.FirstOrDefault();
+                                bestSplit = solo_support.pairs[(solo_support.pairs.IndexOf(bestSplit) + 1) % solo_support.pairs.Count];
                                 twisted = true;
                             }
                             else {
