@@ -135,6 +135,8 @@ namespace valvivo.objects
                 }
 
 
+                rc = true;
+
                 // A single island is returned without any union.
                 if (listPolygons.Count == 1)
                 {
