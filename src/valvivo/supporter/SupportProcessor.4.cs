@@ -20,7 +20,7 @@ namespace valvivo.supporter
             // MinZ.
             if (p.pw.Z - of.MinZ < settings.MinSupportHeight)
             {
-                p.IsSmallStutt = false;
+                p.IsSmallStutt = true;
                 small_stuts.Add(new FVector3Pair(p.pw, new Vector3(p.pw.X, p.pw.Y, of.MinZ)));
                 return;
             }
