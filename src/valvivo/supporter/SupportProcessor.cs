@@ -126,7 +126,7 @@ namespace valvivo.supporter
                     foreach (var sb in collapse_with_supports)
                     {
                         var ve = sb.pw - s.pw;
-                        var dd = ve.LengthFast;
+                        var dd = ve.LengthFast * ve.LengthFast;
                         // Each s resolves at most one overlap per pass, because every branch below
                         // ends with break.
                         if (dd < m_tollerance)
