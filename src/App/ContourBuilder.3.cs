@@ -208,9 +208,9 @@ namespace App
                     object[] parts = ObjectArrayFactory.CreateArray(ConstantTable.GetInt(168696));
                     parts[ConstantTable.GetInt(168700)] = InstanceHolder11112.Invoke();
                     parts[ConstantTable.GetInt(168704)] = ResourceKeys.GetString(1272);
-                    parts[ConstantTable.GetInt(168708)] = (object)done;
+                    parts[ConstantTable.GetInt(168708)] = done;
                     parts[ConstantTable.GetInt(168712)] = ResourceKeys.GetString(60726);
-                    parts[ConstantTable.GetInt(168716)] = (object)StaticHolder0083.Call(state.Builders);
+                    parts[ConstantTable.GetInt(168716)] = StaticHolder0083.Call(state.Builders);
                     BoundsCalculator.ReportProgress(progress, LoggerBox.Invoke(parts));
                 }
 

@@ -309,7 +309,7 @@ namespace App
                // radius and margin, so the spread pass later finds a height for pixels that far
                // outside the model. Where boxes overlap, the model enumerated later overwrites the
                // earlier one.
-               stlEnumerator = StaticHolder1193.Call(Enumerable.Where<StlMesh>((IEnumerable<StlMesh>)BoundsCalculator.Models, FilterDelegates.IsStlSelected ?? (FilterDelegates.IsStlSelected = new Func<StlMesh, bool>(FilterDelegates.Instance.IsStlTypeMatch))));
+               stlEnumerator = StaticHolder1193.Call(Enumerable.Where<StlMesh>(BoundsCalculator.Models, FilterDelegates.IsStlSelected ?? (FilterDelegates.IsStlSelected = new Func<StlMesh, bool>(FilterDelegates.Instance.IsStlTypeMatch))));
                try
                {
                   while (InstanceHolder0089.Call(stlEnumerator))
@@ -429,7 +429,7 @@ namespace App
                   SingletonHolder1062.Invoke(ProgressHolder.ProgressIndicator);
                   CobaltHolder.Invoke(Holder223.CaptionLabel);
                }
-               sliceEnumerator = Holder032.Call(Enumerable.OrderBy<FMachineSlice, int>((IEnumerable<FMachineSlice>)slices, FilterDelegates.SliceIndexSelector ?? (FilterDelegates.SliceIndexSelector = new Func<FMachineSlice, int>(FilterDelegates.Instance.GetSliceIndex))));
+               sliceEnumerator = Holder032.Call(Enumerable.OrderBy<FMachineSlice, int>(slices, FilterDelegates.SliceIndexSelector ?? (FilterDelegates.SliceIndexSelector = new Func<FMachineSlice, int>(FilterDelegates.Instance.GetSliceIndex))));
                try
                {
                   while (InstanceHolder0089.Call(sliceEnumerator))
@@ -480,7 +480,7 @@ namespace App
                         }
                         // Layers are merged only when more than the given number of visible models
                         // exist.
-                        if (Enumerable.Count<StlMesh>(Enumerable.Where<StlMesh>((IEnumerable<StlMesh>)BoundsCalculator.Models, FilterDelegates.IsStlVisible ?? (FilterDelegates.IsStlVisible = new Func<StlMesh, bool>(FilterDelegates.Instance.IsVisibleStl)))) > ConstantTable.GetInt(163800))
+                        if (Enumerable.Count<StlMesh>(Enumerable.Where<StlMesh>(BoundsCalculator.Models, FilterDelegates.IsStlVisible ?? (FilterDelegates.IsStlVisible = new Func<StlMesh, bool>(FilterDelegates.Instance.IsVisibleStl)))) > ConstantTable.GetInt(163800))
                         {
                            this.MergeLayerMaximum(pixels, layer, width, height);
                         }
@@ -637,7 +637,7 @@ namespace App
                            }
                            // This is the share of the job reached so far. For example, layer 30 of
                            // 120 gives 0.25.
-                           layerFraction = (float)layer / (float)SingletonHolder0285.Invoke(this);
+                           layerFraction = layer / (float)SingletonHolder0285.Invoke(this);
                            reach = ConstantTable.GetInt(163980);
                            // Loop bounds keep a SingletonHolder1215-wide margin from every edge.
                            // The single-step and ±width neighbour reads depend on that margin to
@@ -847,7 +847,7 @@ namespace App
                         }
                         // The percentage is the layer's share of the total scaled by a factor; for
                         // example, 50 of 200 is 0.25 of that factor.
-                        percent = (int)((double)progressLayer / (double)SingletonHolder0285.Invoke(this) * ConstantTable.GetDouble(164192));
+                        percent = (int)(progressLayer / (double)SingletonHolder0285.Invoke(this) * ConstantTable.GetDouble(164192));
                         if (InstanceHolder922.Invoke(this) != null)
                         {
                            InstanceHolder922.Invoke(this).SetProgress(percent);

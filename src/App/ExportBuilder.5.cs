@@ -38,8 +38,8 @@ namespace App
 			int num3 = 0;
 			try
 			{
-				num = (Single)raster_width;
-				num2 = (Single)raster_height;
+				num = raster_width;
+				num2 = raster_height;
 				// Starts all zero, so the maximum pass below ends up copying the sampled byte of
 				// every pixel.
 				result = new Byte[ raster_width * raster_height ];
@@ -82,7 +82,7 @@ namespace App
 					}
 					finally
 					{
-						if ((object)graphics != null)
+						if (graphics != null)
 						{
 							graphics.Dispose();
 						}
@@ -108,15 +108,15 @@ namespace App
 					// step.
 					for (num3 = ConstantTable.GetInt(165812); num3 < result.Length; num3 += ConstantTable.GetInt(165824))
 					{
-						if ((Int32) array[ num3 * ConstantTable.GetInt(165816) ] > (Int32) result[num3])
+						if (array[ num3 * ConstantTable.GetInt(165816) ] > result[num3])
 						{
-							result[num3] = (Byte)array[ num3 * ConstantTable.GetInt(165820) ];
+							result[num3] = array[ num3 * ConstantTable.GetInt(165820) ];
 						}
 					}
 				}
 				finally
 				{
-					if ((object)bitmap != null)
+					if (bitmap != null)
 					{
 						bitmap.Dispose();
 					}
@@ -183,8 +183,8 @@ namespace App
 			int num5 = 0;
 			try
 			{
-				num = (Single)raster_width;
-				num2 = (Single)raster_height;
+				num = raster_width;
+				num2 = raster_height;
 				bitmap = new Bitmap( raster_width, raster_height, (PixelFormat)ConstantTable.GetInt(165896) );
 				try
 				{
@@ -273,7 +273,7 @@ namespace App
 								}
 								finally
 								{
-									if ((object)graphics != null)
+									if (graphics != null)
 									{
 										graphics.Dispose();
 									}
@@ -283,7 +283,7 @@ namespace App
 					}
 					finally
 					{
-						if ((object)enumerator != null)
+						if (enumerator != null)
 						{
 							enumerator.Dispose();
 						}
@@ -304,15 +304,15 @@ namespace App
 					bitmap.UnlockBits(bitmapData);
 					for (num5 = ConstantTable.GetInt(165980); num5 < result.Length; num5 += ConstantTable.GetInt(165992))
 					{
-						if ((Int32) array[ num5 * ConstantTable.GetInt(165984) ] > (Int32) result[num5])
+						if (array[ num5 * ConstantTable.GetInt(165984) ] > result[num5])
 						{
-							result[num5] = (Byte)array[ num5 * ConstantTable.GetInt(165988) ];
+							result[num5] = array[ num5 * ConstantTable.GetInt(165988) ];
 						}
 					}
 				}
 				finally
 				{
-					if ((object)bitmap != null)
+					if (bitmap != null)
 					{
 						bitmap.Dispose();
 					}

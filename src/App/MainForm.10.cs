@@ -214,7 +214,7 @@ namespace App {
 				// Resets the bar left from any earlier load.
 				this.progressBar.Value = 0;
 				this.loadWorker.RunWorkerAsync(job);
-				DebugLogger.Log(string.Concat(ResourceKeys.GetString(2463), (object)InstanceHolderFiftyNine.Get(RuntimeInfo.Get())));
+				DebugLogger.Log(string.Concat(ResourceKeys.GetString(2463), InstanceHolderFiftyNine.Get(RuntimeInfo.Get())));
 			} catch (Exception ex) {
 				ErrorReporter.ReportError(ex, new object[] { this, path, fileInfo, fileExtension, validFileExtensions, job, amfDialog, wrlDialog, svgDialog, megabytes, result });
 				throw;

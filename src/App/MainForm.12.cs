@@ -115,7 +115,7 @@ namespace App
                 }
                 // First throws if the geometry sequence is empty, which lands in the catch below.
                 // The geometry shares the mesh's supporter instance rather than holding its own.
-                System.Linq.Enumerable.First<valvivo.fgeometry.FGeometry>((System.Collections.Generic.IEnumerable<valvivo.fgeometry.FGeometry>)SingletonHolder0954.Invoke(mesh)).Supporter = mesh.Supporter;
+                System.Linq.Enumerable.First<valvivo.fgeometry.FGeometry>(SingletonHolder0954.Invoke(mesh)).Supporter = mesh.Supporter;
 
                 // The log is replaced before the loop, so it holds only the models seen in this
                 // run.
@@ -296,19 +296,19 @@ namespace App
                 object[] state = ObjectArrayFactory.CreateArray(ConstantTable.GetInt(14484));
                 state[ConstantTable.GetInt(14488)] = this;
                 state[ConstantTable.GetInt(14492)] = mesh;
-                state[ConstantTable.GetInt(14496)] = (object)center;
-                state[ConstantTable.GetInt(14500)] = (object)bounds;
-                state[ConstantTable.GetInt(14504)] = (object)boundsMin;
-                state[ConstantTable.GetInt(14508)] = (object)boundsMax;
-                state[ConstantTable.GetInt(14512)] = (object)size;
-                state[ConstantTable.GetInt(14516)] = (object)cameraPosition;
+                state[ConstantTable.GetInt(14496)] = center;
+                state[ConstantTable.GetInt(14500)] = bounds;
+                state[ConstantTable.GetInt(14504)] = boundsMin;
+                state[ConstantTable.GetInt(14508)] = boundsMax;
+                state[ConstantTable.GetInt(14512)] = size;
+                state[ConstantTable.GetInt(14516)] = cameraPosition;
                 state[ConstantTable.GetInt(14520)] = supporter;
                 state[ConstantTable.GetInt(14524)] = firstEnumerator;
                 state[ConstantTable.GetInt(14528)] = firstControl;
                 state[ConstantTable.GetInt(14532)] = disposable;
                 state[ConstantTable.GetInt(14536)] = secondEnumerator;
                 state[ConstantTable.GetInt(14540)] = secondControl;
-                state[ConstantTable.GetInt(14544)] = (object)meshEnumerator;
+                state[ConstantTable.GetInt(14544)] = meshEnumerator;
                 state[ConstantTable.GetInt(14548)] = obj;
                 ErrorReporter.Report(ex, state);
                 // A bare throw keeps the original stack trace after reporting. Callers still see

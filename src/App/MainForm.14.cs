@@ -162,8 +162,8 @@ namespace App
                                             // so the two read in the same order. For example, a
                                             // mask 2560 wide and 1440 high fails against a machine
                                             // with 2560 by 1620.
-                                            maskSize = Holder46.Concat((object)StaticHolder0263.GetHeight(maskImage), ResourceKeys.GetString(3431), (object)InstanceHolder0667.GetWidth(maskImage));
-                                            machineSize = Holder46.Concat((object)InstanceHolder0177.GetResolutionY(StaticHolder21.GetMachine()), ResourceKeys.GetString(3431), (object)InstanceHolder0759.GetResolutionX(StaticHolder21.GetMachine()));
+                                            maskSize = Holder46.Concat(StaticHolder0263.GetHeight(maskImage), ResourceKeys.GetString(3431), InstanceHolder0667.GetWidth(maskImage));
+                                            machineSize = Holder46.Concat(InstanceHolder0177.GetResolutionY(StaticHolder21.GetMachine()), ResourceKeys.GetString(3431), InstanceHolder0759.GetResolutionX(StaticHolder21.GetMachine()));
                                             DialogResult sizeAnswer = SingletonHolder127.Show(PlannerBox.Format(InstanceHolder033.GetText(), maskSize, machineSize), InstanceHolder0844.GetCaption(), (MessageBoxButtons)ConstantTable.GetInt(15336), (MessageBoxIcon)ConstantTable.GetInt(15340));
                                             return;
                                         }

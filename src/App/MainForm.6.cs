@@ -84,7 +84,7 @@ namespace App {
 				now = DefaultFactory.Invoke();
 				LastEventTicks = ElapsedTime.Invoke(ref now);
 			} catch (System.Exception ex) {
-				ErrorReporter.Report(ex, this, sender, args, (object)matrixOverride, (object)direction, (object)enumerator, viewport, (object)now);
+				ErrorReporter.Report(ex, this, sender, args, matrixOverride, direction, enumerator, viewport, now);
 				// A bare throw rethrows the exception with its original stack trace after it has
 				// been reported.
 				throw;

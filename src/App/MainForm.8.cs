@@ -27,7 +27,7 @@ namespace App {
                 base.WndProc(ref msg);
             }
             catch (System.Exception ex) {
-                ErrorReporter.ReportSetError(ex, this, (object)msg);
+                ErrorReporter.ReportSetError(ex, this, msg);
                 // A bare throw keeps the original stack trace after the error has been reported.
                 throw;
             }
@@ -316,7 +316,7 @@ namespace App {
             }
             catch (System.Exception ex) {
                 // pixels and bitmap are null here if the failure came before they were assigned.
-                ErrorReporter.ReportCaptureError(ex, this, (object)width, (object)height, (object)alternateBackground, (object)background, pixels, bitmap);
+                ErrorReporter.ReportCaptureError(ex, this, width, height, alternateBackground, background, pixels, bitmap);
                 throw;
             }
         }

@@ -29,7 +29,7 @@ namespace App
                 {
                     // Vector3 is a value type, so the cast boxes a copy for the report and the
                     // caller's vector stays unchanged.
-                    ErrorReporter.ReportSetError(e, this, (object)vector);
+                    ErrorReporter.ReportSetError(e, this, vector);
                     // A bare throw rethrows the same exception with its original stack trace,
                     // which keeps the report and the propagated failure consistent.
                     throw;
@@ -47,7 +47,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)vector);
+                    ErrorReporter.ReportSetError(e, this, vector);
                     throw;
                 }
             }
@@ -63,7 +63,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)vector);
+                    ErrorReporter.ReportSetError(e, this, vector);
                     throw;
                 }
             }
@@ -332,7 +332,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -348,7 +348,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -361,7 +361,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -374,7 +374,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -446,7 +446,7 @@ namespace App
             {
                 try
                 {
-                    return Enumerable.Count<FObject>((IEnumerable<FObject>)group);
+                    return Enumerable.Count<FObject>(group);
                 }
                 catch (Exception e)
                 {
@@ -478,7 +478,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -532,7 +532,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -545,7 +545,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -558,7 +558,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportSetError(e, this, (object)face);
+                    ErrorReporter.ReportSetError(e, this, face);
                     throw;
                 }
             }
@@ -838,7 +838,7 @@ namespace App
                 {
                     // The handler-error report takes both the machine and the id state at the time
                     // of failure.
-                    ErrorReporter.ReportHandlerError(e, this, machine, (object)currentId);
+                    ErrorReporter.ReportHandlerError(e, this, machine, currentId);
                     throw;
                 }
             }
@@ -857,7 +857,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    ErrorReporter.ReportHandlerError(e, this, profile, (object)currentId);
+                    ErrorReporter.ReportHandlerError(e, this, profile, currentId);
                     throw;
                 }
             }

@@ -200,7 +200,7 @@ namespace App
 			}
 			catch (global::System.Exception outerEx)
 			{
-				global::ErrorReporter.ReportSettingsError(outerEx, this, sender, e, settings, controls, control, (object)value, disposable, error);
+				global::ErrorReporter.ReportSettingsError(outerEx, this, sender, e, settings, controls, control, value, disposable, error);
 				throw;
 			}
 		}

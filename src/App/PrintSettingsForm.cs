@@ -82,7 +82,7 @@ namespace App
 				} catch (System.Exception ann) {
                     // The bool is boxed explicitly to match the object parameter of the report
                     // call.
-                    ErrorReporter.ReportSetError(ann, this, (object)value);
+                    ErrorReporter.ReportSetError(ann, this, value);
                     throw;
                 }
 			}
@@ -101,7 +101,7 @@ namespace App
 					// This one writes to SharedHolder47.Call(), not to the per-form target, and
 					// joins the integer sequence into a single string using a resource-supplied
 					// separator.
-					InstanceHolder0467.Invoke(SharedHolder47.Call(), string.Join<int>(ResourceKeys.Get(48711), (IEnumerable<int>)SharedHolder116.Invoke(this.colorDialog)));
+					InstanceHolder0467.Invoke(SharedHolder47.Call(), string.Join<int>(ResourceKeys.Get(48711), SharedHolder116.Invoke(this.colorDialog)));
 					ConfigStore.Invoke(SingletonHolder0965.Call(this), TextSource.Invoke(this.pathBox));
 					// Numeric field values pass through InstanceHolder10412 and are then cast to
 					// float before being stored.

@@ -78,7 +78,7 @@ namespace valvivo.fgeometry
                     nearest = t;
                 }
             }
-            return nearest == float.MaxValue ? (Vector3?)null : Transform(local.PointAtT(nearest));
+            return nearest == float.MaxValue ? null : Transform(local.PointAtT(nearest));
         }
     }
 }

@@ -40,7 +40,7 @@ namespace valvivo.objects
                     }
                 }
             }
-            return best < float.MaxValue ? point - Vector3.UnitZ * best : (Vector3?)null;
+            return best < float.MaxValue ? point - Vector3.UnitZ * best : null;
         }
 
         /// <summary>The normal of the geometry's face nearest the point (world), or straight down without a geometry.</summary>
