@@ -111,7 +111,7 @@ namespace App
 
         /// <summary>
         /// Creates the window's controls. Captions are left to ResourceApplier.LocalizeForm and the
-        /// images to InitializeComponent (MainForm.16); tab pages are named by the keys the code
+        /// images to InitializeComponent (MainForm.InitializeComponent); tab pages are named by the keys the code
         /// looks them up with.
         /// </summary>
         private void InitializeControls()
@@ -491,7 +491,7 @@ namespace App
             mainMenu.Items.AddRange(new ToolStripItem[] { fileMenu, viewMenu, toolsMenu, supportMenu });
             MainMenuStrip = mainMenu;
 
-            // The toolItem buttons that nothing gives an action get their pictures (MainForm.16) but stand in no strip.
+            // The toolItem buttons that nothing gives an action get their pictures (MainForm.InitializeComponent) but stand in no strip.
             mainToolStrip.Items.AddRange(new ToolStripItem[]
             {
                 newButton, openButton, saveButton, exportMeshButton, new ToolStripSeparator(),
@@ -609,7 +609,7 @@ namespace App
         }
 
         /// <summary>
-        /// Ends the set-up that InitializeControls began, once InitializeComponent (MainForm.16) has put
+        /// Ends the set-up that InitializeControls began, once InitializeComponent (MainForm.InitializeComponent) has put
         /// the pictures on: the layout, suspended until then, runs once.
         /// </summary>
         private void FinishInitialization()

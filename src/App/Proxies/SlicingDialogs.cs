@@ -13,7 +13,7 @@ using valvivo.objects;
 
 namespace App
 {
-    // Proxies of the slice-and-export command (MainForm.14).
+    // Proxies of the slice-and-export command (MainForm.ExportSlices).
 
     internal sealed class InstanceHolder0297 { internal static string GetFilter() => "*" + Machine.GetFileExtension(Config.Instance.SliceFormatId); }
     internal sealed class Nasturtium { internal static IWin32Window GetOwner(Form form) => form; }

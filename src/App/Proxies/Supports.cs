@@ -14,7 +14,7 @@ using valvivo.supporter;
 
 namespace App
 {
-    // The active support model and its generation (MainForm.12).
+    // The active support model and its generation (MainForm.GenerateSupports).
     internal sealed partial class SingletonHolder115
     {
         internal static StlMesh Call() => WorkQueue.Model;
@@ -186,7 +186,7 @@ namespace App
         internal static void Invoke(ButtonBase button, ContentAlignment alignment) => button.ImageAlign = alignment;
     }
 
-    // The critical features and support points of the support panel (MainForm.13).
+    // The critical features and support points of the support panel (MainForm.Features).
     internal sealed class InstanceHolder0098
     {
         internal static List<FCriticalFeature> Invoke(FSupportModel model) => model.Features;
@@ -348,7 +348,7 @@ namespace App
         internal static string Get() => Environment.NewLine;
     }
 
-    // The grid lattice and the image page (MainForm.4).
+    // The grid lattice and the image page (MainForm.ConfigureControls).
     internal sealed partial class StaticHolder0683
     {
         internal static float Invoke(Machine machine) => machine.SizeX;
@@ -385,7 +385,7 @@ namespace App
         internal static bool DisplayOption1, DisplayOption2, DisplayOption3, DisplayOption4, DisplayOption5, DisplayOption6, DisplayOption7, DisplayOption8, DisplayOption9;
     }
 
-    // The drainage hole (MainForm.2).
+    // The drainage hole (MainForm.DrainageHoles).
     internal sealed class Holder463
     {
         internal static string Get() => FLang.HoleFailedIntersection;
@@ -396,7 +396,7 @@ namespace App
         internal static string Get() => FLang.HoleFailedIntersectionClosed;
     }
 
-    // The split step of the lattice (FSupportLatticeSplit.5).
+    // The split step of the lattice (FSupportLatticeSplit.SplitSupportLattice).
     internal sealed class InstanceHolder1125
     {
         internal static IEnumerable<FNodeLine> GetLines(FAttachedLineObject support) => support.lines_visualized;

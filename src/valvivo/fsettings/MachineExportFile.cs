@@ -19,7 +19,7 @@ namespace valvivo.fsettings
 
 namespace valvivo.code
 {
-    /// <summary>A run of layers of one height in a variable-height slicing (found by ExportBuilder.2 and FMachinePrintProfile through valvivo.code).</summary>
+    /// <summary>A run of layers of one height in a variable-height slicing (found by ExportBuilder.Slices and FMachinePrintProfile through valvivo.code).</summary>
     [Serializable]
     public partial class FMachineSlice
     {
