@@ -6,8 +6,8 @@ namespace App
 {
     public sealed class ArrowFigure : GlyphBase
     {
-        public ArrowFigure(int a)
-            : base(a)
+        public ArrowFigure(int size)
+            : base(size)
         {
         }
 

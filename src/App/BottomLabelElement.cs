@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class BottomLabelElement : GlyphBase {
-		public BottomLabelElement(int a) : base(a) {
+		public BottomLabelElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

@@ -5,8 +5,8 @@ namespace App
 {
     public sealed class BracketFigure : GlyphBase
     {
-        public BracketFigure(int a)
-            : base(a)
+        public BracketFigure(int size)
+            : base(size)
         {
         }
 

@@ -6,8 +6,8 @@ namespace App
 {
     public sealed class ChevronFigure : GlyphBase
     {
-        public ChevronFigure(int a)
-            : base(a)
+        public ChevronFigure(int size)
+            : base(size)
         {
         }
 

@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class CornerLabelElement : GlyphBase {
-		public CornerLabelElement(int a) : base(a) {
+		public CornerLabelElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

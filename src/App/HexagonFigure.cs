@@ -6,8 +6,8 @@ namespace App
 {
     public sealed class HexagonFigure : GlyphBase
     {
-        public HexagonFigure(int a)
-            : base(a)
+        public HexagonFigure(int size)
+            : base(size)
         {
         }
 

@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class LeftLabelElement : GlyphBase {
-		public LeftLabelElement(int a) : base(a) {
+		public LeftLabelElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

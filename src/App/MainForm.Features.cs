@@ -188,7 +188,7 @@ namespace App
         }
 
 
-        private void OnRunClick(object a, System.EventArgs b)
+        private void OnRunClick(object sender, System.EventArgs e)
         {
             try
             {
@@ -196,7 +196,7 @@ namespace App
             }
             catch (Exception or)
             {
-                ErrorReporter.ReportHandlerError(or, this, a, b);
+                ErrorReporter.ReportHandlerError(or, this, sender, e);
                 throw;
             }
         }
@@ -206,7 +206,7 @@ namespace App
         /// Applies the threshold from thresholdInput to every selected feature and regenerates its
         /// supports, then redraws once at the end.
         /// </summary>
-        private void ApplyThresholdToFeatures(object a, System.EventArgs b)
+        private void ApplyThresholdToFeatures(object sender, System.EventArgs e)
         {
             float num = default(float);
             List<FCriticalFeature>.Enumerator enumerator = default(List<FCriticalFeature>.Enumerator);
@@ -266,7 +266,7 @@ namespace App
             }
             catch (Exception or)
             {
-                ErrorReporter.ReportHandlerWithLocals(or, this, a, b, num, enumerator, current, cf, fs);
+                ErrorReporter.ReportHandlerWithLocals(or, this, sender, e, num, enumerator, current, cf, fs);
                 throw;
             }
         }

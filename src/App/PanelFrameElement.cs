@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class PanelFrameElement : GlyphBase {
-		public PanelFrameElement(int a) : base(a) {
+		public PanelFrameElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

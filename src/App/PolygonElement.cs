@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class PolygonElement : GlyphBase {
-		public PolygonElement(int a) : base(a) {
+		public PolygonElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

@@ -88,7 +88,7 @@ namespace App
 			}
 		}
 
-		private void PopulateControls(object a, EventArgs b)
+		private void PopulateControls(object sender, EventArgs e)
 		{
 			// If any step throws, values copied before it stay in the target and later ones are
 			// not copied; the handler reports the error and rethrows.
@@ -153,7 +153,7 @@ namespace App
 				} catch (System.Exception ann) {
                     // The sender and event args are included in the report so the failing event
                     // can be identified.
-                    ErrorReporter.ReportHandlerError(ann, this, a, b);
+                    ErrorReporter.ReportHandlerError(ann, this, sender, e);
                     throw;
                 }
 		}

@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class RightLabelElement : GlyphBase {
-		public RightLabelElement(int a) : base(a) {
+		public RightLabelElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

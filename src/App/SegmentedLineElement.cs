@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class SegmentedLineElement : GlyphBase {
-		public SegmentedLineElement(int a) : base(a) {
+		public SegmentedLineElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

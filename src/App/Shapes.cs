@@ -10,8 +10,8 @@ namespace App
     /// </summary>
     public sealed class FrameOutlineRenderer : GlyphBase
     {
-        public FrameOutlineRenderer(int a)
-            : base(a)
+        public FrameOutlineRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()
@@ -52,8 +52,8 @@ namespace App
     /// </summary>
     public sealed class PolygonRenderer : GlyphBase
     {
-        public PolygonRenderer(int a)
-            : base(a)
+        public PolygonRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()
@@ -87,8 +87,8 @@ namespace App
     /// </summary>
     public sealed class MarkerRenderer : GlyphBase
     {
-        public MarkerRenderer(int a)
-            : base(a)
+        public MarkerRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()
@@ -111,8 +111,8 @@ namespace App
     /// </summary>
     public sealed class LabelRenderer : GlyphBase
     {
-        public LabelRenderer(int a)
-            : base(a)
+        public LabelRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()
@@ -137,8 +137,8 @@ namespace App
     /// </summary>
     public sealed class GridRenderer : GlyphBase
     {
-        public GridRenderer(int a)
-            : base(a)
+        public GridRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()
@@ -165,8 +165,8 @@ namespace App
     /// </summary>
     public sealed class BorderRenderer : GlyphBase
     {
-        public BorderRenderer(int a)
-            : base(a)
+        public BorderRenderer(int size)
+            : base(size)
         { }
 
         protected override void Render()

@@ -3,7 +3,7 @@ namespace App {
 using System.Windows.Forms;
 
 	public sealed class TopLabelElement : GlyphBase {
-		public TopLabelElement(int a) : base(a) {
+		public TopLabelElement(int size) : base(size) {
 			}
 		protected override void Render() {
 			try {

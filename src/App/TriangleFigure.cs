@@ -6,8 +6,8 @@ namespace App
 {
     public sealed class TriangleFigure : GlyphBase
     {
-        public TriangleFigure(int a)
-            : base(a)
+        public TriangleFigure(int size)
+            : base(size)
         {
         }
 

@@ -6,8 +6,8 @@ namespace App
 {
     public sealed class ZigzagFigure : GlyphBase
     {
-        public ZigzagFigure(int a)
-            : base(a)
+        public ZigzagFigure(int size)
+            : base(size)
         {
         }
 

@@ -98,7 +98,7 @@ namespace App
         private static bool IsChainStart(KeyValuePair<int, VertexGroup> entry) => entry.Value != null;
 
         /// <summary>Replaces the segments once they are chained (the caller hands in null to free them).</summary>
-        internal void SwitchLame(List<FLineVertex>[] buffers) => layerLines = buffers;
+        internal void SwitchLines(List<FLineVertex>[] buffers) => layerLines = buffers;
 
         /// <summary>A point of a level's plane at the given angle around the Z axis: X is the radius, Y the height.</summary>
         internal Vector3 ProjectPoint(Vector2d point, double angle)
