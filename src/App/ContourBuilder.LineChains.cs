@@ -7,7 +7,7 @@ namespace App
 {
     public sealed partial class ContourBuilder
     {
-        public void BuildLineChains(bool a) {
+        public void BuildLineChains(bool reportProgress) {
             for (int i = 0; i < layerCount; i++) {
                 Dictionary<int, VertexGroup> seaedges = new Dictionary<int, VertexGroup>();
                 List<LineChain> patcheslist = new List<LineChain>();
@@ -190,20 +190,14 @@ namespace App
                         contours[i].Add(lastpatches);
                     }
                 }
-                if (a) {
+                if (reportProgress) {
                     // With i = 5 and layerCount 20 this gives 25 and the text ProgressCaption
                     // followed by "5/20". The last layer reports below 100.
                     int percentages = i * 100 / layerCount;
-                    object[] objArray = new  object[5];
-                    objArray[0] = ProgressCaption;
-                    objArray[1] = "";
-                    objArray[2] = i;
-                    objArray[3] = "/";
-                    objArray[4] = layerCount;
-                    BoundsCalculator.ReportProgress(percentages, string.Concat(objArray));
+                    BoundsCalculator.ReportProgress(percentages, string.Concat(ProgressCaption, "", i, "/", layerCount));
                 }
             }
-            this.SwitchLame(Holder422.LineBuffers);
+            this.SwitchLines(Holder422.LineBuffers);
         }
     }
 }

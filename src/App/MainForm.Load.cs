@@ -11,7 +11,7 @@ namespace App
 {
     public sealed partial class MainForm : Form
     {
-        void OnFormLoad(object a, EventArgs b)
+        void OnFormLoad(object sender, EventArgs e)
         {
             int[] c = new int[16];
             // MaxViewportDims yields two values, width then height; only the first two slots of
@@ -79,16 +79,7 @@ namespace App
 
                     Config.User.BackupPath = "";
 
-                    object[] data = new object[19];
-                    data[0] = Lang._(Lang.n4);
-                    data[1] = importedCount;
-                    data[2] = Lang._(Lang.n18);
-                    data[3] = Environment.NewLine;
-                    data[4] = Environment.NewLine;
-                    data[5] = Lang._(Lang.n32);
-                    data[6] = Environment.NewLine;
-                    data[7] = backupPath;
-                    DialogResult showDialog = MessageBox.Show(String.Concat(data), Lang._(Lang.n17),
+                    MessageBox.Show(String.Concat(Lang._(Lang.n4), importedCount, Lang._(Lang.n18), Environment.NewLine, Environment.NewLine, Lang._(Lang.n32), Environment.NewLine, backupPath), Lang._(Lang.n17),
                  MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
                 }
@@ -101,8 +92,7 @@ namespace App
             // returns a machine.
             while (Config.User.Machines.Count == 0)
             {
-                var configurationDialog = new ConfigurationTypeThree();
-                DialogResult showDialog = configurationDialog.ShowDialog();
+                new ConfigurationTypeThree().ShowDialog();
             }
 
             // Start with the first machine and its first profile so the combo boxes have a
