@@ -188,8 +188,8 @@ namespace valvivo.objects
                         // before the move.
                         if (tester.intersects(LineNodeAccessor.GetNodes(l).First().getVertex(), LineNodeAccessor.GetNodes(l).Last().getVertex(), h))
                         {
-                            // On a collision the nodes stay at the adjusted candidate positions
-                            // and the next offset is tried from there.
+                            // On a collision the nodes are moved back by the same offsets, so
+                            // the next offset is tried from where the strut was.
                             bottomNode.setVertex(Nettle.Adjust(vb4), Guid.Empty);
                             if (i >= (sinterAt.Length / 2))
                             {
