@@ -27,7 +27,7 @@ namespace App
                 }
                 catch (Exception e)
                 {
-                    // Vector3 is a value type, so the cast boxes a copy for the report and the
+                    // Vector3 is a value type, so passing it boxes a copy for the report and the
                     // caller's vector stays unchanged.
                     ErrorReporter.ReportSetError(e, this, vector);
                     // A bare throw rethrows the same exception with its original stack trace,

@@ -80,8 +80,7 @@ namespace App
 				{
 					this.isLoaded = value;
 				} catch (System.Exception ann) {
-                    // The bool is boxed explicitly to match the object parameter of the report
-                    // call.
+                    // The bool is boxed to match the object parameter of the report call.
                     ErrorReporter.ReportSetError(ann, this, value);
                     throw;
                 }
