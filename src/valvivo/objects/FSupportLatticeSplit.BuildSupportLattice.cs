@@ -180,7 +180,7 @@ namespace valvivo.objects
                                 // A shore brace is drawn only when the tester reports no layer
                                 // crossing the segment within five times its length.
                                 i_i_l = tester.isWithinLayersThatIntersectSegment(l, d * 5);
-                                if (!i_i_l && n1 != null && n2 != null)
+                                if (!i_i_l)
                                 {
                                     FNodeLine j1d = new FNodeLine(FNodeLineType.AUX, n1, n2, 1f, FAttachedLineObject.getLineStyle(set.Type));
                                     addLineToVisualized(j1d);

@@ -58,9 +58,6 @@ namespace valvivo.objects
                         if (intersectingFaces1.Count > 0)
                         {
                             FFaceOctreeLocal closestFace1 = intersectingFaces1.OrderBy(ift => ift. getDistToVertice()).FirstOrDefault();
-                            Vector3 normal = objects.First().getMeshes().First().getFaceNormal(closestFace1);
-                            Vector3 t = (normal - vSupport);
-
                             // A face counts only when the hit is nearer than the branch end, so hits
                             // past the branch end do not block the split.
                             if (closestFace1.getDistToVertice() < (vLowerPoint1 - vSupport).Length) intersectsGeometry = true;
@@ -72,9 +69,6 @@ namespace valvivo.objects
                             if (intersectingFaces2.Count > 0)
                             {
                                 FFaceOctreeLocal closestFace2 = intersectingFaces2.OrderBy(ift => ift. getDistToVertice()).FirstOrDefault();
-                                Vector3 normal = objects.First().getMeshes().First().getFaceNormal(closestFace2);
-                                Vector3 t = (normal - vSupport);
-
                                 if (closestFace2.getDistToVertice() < (vLowerPoint2 - vSupport).Length) intersectsGeometry = true;
                             }
                         }
