@@ -113,11 +113,6 @@ namespace App {
             DialogResult result = default(DialogResult);
             try {
                 this.PrepareForLoad();
-                // Loading state is set only when no load is running, so a queued file does not set
-                // it again.
-                if (!this.loadWorker.IsBusy) {
-                    this.SetLoadingState(true);
-                }
                 fileInfo = new FileInfo(path);
                 // Lowercased so that ".STL" and ".stl" match the same entry.
                 fileExtension = fileInfo.Extension.ToLower();
@@ -209,6 +204,11 @@ namespace App {
                     this.pendingJobs.Enqueue(job);
 					return;
 				}
+                // Loading state is set only where a job starts, so a refused or queued file does
+                // not set it, and the worker's completion clears it.
+                if (!this.loadWorker.IsBusy) {
+                    this.SetLoadingState(true);
+                }
                 this.SetStatus(InstanceHolder0087.Get());
 				this.progressBar.Visible = true;
 				// Resets the bar left from any earlier load.

@@ -274,6 +274,8 @@ namespace Resin.Tests
                 form.ProcessFile(Write("part.stl", "solid x"));
                 Assert.Single(closer.Seen);
                 Assert.Empty(CameraState.Models);
+                // No load started, so the scene is not left marked busy (a busy scene draws no frame).
+                Assert.False(CameraState.IsBusy);
             }
         }
 
