@@ -109,9 +109,9 @@ namespace valvivo.supporter
                     // Highest face first, the first surface below p1w.
                     var zfaces = hfaces.OrderBy(f => -f.max[2]).FirstOrDefault();
 
-                    // The plane distance is measured from ray.Origin, which still holds the first
-                    // ray's origin at pw lifted by 0.01.
-                    if (facePlanes[zfaces.fi].DistanceTo(ray.Origin) > 0.01f)
+                    // The plane distance is measured from p1w, the origin of the ray that found
+                    // the face.
+                    if (facePlanes[zfaces.fi].DistanceTo(p.p1w) > 0.01f)
                     {
                         p.MoveTo("YOO_CLOSE_TO_LINENF");
                         return;
