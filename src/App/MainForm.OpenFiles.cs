@@ -206,9 +206,7 @@ namespace App {
 				}
                 // Loading state is set only where a job starts, so a refused or queued file does
                 // not set it, and the worker's completion clears it.
-                if (!this.loadWorker.IsBusy) {
-                    this.SetLoadingState(true);
-                }
+                this.SetLoadingState(true);
                 this.SetStatus(InstanceHolder0087.Get());
 				this.progressBar.Visible = true;
 				// Resets the bar left from any earlier load.
